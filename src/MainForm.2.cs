@@ -1,0 +1,768 @@
+using ELLATRO.BLDConfigurator.AppMain.Properties;
+using ELLATRO.BLDConfigurator.BLL;
+using ELLATRO.BLDConfigurator.BLL.PR;
+using ELLATRO.BLDConfigurator.BLL.RS485;
+using ELLATRO.BLDConfigurator.Common;
+using ELLATRO.BLDConfigurator.Common.AppEnum;
+using ELLATRO.BLDConfigurator.Model;
+using ELLATRO.BLDConfigurator.Utility;
+using ELLATRO.BLDConfigurator.UtilityDLL;
+using ELLATRO.Communication;
+using ELLATRO.ControlHelper;
+using ELLATRO.Globalization;
+using ELLATRO.WinControl;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Security.Permissions;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace ELLATRO.BLDConfigurator.AppMain
+{
+    public partial class MainForm : Form
+    {
+        #region ShowParameters
+
+        /// <summary>
+        /// 显示参数
+        /// </summary>
+        /// <param name="bldData"></param>
+        private void ShowParameters(BldDataOld bldData)
+        {
+            // Any exception while filling the controls is shown in a message box with its stack
+            // trace; controls set before the failure keep their new values.
+            try
+            {
+                // A null record leaves every control as it was.
+                if (bldData == null)
+                {
+                    return;
+                }
+
+                // Raw values are scaled for display: a JogVelocity of 2400 shows as 2400 / 240.0 =
+                // 10, and a JogAccel of 60 shows as 60 / 6.0 = 10.
+                txtMaxVel.Value = (bldData.JogVelocity / 240.0);
+                txtMaxAcl.Value = (bldData.JogAccel / 6.0);
+                txtMaxDec.Value = (bldData.JogDecel / 6.0);
+                txtMaxMod.Value = (bldData.MaxAccel / 6.0);
+
+                txtMaxErr.Value = (bldData.VelocityErrorRange / 240.0);
+
+                txtAVFF.Value = bldData.AnalogFilterFrequency;
+                // Casting to double before dividing keeps the fraction: 300 / 240.0 gives 1.25.
+                // The integer division used for WaveSpeed later drops it.
+                txtAVS.Value = (double)bldData.AnalogVelocityScale / 240.0;
+
+                txtVG.Value = bldData.VelocityModeGain;
+                txtVIG.Value = bldData.VelocityModeIntegGain;
+                txtCG.Value = bldData.CurrentGain;
+                txtCIG.Value = bldData.CurrentIntegGain;
+                txtCFF.Value = bldData.CurrentFliterFrequency;
+                txtCLG.Value = bldData.CurrentClipingGain;
+                txtCFG.Value = bldData.CurrentFilterGain;
+                txtVFF.Value = bldData.VelocityFeedfwd;
+
+                txtSpd1.Value = (double)bldData.VelocitySetting1 / 240.0;
+                txtSpd2.Value = (double)bldData.VelocitySetting2 / 240.0;
+                txtSpd3.Value = (double)bldData.VelocitySetting3 / 240.0;
+                txtSpd4.Value = (double)bldData.VelocitySetting4 / 240.0;
+                txtSpd5.Value = (double)bldData.VelocitySetting5 / 240.0;
+                txtSpd6.Value = (double)bldData.VelocitySetting6 / 240.0;
+                txtSpd7.Value = (double)bldData.VelocitySetting7 / 240.0;
+                txtSpd8.Value = (double)bldData.VelocitySetting8 / 240.0;
+                txtAVO.Value = bldData.AnalogVelocityOffset;
+                txtAVD.Value = bldData.AnalogVelocityDeadband;
+
+                // The group byte is shown by its decimal value, for example 48 shows as "48", not
+                // as the character that byte encodes.
+                byte[] tempGroup = new byte[] { bldData.Group };
+                string strGroup = System.Text.Encoding.ASCII.GetString(tempGroup);
+                ComboBoxHelper.ShowDefaultValue(cbbCommGroup, tempGroup[0].ToString());
+                int ctrlMode = bldData.ControlMode;
+                // Control mode 10 and the range 11 to 14 each select a fixed input layout. Any
+                // other value leaves the mode box and input options unchanged.
+                if (ctrlMode == 10)
+                {
+                    cbbCtrlMode.SelectedValue = "1";
+                    cInputX1.InputOption = Common.AppEnum.InputoptionX1.NotUsed;
+                    cInputX2.InputOption = Common.AppEnum.InputoptionX2.NotUsed;
+                    cInputX3.InputOption = Common.AppEnum.InputoptionX3.EnableOrDisable;
+                    cInputX4.InputOption = Common.AppEnum.InputoptionX4.NotUsed;
+                    cInputX5.EnumInputOption = typeof(AppEnum.InputoptionX5);
+                    cInputX5.InputOption = Common.AppEnum.InputoptionX5.NotUsed;
+                    cInputX6.InputOption = Common.AppEnum.InputoptionX6.NotUsed;
+                    cInputX7.InputOption = Common.AppEnum.InputoptionX7.NotUsed;
+                    cInputX8.InputOption = Common.AppEnum.InputoptionX8.NotUsed;
+                }
+                else if (ctrlMode >= 11 && ctrlMode <= 14)
+                {
+                    cbbCtrlMode.SelectedValue = "3";
+                    cInputX1.InputOption = Common.AppEnum.InputoptionX1.Direction;
+                    cInputX2.InputOption = Common.AppEnum.InputoptionX2.StopMode;
+                    cInputX3.InputOption = Common.AppEnum.InputoptionX3.EnableOrDisable;
+                    cInputX4.InputOption = Common.AppEnum.InputoptionX4.SpeedSet;
+                    cInputX5.EnumInputOption = typeof(AppEnum.InputoptionX5);
+                    cInputX5.InputOption = Common.AppEnum.InputoptionX5.StopMoving;
+                    cInputX6.InputOption = Common.AppEnum.InputoptionX6.M0;
+                    cInputX7.InputOption = Common.AppEnum.InputoptionX7.M1;
+                    cInputX8.InputOption = Common.AppEnum.InputoptionX8.M2;
+                }
+                // The inputs are shown read-only. Only X5 can be edited, and only when the
+                // firmware is later than H.
+                cInputX1.Enabled = false;
+                cInputX2.Enabled = false;
+                cInputX3.Enabled = false;
+                cInputX4.Enabled = false;
+                cInputX5.Enabled = AppSettings.FirmwareIsLaterThanH;
+                cInputX6.Enabled = false;
+                cInputX7.Enabled = false;
+                cInputX8.Enabled = false;
+
+                uint protocol = bldData.Protocol;
+                // Protocol values 1 to 5 map to indexes 0 to 4, so protocol 3 selects index 2. A
+                // value of 0 or above 5 falls back to the first entry.
+                if (protocol == 0 || protocol > 5)
+                {
+                    cbbTachoutProtocol.SelectedIndex = 0;
+                }
+                else
+                {
+                    cbbTachoutProtocol.SelectedIndex = (int)(protocol - 1);
+                }
+
+
+                int outputPolarity = bldData.OutputPolarity;
+
+                // Integer division: a WaveSpeed of 960 gives 4 and selects the "4" entry; 1000
+                // also gives 4, while every result other than 4 selects "200".
+                int speed = bldData.WaveSpeed / 240;
+                int motorFlag = bldData.MotorFlag;
+                int currentSetFlag = bldData.CurrentSetFlag;
+
+                txtMotorPoleCounts.Value = bldData.PoleCount;
+
+                // Any non-zero flag selects the 12-bit setting.
+                if (currentSetFlag == 0)
+                {
+                    cbbMotorCurrentSet.SelectedValue = "0";//10bit
+                }
+                else
+                {
+                    cbbMotorCurrentSet.SelectedValue = "1";//12bit
+                }
+                cOutputX1.OutputOption = (Common.AppEnum.OutputOption)bldData.OutputOption1;
+                cOutputX2.OutputOption = (Common.AppEnum.OutputOption)bldData.OutputOption2;
+                if (bldData.OutputOption1 == 2)
+                {
+                    // Only outputs set to option 2 get a tach-out option; for any other option the
+                    // control keeps whatever tach-out option it already had.
+                    ShowTachoutOption(cOutputX1, bldData.TarchOutCount, bldData.PoleCount);
+                }
+                if (bldData.OutputOption2 == 2)
+                {
+                    ShowTachoutOption(cOutputX2, bldData.TarchOutCount, bldData.PoleCount);
+                }
+                if (outputPolarity == 0)
+                {
+                    cbbOutputPolarity.SelectedValue = "0";
+                }
+                else
+                {
+                    cbbOutputPolarity.SelectedValue = "1";
+                }
+                // A motor flag of 1 picks a preset motor by its trimmed name, and 0 shows the name
+                // as custom text. Any other value changes neither the radio buttons nor the name.
+                if (motorFlag == 1)
+                {
+                    rbtPreset.Checked = true;
+                    ComboBoxHelper.ShowDefaultText(cbbInDriveMotor, bldData.MotorName.Trim());
+                }
+                else if (motorFlag == 0)
+                {
+                    rbtCustom.Checked = true;
+                    txtMotorName.Text = bldData.MotorName;
+                }
+                if (speed == 4)
+                {
+                    cbbBaudRate.SelectedValue = "4";
+                }
+                else
+                {
+                    cbbBaudRate.SelectedValue = "200";
+                }
+
+                // Currents are stored in hundredths: 250 shows as 2.50. Speeds use the same 240
+                // scale as above.
+                txtMaxMotorPeakCurr.Value = (double)bldData.MotorMaxCurrent / 100.0;
+                txtMotorRatedCurr.Value = (double)bldData.MotorRatedCurrent / 100.0;
+                txtMotorMaxSpd.Value = (double)bldData.MotorMaxSpeed / 240.0;
+                txtMotorRatedSpd.Value = (double)bldData.MotorRatedSpeed / 240.0;
+                txtMotorWinding.Value = bldData.WindWiring;
+                txtHB1Sector.Value = bldData.HallSector1;
+                txtHB2Sector.Value = bldData.HallSector2;
+                txtHB3Sector.Value = bldData.HallSector3;
+                txtHB4Sector.Value = bldData.HallSector4;
+                txtHB5Sector.Value = bldData.HallSector5;
+                txtHB6Sector.Value = bldData.HallSector6;
+                txtHB1AngleCW.Value = bldData.HallAngleCW1;
+                txtHB2AngleCW.Value = bldData.HallAngleCW2;
+                txtHB3AngleCW.Value = bldData.HallAngleCW3;
+                txtHB4AngleCW.Value = bldData.HallAngleCW4;
+                txtHB5AngleCW.Value = bldData.HallAngleCW5;
+                txtHB6AngleCW.Value = bldData.HallAngleCW6;
+                txtHB1AngleCCW.Value = bldData.HallAngleCCW1;
+                txtHB2AngleCCW.Value = bldData.HallAngleCCW2;
+                txtHB3AngleCCW.Value = bldData.HallAngleCCW3;
+                txtHB4AngleCCW.Value = bldData.HallAngleCCW4;
+                txtHB5AngleCCW.Value = bldData.HallAngleCCW5;
+                txtHB6AngleCCW.Value = bldData.HallAngleCCW6;
+                txtThlodCurrent.Value = bldData.MotorWeakenCurrent;
+                txtMovingPeriodOfWeakMagCurr.Value = bldData.MotorWeakenGain;
+                txtAdjOfWeakMagCurr.Value = bldData.MotorWeakenIntegGain;
+                txtMaxCurr.Value = bldData.MaxCurrent / 100.0;
+                txtMaxPeakCurr.Value = bldData.PeakCurrent / 100.0;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("ShowParameters\n" + ex.Message + ex.StackTrace);
+            }
+        }
+
+        /// <summary>
+        /// The pole count picks which enum the number is cast to, so the same stored number can
+        /// show a different option label per pole count; counts outside 1 to 7 leave the control's
+        /// option unchanged.
+        /// </summary>
+        private void ShowTachoutOption(OutputSettings cOutputX, int outputOption, int count)
+        {
+            switch (count)
+            {
+                case 1:
+                    cOutputX.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts1)outputOption;
+                    break;
+                case 2:
+                    cOutputX.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts2)outputOption;
+                    break;
+                case 3:
+                    cOutputX.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts3)outputOption;
+                    break;
+                case 4:
+                    cOutputX.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts4)outputOption;
+                    break;
+                case 5:
+                    cOutputX.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts5)outputOption;
+                    break;
+                case 6:
+                    cOutputX.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts6)outputOption;
+                    break;
+                case 7:
+                    cOutputX.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts7)outputOption;
+                    break;
+            }
+        }
+        #endregion
+
+
+
+        /// <summary>
+        /// 主窗体
+        /// </summary>
+        public MainForm()
+        {
+            // Fields are set before InitializeComponent, so they already hold their values when
+            // the designer code raises events during setup.
+            RS485Adr = (int)0x12;
+            drvTypeNumber = -1;
+            needLoadFirstTime = true;
+            rs232 = CommunicationFactory.GetInstance().CreateCommunication(CommunicationFactory.CommunicationType.SerialPort);
+            m_SendData = string.Empty;
+            m_ReceivedBuf = new List<byte>();
+            UPLOADFILE_NAME = ".\\UploadedParameters.SCLprm";
+
+            UploadedParas = string.Empty;
+            m_strReceivedBuffer = string.Empty;
+            ListMotorNoFound = string.Empty;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 打开窗体
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            string ProductName = string.Empty;
+            if (AppSettings.CurrentCompanyFlag == CompanyFlag.ELLATRO)
+            {
+                picCompany.Image = Resources.ELLATRO_new_logo;
+                ProductName = Application.ProductName;
+            }
+            else if (AppSettings.CurrentCompanyFlag == CompanyFlag.Bradetia)
+            {
+                picCompany.Image = Resources.Bradetia_Logo;
+                ProductName = "BRADETIA BLDC";
+            }
+            else
+            {
+                picCompany.Image = Resources.AMP_Logo;
+                ProductName = "ISMA Weichu";
+            }
+
+            //文件头
+            this.Text = string.Format("{0} Configurator V{1}", ProductName, Application.ProductVersion);
+            ComboBoxHelper.BindComboBox(cbbDriveType, typeof(DriveModel));
+            ctsCOMSettingsEx1.EnumRS485Address = typeof(RS485Address);
+            // The RS485 address is set here and then cleared again below once the link type is
+            // RS232.
+            ctsCOMSettingsEx1.RS485Address = "48";
+            ComboBoxHelper.BindComboBox(cbbCommGroup, typeof(RS485Group));
+            // The timer is held off while the event handler and enum bindings are set up, then
+            // started again.
+            timer1.Stop();
+
+            ctsCOMSettingsEx1.EthernetOptionVisible = false;
+            ctsCOMSettingsEx1.CommunicationType = CommunicationSettingsEx.EnumCommunicationTypeEx.RS232;
+            ctsCOMSettingsEx1.RS485Address = "";
+            rs232.OnReceiveData += new ReceiveDataEventHandler(rs232_OnReceiveData);
+            BindEnumToControl();
+            timer1.Start();
+
+            //是否已联机
+            if (!IsOnline)
+            {
+                // When no device is connected the extra-hardware form opens before the language is
+                // applied and the controls are disabled.
+                OpenNeedMoreHardwareForm();
+            }
+
+            if (AppSettings.CurrentLanguage == Language.English)
+            {
+                rbtEn.Checked = true;
+                rbtSch.Checked = false;
+            }
+            else
+            {
+                rbtEn.Checked = false;
+                rbtSch.Checked = true;
+            }
+
+            // The language is set before it is applied to the form, so every control text is taken
+            // from the chosen language.
+            Language.SetCurrentLanguage(AppSettings.CurrentLanguage);
+            Language.SetLanguage(this);
+
+            SetControlsIsEnabled(IsOnline);
+        }
+
+        /// <summary>
+        /// Runs on the serial port's receive thread. The buffer is copied first so the UI thread
+        /// gets its own list, and Invoke blocks until UpdateReceivedBuf has run, so IsReceivedData
+        /// stays true for the whole hand-off.
+        /// </summary>
+        private void rs232_OnReceiveData(object Sender)
+        {
+            IsReceivedData = true;
+
+            List<byte> receivedBuf = new List<byte>(rs232.ReceivedBuf.ToArray());
+            // An empty receive raises no UI update.
+            if (receivedBuf.Count > 0)
+            {
+                UpdateReceivedBufEventHandler updateReceivedBuf = new UpdateReceivedBufEventHandler(UpdateReceivedBuf);
+                this.Invoke(updateReceivedBuf, new object[] { receivedBuf });
+            }
+
+            IsReceivedData = false;
+        }
+
+        #region GetParametersTreeView
+
+        private void InitTypeCodeChecked()
+        {
+            picStatus.Image = Resources.Red;
+
+
+            for (int i = 0; i < ctsLedStatus.Count; i++)
+            {
+                ctsLedStatus.SetStatus(i, StatusList.StatusColor.Silver);
+            }
+            for (int i = 0; i < ctsLedAlarms.Count; i++)
+            {
+                ctsLedAlarms.SetStatus(i, StatusList.StatusColor.Silver);
+            }
+            for (int i = 0; i < ctsLblStatus.Count; i++)
+            {
+                ctsLblStatus.SetStatus(i, StatusList.StatusColor.Silver);
+            }
+            for (int i = 0; i < ctsLblAlarms.Count; i++)
+            {
+                ctsLblAlarms.SetStatus(i, StatusList.StatusColor.Silver);
+            }
+        }
+
+        /// <summary>
+        /// Disconnecting also clears the shown address, so a stale address is not left on screen.
+        /// </summary>
+        private void SetControlsIsEnabled(bool isEnabled)
+        {
+            //若断开连接，清除通信地址
+            if (!isEnabled)
+            {
+                txtCommAddr.Text = "";
+            }
+
+            tabControl.Enabled = isEnabled;
+            btnStoreToFaseeprom.Enabled = isEnabled;
+            btnRestoreFromFaseeprom.Enabled = isEnabled;
+            btnResetdsp.Enabled = isEnabled;
+            btnRead.Enabled = isEnabled;
+            btnWrite.Enabled = isEnabled;
+            btnSaveAs.Enabled = isEnabled;
+            btnOpen.Enabled = isEnabled;
+            btnConnect.Enabled = isEnabled;
+        }
+        #endregion
+
+        /// <summary>
+        /// 断开窗口时，提示关闭
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void MainForm_Closing(object sender, FormClosingEventArgs e)
+        {
+            string strMsg = string.Empty;
+            string ProductName = string.Empty;
+            if (AppSettings.CurrentCompanyFlag == CompanyFlag.ELLATRO)
+            {
+                ProductName = Application.ProductName;
+            }
+            else if (AppSettings.CurrentCompanyFlag == CompanyFlag.Bradetia)
+            {
+                ProductName = Application.ProductName;
+            }
+            else
+            {
+                ProductName = "ISMA Weichu";
+            }
+
+            string msg = Language.GetMessage("Do you want to close the application?");
+            string sCaption = Language.GetMessage("Close");
+
+            // The product name is appended straight to the translated message, so that message has
+            // to end so it reads on into the name. Answering No cancels the close.
+            if (MessageBox.Show(msg + ProductName + " ?", sCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            {
+                e.Cancel = true;
+            }
+        }
+
+        //驱动器类型、模式选择
+        #region CtrlMode_Selected
+        private void cbbDriveType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cbbDriveType.SelectedItem != null)
+            {
+                // Once set here, IsSettingParameter stays set; this handler never clears it.
+                IsSettingParameter = true;
+                ControlMode ctrlMode = (ControlMode)Convert.ToInt32(cbbCtrlMode.SelectedValue);
+                if (ctrlMode == ControlMode.SCLIOMode || ctrlMode == ControlMode.ModbusIOMode)
+                {
+                    cInputX1.InputOption = Common.AppEnum.InputoptionX1.Direction;
+                    cInputX2.InputOption = Common.AppEnum.InputoptionX2.StopMode;
+                    cInputX3.InputOption = Common.AppEnum.InputoptionX3.EnableOrDisable;
+                    cInputX4.InputOption = Common.AppEnum.InputoptionX4.SpeedSet;
+
+                    // The newer X5 option list is also used when offline, since no firmware
+                    // version is known then. The option type is swapped only when it differs, so
+                    // the control is not rebuilt needlessly.
+                    if (AppSettings.FirmwareIsLaterThanH || !IsOnline)
+                    {
+                        if (this.cInputX5.EnumInputOption != typeof(AppEnum.InputoptionX5_ThanHFirmware))
+                        {
+                            this.cInputX5.EnumInputOption = typeof(AppEnum.InputoptionX5_ThanHFirmware);
+                        }
+                        this.cInputX5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen;
+                    }
+                    else
+                    {
+                        if (this.cInputX5.EnumInputOption != typeof(AppEnum.InputoptionX5))
+                        {
+                            this.cInputX5.EnumInputOption = typeof(AppEnum.InputoptionX5);
+                        }
+                        this.cInputX5.InputOption = AppEnum.InputoptionX5.StopMoving;
+                    }
+
+                    cInputX6.InputOption = Common.AppEnum.InputoptionX6.M0;
+                    cInputX7.InputOption = Common.AppEnum.InputoptionX7.M1;
+                    cInputX8.InputOption = Common.AppEnum.InputoptionX8.M2;
+                }
+                else if (ctrlMode == ControlMode.SCLVelocity || ctrlMode == ControlMode.ModbusVelocity)
+                {
+                    cInputX1.InputOption = Common.AppEnum.InputoptionX1.NotUsed;
+                    cInputX2.InputOption = Common.AppEnum.InputoptionX2.NotUsed;
+                    cInputX3.InputOption = Common.AppEnum.InputoptionX3.EnableOrDisable;
+                    cInputX4.InputOption = Common.AppEnum.InputoptionX4.NotUsed;
+                    cInputX6.InputOption = Common.AppEnum.InputoptionX6.NotUsed;
+                    cInputX7.InputOption = Common.AppEnum.InputoptionX7.NotUsed;
+                    cInputX8.InputOption = Common.AppEnum.InputoptionX8.NotUsed;
+                }
+            }
+        }
+        #endregion
+
+        private void cbbDriveModel_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ComboBoxItem cbi = (ComboBoxItem)cbbDriveType.SelectedItem;
+            if (cbi != null)
+            {
+                drvTypeNumber = Convert.ToInt32(cbi.Value);
+
+                // Only these two drive types change the current limits. Other types keep the
+                // previous maximums, and setDriveParems runs for every type.
+                if (drvTypeNumber == 0x8C)
+                {
+                    txtMaxCurr.Maximum = 10;
+                    txtMaxPeakCurr.Maximum = 20;
+                }
+                else if (drvTypeNumber == 0x8B)
+                {
+                    txtMaxCurr.Maximum = 5;
+                    txtMaxPeakCurr.Maximum = 10;
+                }
+
+                setDriveParems(drvTypeNumber);
+            }
+        }
+        #region DisplayMsg
+        private void SetHistory(string str)
+        {
+            txtRspns.AppendHistory(str);
+        }
+
+        /// <summary>
+        /// 显示消息
+        /// </summary>
+        /// <param name="str"></param>
+        private void DisplayMsg(string str)
+        {
+            // DisplayMsg is called from the script thread, so the history update has to go through
+            // Invoke to reach the UI thread.
+            UpdateHistoryEventHandler updateHistory = new UpdateHistoryEventHandler(SetHistory);
+            this.Invoke(updateHistory, new object[] { str });
+        }
+
+        #endregion
+
+        #region Do script threads
+
+        /// <summary>
+        /// 处理脚本
+        /// </summary>
+        private void Do_Script()
+        {
+            // Runs the whole script at least once and repeats it while EndlessLoop is set; the
+            // flag is read after each pass, so clearing it lets the current pass finish first.
+            do
+            {
+                for (int nIndex = 0; nIndex < asScript.ScriptLines.Length; ++nIndex)
+                {
+
+                    string Line = asScript.ScriptLines[nIndex];
+                    if (Line.Length > 0)
+                    {
+                        // A line starting with '%' is a delay, not a command: "%500" sleeps 500
+                        // ms. If the rest does not parse as a number, TryParse leaves 0 and the
+                        // thread only yields.
+                        if (Line[0] == '%')
+                        {
+                            //Delay command
+                            string szValue = new string(Line.ToCharArray(), 1, Line.Length - 1);
+                            int Value = 0;
+                            int.TryParse(szValue, out Value);
+                            Thread.Sleep(Value);
+                        }
+                        else
+                        {
+                            string sCommandString = string.Empty;
+                            string sResultString = string.Empty;
+                            DisplayMsg(">>" + Line + "]");
+
+                            // Waits for the timer handler to finish before sending, so timer
+                            // traffic and script commands never overlap on the serial link.
+                            // IsSendingData is then raised so the timer can hold off while this
+                            // command is in flight.
+                            while (IsTimerWorking)
+                            {
+                                Thread.Sleep(0);
+                            }
+                            IsSendingData = true;
+                            // The drive's reply text comes back from this call and is shown in the
+                            // history; the 50 is passed through to the helper as it stands.
+                            string recvData = CommunicationHelper.ExecuteSCLCommandWithResponse(rs232, Line, 50);
+                            IsSendingData = false;
+                            DisplayMsg(recvData + Environment.NewLine);
+                        }
+
+
+                    }
+                    Thread.Sleep(0);
+                    // DoEvents is called here on the worker thread, which has no message queue of
+                    // its own.
+                    Application.DoEvents(); //处理在队列中的所有Windows消息
+                }
+            }
+            while (asScript.EndlessLoop);
+
+            // Do_Script runs on a worker thread, so the control reset must be marshalled back to
+            // the UI thread through Invoke.
+            StopScript SetControlsAfterScriptEnded = new StopScript(StopScriptCloseThread);
+            this.Invoke(SetControlsAfterScriptEnded);
+        }
+
+
+        /// <summary>
+        /// Called either from the UI button while the script runs or from the worker after its last
+        /// pass. In the second case the worker is the one waiting on Invoke, and it is still alive
+        /// when the check runs.
+        /// </summary>
+        private void StopScriptCloseThread()
+        {
+            if (doScript2 != null)
+            {
+                if (doScript2.IsAlive)
+                {
+                    doScript2.Abort();
+                }
+            }
+            asScript.LoadScriptEnabled = true;
+            asScript.SaveScriptEnabled = true;
+            asScript.ScriptEnabled = true;
+            asScript.ClearScriptEnabled = true;
+            asScript.IsRunning = false;
+            Language.SetLanguage(asScript);
+            bIsScriptRunning = false;
+            IsSendingData = false;
+            SetControlsIsEnabled(true);
+        }
+
+        #endregion
+
+
+        /// <summary>
+        /// 运行脚本
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnRunScript_Click(object sender, EventArgs e)
+        {
+            // Nothing runs without an open port and a non-empty script.
+            if (rs232 == null || !rs232.IsOpen || asScript.Script.Length == 0)
+                return;
+
+            // The same button starts and stops a script; while one runs, a click stops it.
+            if (bIsScriptRunning)
+            {
+                StopScriptCloseThread();
+                return;
+            }
+
+            else
+            {
+                // These buttons are turned off so no read, write or file action can compete with
+                // the script for the port; StopScriptCloseThread turns them back on through
+                // SetControlsIsEnabled.
+                btnRead.Enabled = false;
+                btnWrite.Enabled = false;
+                btnOpen.Enabled = false;
+                btnSaveAs.Enabled = false;
+
+                bIsScriptRunning = true;
+                asScript.LoadScriptEnabled = false;
+                asScript.SaveScriptEnabled = false;
+                asScript.ScriptEnabled = false;
+                asScript.ClearScriptEnabled = false;
+                asScript.IsRunning = true;
+                Language.SetLanguage(asScript);
+
+                doScript2 = new Thread(Do_Script);
+                doScript2.Start();
+            }
+            return;
+        }
+
+        #region About
+
+        /// <summary>
+        /// 关于
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void mnuItemAbout_Click(object sender, EventArgs e)
+        {
+            Form aboutForm;
+            if (AppSettings.CurrentCompanyFlag == CompanyFlag.AMP)
+            {
+                aboutForm = new AboutFormAMP();
+            }
+            else
+            {
+                aboutForm = new AboutFormELLATRO();
+            }
+            aboutForm.StartPosition = FormStartPosition.CenterParent;
+            aboutForm.ShowDialog(this);
+        }
+        #endregion
+
+        #region Reset
+
+
+        /// <summary>
+        /// 复位
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnReset_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (MessageBox.Show(Language.GetMessage("Are you sure to reset BLD parameters? Press OK to continue."), "BLD CONFIGURATOR", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+                {
+                    btnResetdsp.Enabled = false;
+                    timer1.Stop();
+                    // The timer is stopped first so no new tick starts; this loop then waits for a
+                    // tick already running, and DoEvents keeps the UI thread responsive while it
+                    // waits.
+                    while (IsTimerWorking)
+                    {
+                        System.Threading.Thread.Sleep(0);
+                        Application.DoEvents();
+                    }
+                    StopOperationTimer();
+                    // Alarms are cleared before the stop command, with a 200 ms pause after each
+                    // so the drive can act before the next command or the read that follows.
+                    rs232.ExecuteSCLCommand("ALMRES");
+                    System.Threading.Thread.Sleep(200);
+                    rs232.ExecuteSCLCommand("ST");
+                    System.Threading.Thread.Sleep(200);
+                }
+
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                // Runs even when the user cancels or a command throws, so the shown parameters are
+                // re-read and the timer is restarted in every case. Any exception from the
+                // commands themselves is swallowed here.
+                btnRead_Click(sender, e);
+                btnResetdsp.Enabled = true;
+                timer1.Start();
+            }
+
+        }
+        #endregion
+
+    }
+}
