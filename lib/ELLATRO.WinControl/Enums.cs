@@ -1,0 +1,8 @@
+namespace ELLATRO.WinControl.Enums
+{
+    public enum RadioButtonDirection
+    {
+        Horizontal,
+        Vertical
+    }
+}
