@@ -1,10 +1,6 @@
 using ELLATRO.BLDConfigurator.BLL;
 using ELLATRO.BLDConfigurator.Common;
 using ELLATRO.Communication;
-using ELLATRO.Communication.Common;
-using ELLATRO.Communication.RS232;
-using ELLATRO.Communication.RS485;
-using ELLATRO.Communication.TCPIP;
 using ELLATRO.Utility;
 
 namespace ELLATRO.BLDConfigurator.AppMain

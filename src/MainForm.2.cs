@@ -1,12 +1,8 @@
 using ELLATRO.BLDConfigurator.AppMain.Properties;
 using ELLATRO.BLDConfigurator.BLL;
-using ELLATRO.BLDConfigurator.BLL.PR;
-using ELLATRO.BLDConfigurator.BLL.RS485;
 using ELLATRO.BLDConfigurator.Common;
-using ELLATRO.BLDConfigurator.Common.AppEnum;
+using static ELLATRO.BLDConfigurator.Common.AppEnum;
 using ELLATRO.BLDConfigurator.Model;
-using ELLATRO.BLDConfigurator.Utility;
-using ELLATRO.BLDConfigurator.UtilityDLL;
 using ELLATRO.Communication;
 using ELLATRO.ControlHelper;
 using ELLATRO.Globalization;
@@ -42,93 +38,93 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
                 // Raw values are scaled for display: a JogVelocity of 2400 shows as 2400 / 240.0 =
                 // 10, and a JogAccel of 60 shows as 60 / 6.0 = 10.
-                txtMaxVel.Value = (bldData.JogVelocity / 240.0);
-                txtMaxAcl.Value = (bldData.JogAccel / 6.0);
-                txtMaxDec.Value = (bldData.JogDecel / 6.0);
-                txtMaxMod.Value = (bldData.MaxAccel / 6.0);
+                velocityEditorJogSpeed.Value = (bldData.JogVelocity / 240.0);
+                accelerationEditorJogAccel.Value = (bldData.JogAccel / 6.0);
+                accelerationEditorJogDecel.Value = (bldData.JogDecel / 6.0);
+                accelerationEditorAcceleration.Value = (bldData.MaxAccel / 6.0);
 
-                txtMaxErr.Value = (bldData.VelocityErrorRange / 240.0);
+                velocityEditorSetting2.Value = (bldData.VelocityErrorRange / 240.0);
 
-                txtAVFF.Value = bldData.AnalogFilterFrequency;
+                numericSetting1.Value = bldData.AnalogFilterFrequency;
                 // Casting to double before dividing keeps the fraction: 300 / 240.0 gives 1.25.
                 // The integer division used for WaveSpeed later drops it.
-                txtAVS.Value = (double)bldData.AnalogVelocityScale / 240.0;
+                velocityEditorVelocity.Value = (double)bldData.AnalogVelocityScale / 240.0;
 
-                txtVG.Value = bldData.VelocityModeGain;
-                txtVIG.Value = bldData.VelocityModeIntegGain;
-                txtCG.Value = bldData.CurrentGain;
-                txtCIG.Value = bldData.CurrentIntegGain;
-                txtCFF.Value = bldData.CurrentFliterFrequency;
-                txtCLG.Value = bldData.CurrentClipingGain;
-                txtCFG.Value = bldData.CurrentFilterGain;
-                txtVFF.Value = bldData.VelocityFeedfwd;
+                trackBarGain1.Value = bldData.VelocityModeGain;
+                trackBarGain2.Value = bldData.VelocityModeIntegGain;
+                trackBarGain3.Value = bldData.CurrentGain;
+                trackBarGain4.Value = bldData.CurrentIntegGain;
+                trackBarGain5.Value = bldData.CurrentFliterFrequency;
+                trackBarGain6.Value = bldData.CurrentClipingGain;
+                trackBarGain7.Value = bldData.CurrentFilterGain;
+                trackBarGain8.Value = bldData.VelocityFeedfwd;
 
-                txtSpd1.Value = (double)bldData.VelocitySetting1 / 240.0;
-                txtSpd2.Value = (double)bldData.VelocitySetting2 / 240.0;
-                txtSpd3.Value = (double)bldData.VelocitySetting3 / 240.0;
-                txtSpd4.Value = (double)bldData.VelocitySetting4 / 240.0;
-                txtSpd5.Value = (double)bldData.VelocitySetting5 / 240.0;
-                txtSpd6.Value = (double)bldData.VelocitySetting6 / 240.0;
-                txtSpd7.Value = (double)bldData.VelocitySetting7 / 240.0;
-                txtSpd8.Value = (double)bldData.VelocitySetting8 / 240.0;
-                txtAVO.Value = bldData.AnalogVelocityOffset;
-                txtAVD.Value = bldData.AnalogVelocityDeadband;
+                velocityEditorSpeed0.Value = (double)bldData.VelocitySetting1 / 240.0;
+                velocityEditorSpeed1.Value = (double)bldData.VelocitySetting2 / 240.0;
+                velocityEditorSpeed2.Value = (double)bldData.VelocitySetting3 / 240.0;
+                velocityEditorSpeed3.Value = (double)bldData.VelocitySetting4 / 240.0;
+                velocityEditorSpeed4.Value = (double)bldData.VelocitySetting5 / 240.0;
+                velocityEditorSpeed5.Value = (double)bldData.VelocitySetting6 / 240.0;
+                velocityEditorSpeed6.Value = (double)bldData.VelocitySetting7 / 240.0;
+                velocityEditorSpeed7.Value = (double)bldData.VelocitySetting8 / 240.0;
+                numericSetting3.Value = bldData.AnalogVelocityOffset;
+                numericSetting4.Value = bldData.AnalogVelocityDeadband;
 
                 // The group byte is shown by its decimal value, for example 48 shows as "48", not
                 // as the character that byte encodes.
                 byte[] tempGroup = new byte[] { bldData.Group };
                 string strGroup = System.Text.Encoding.ASCII.GetString(tempGroup);
-                ComboBoxHelper.ShowDefaultValue(cbbCommGroup, tempGroup[0].ToString());
+                ComboBoxHelper.ShowDefaultValue(comboBoxAddress, tempGroup[0].ToString());
                 int ctrlMode = bldData.ControlMode;
                 // Control mode 10 and the range 11 to 14 each select a fixed input layout. Any
                 // other value leaves the mode box and input options unchanged.
                 if (ctrlMode == 10)
                 {
-                    cbbCtrlMode.SelectedValue = "1";
-                    cInputX1.InputOption = Common.AppEnum.InputoptionX1.NotUsed;
-                    cInputX2.InputOption = Common.AppEnum.InputoptionX2.NotUsed;
-                    cInputX3.InputOption = Common.AppEnum.InputoptionX3.EnableOrDisable;
-                    cInputX4.InputOption = Common.AppEnum.InputoptionX4.NotUsed;
-                    cInputX5.EnumInputOption = typeof(AppEnum.InputoptionX5);
-                    cInputX5.InputOption = Common.AppEnum.InputoptionX5.NotUsed;
-                    cInputX6.InputOption = Common.AppEnum.InputoptionX6.NotUsed;
-                    cInputX7.InputOption = Common.AppEnum.InputoptionX7.NotUsed;
-                    cInputX8.InputOption = Common.AppEnum.InputoptionX8.NotUsed;
+                    radioButtonListControlMode.SelectedValue = "1";
+                    inputSettings1.InputOption = Common.AppEnum.InputoptionX1.NotUsed;
+                    inputSettings2.InputOption = Common.AppEnum.InputoptionX2.NotUsed;
+                    inputSettings3.InputOption = Common.AppEnum.InputoptionX3.EnableOrDisable;
+                    inputSettings4.InputOption = Common.AppEnum.InputoptionX4.NotUsed;
+                    inputSettings5.EnumInputOption = typeof(AppEnum.InputoptionX5);
+                    inputSettings5.InputOption = Common.AppEnum.InputoptionX5.NotUsed;
+                    inputSettings6.InputOption = Common.AppEnum.InputoptionX6.NotUsed;
+                    inputSettings7.InputOption = Common.AppEnum.InputoptionX7.NotUsed;
+                    inputSettings8.InputOption = Common.AppEnum.InputoptionX8.NotUsed;
                 }
                 else if (ctrlMode >= 11 && ctrlMode <= 14)
                 {
-                    cbbCtrlMode.SelectedValue = "3";
-                    cInputX1.InputOption = Common.AppEnum.InputoptionX1.Direction;
-                    cInputX2.InputOption = Common.AppEnum.InputoptionX2.StopMode;
-                    cInputX3.InputOption = Common.AppEnum.InputoptionX3.EnableOrDisable;
-                    cInputX4.InputOption = Common.AppEnum.InputoptionX4.SpeedSet;
-                    cInputX5.EnumInputOption = typeof(AppEnum.InputoptionX5);
-                    cInputX5.InputOption = Common.AppEnum.InputoptionX5.StopMoving;
-                    cInputX6.InputOption = Common.AppEnum.InputoptionX6.M0;
-                    cInputX7.InputOption = Common.AppEnum.InputoptionX7.M1;
-                    cInputX8.InputOption = Common.AppEnum.InputoptionX8.M2;
+                    radioButtonListControlMode.SelectedValue = "3";
+                    inputSettings1.InputOption = Common.AppEnum.InputoptionX1.Direction;
+                    inputSettings2.InputOption = Common.AppEnum.InputoptionX2.StopMode;
+                    inputSettings3.InputOption = Common.AppEnum.InputoptionX3.EnableOrDisable;
+                    inputSettings4.InputOption = Common.AppEnum.InputoptionX4.SpeedSet;
+                    inputSettings5.EnumInputOption = typeof(AppEnum.InputoptionX5);
+                    inputSettings5.InputOption = Common.AppEnum.InputoptionX5.StopMoving;
+                    inputSettings6.InputOption = Common.AppEnum.InputoptionX6.M0;
+                    inputSettings7.InputOption = Common.AppEnum.InputoptionX7.M1;
+                    inputSettings8.InputOption = Common.AppEnum.InputoptionX8.M2;
                 }
                 // The inputs are shown read-only. Only X5 can be edited, and only when the
                 // firmware is later than H.
-                cInputX1.Enabled = false;
-                cInputX2.Enabled = false;
-                cInputX3.Enabled = false;
-                cInputX4.Enabled = false;
-                cInputX5.Enabled = AppSettings.FirmwareIsLaterThanH;
-                cInputX6.Enabled = false;
-                cInputX7.Enabled = false;
-                cInputX8.Enabled = false;
+                inputSettings1.Enabled = false;
+                inputSettings2.Enabled = false;
+                inputSettings3.Enabled = false;
+                inputSettings4.Enabled = false;
+                inputSettings5.Enabled = AppSettings.FirmwareIsLaterThanH;
+                inputSettings6.Enabled = false;
+                inputSettings7.Enabled = false;
+                inputSettings8.Enabled = false;
 
                 uint protocol = bldData.Protocol;
                 // Protocol values 1 to 5 map to indexes 0 to 4, so protocol 3 selects index 2. A
                 // value of 0 or above 5 falls back to the first entry.
                 if (protocol == 0 || protocol > 5)
                 {
-                    cbbTachoutProtocol.SelectedIndex = 0;
+                    comboBoxFrequency.SelectedIndex = 0;
                 }
                 else
                 {
-                    cbbTachoutProtocol.SelectedIndex = (int)(protocol - 1);
+                    comboBoxFrequency.SelectedIndex = (int)(protocol - 1);
                 }
 
 
@@ -140,88 +136,88 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 int motorFlag = bldData.MotorFlag;
                 int currentSetFlag = bldData.CurrentSetFlag;
 
-                txtMotorPoleCounts.Value = bldData.PoleCount;
+                numericPoles.Value = bldData.PoleCount;
 
                 // Any non-zero flag selects the 12-bit setting.
                 if (currentSetFlag == 0)
                 {
-                    cbbMotorCurrentSet.SelectedValue = "0";//10bit
+                    radioButtonListMotorOption.SelectedValue = "0";//10bit
                 }
                 else
                 {
-                    cbbMotorCurrentSet.SelectedValue = "1";//12bit
+                    radioButtonListMotorOption.SelectedValue = "1";//12bit
                 }
-                cOutputX1.OutputOption = (Common.AppEnum.OutputOption)bldData.OutputOption1;
-                cOutputX2.OutputOption = (Common.AppEnum.OutputOption)bldData.OutputOption2;
+                outputSettings1.OutputOption = (Common.AppEnum.OutputOption)bldData.OutputOption1;
+                outputSettings2.OutputOption = (Common.AppEnum.OutputOption)bldData.OutputOption2;
                 if (bldData.OutputOption1 == 2)
                 {
                     // Only outputs set to option 2 get a tach-out option; for any other option the
                     // control keeps whatever tach-out option it already had.
-                    ShowTachoutOption(cOutputX1, bldData.TarchOutCount, bldData.PoleCount);
+                    ShowTachoutOption(outputSettings1, bldData.TarchOutCount, bldData.PoleCount);
                 }
                 if (bldData.OutputOption2 == 2)
                 {
-                    ShowTachoutOption(cOutputX2, bldData.TarchOutCount, bldData.PoleCount);
+                    ShowTachoutOption(outputSettings2, bldData.TarchOutCount, bldData.PoleCount);
                 }
                 if (outputPolarity == 0)
                 {
-                    cbbOutputPolarity.SelectedValue = "0";
+                    radioButtonListInputLogic.SelectedValue = "0";
                 }
                 else
                 {
-                    cbbOutputPolarity.SelectedValue = "1";
+                    radioButtonListInputLogic.SelectedValue = "1";
                 }
                 // A motor flag of 1 picks a preset motor by its trimmed name, and 0 shows the name
                 // as custom text. Any other value changes neither the radio buttons nor the name.
                 if (motorFlag == 1)
                 {
-                    rbtPreset.Checked = true;
-                    ComboBoxHelper.ShowDefaultText(cbbInDriveMotor, bldData.MotorName.Trim());
+                    radioButtonStandardMotor.Checked = true;
+                    ComboBoxHelper.ShowDefaultText(comboBoxMotor, bldData.MotorName.Trim());
                 }
                 else if (motorFlag == 0)
                 {
-                    rbtCustom.Checked = true;
-                    txtMotorName.Text = bldData.MotorName;
+                    radioButtonCustomMotor.Checked = true;
+                    textBoxCustomMotor.Text = bldData.MotorName;
                 }
                 if (speed == 4)
                 {
-                    cbbBaudRate.SelectedValue = "4";
+                    radioButtonListDirection.SelectedValue = "4";
                 }
                 else
                 {
-                    cbbBaudRate.SelectedValue = "200";
+                    radioButtonListDirection.SelectedValue = "200";
                 }
 
                 // Currents are stored in hundredths: 250 shows as 2.50. Speeds use the same 240
                 // scale as above.
-                txtMaxMotorPeakCurr.Value = (double)bldData.MotorMaxCurrent / 100.0;
-                txtMotorRatedCurr.Value = (double)bldData.MotorRatedCurrent / 100.0;
-                txtMotorMaxSpd.Value = (double)bldData.MotorMaxSpeed / 240.0;
-                txtMotorRatedSpd.Value = (double)bldData.MotorRatedSpeed / 240.0;
-                txtMotorWinding.Value = bldData.WindWiring;
-                txtHB1Sector.Value = bldData.HallSector1;
-                txtHB2Sector.Value = bldData.HallSector2;
-                txtHB3Sector.Value = bldData.HallSector3;
-                txtHB4Sector.Value = bldData.HallSector4;
-                txtHB5Sector.Value = bldData.HallSector5;
-                txtHB6Sector.Value = bldData.HallSector6;
-                txtHB1AngleCW.Value = bldData.HallAngleCW1;
-                txtHB2AngleCW.Value = bldData.HallAngleCW2;
-                txtHB3AngleCW.Value = bldData.HallAngleCW3;
-                txtHB4AngleCW.Value = bldData.HallAngleCW4;
-                txtHB5AngleCW.Value = bldData.HallAngleCW5;
-                txtHB6AngleCW.Value = bldData.HallAngleCW6;
-                txtHB1AngleCCW.Value = bldData.HallAngleCCW1;
-                txtHB2AngleCCW.Value = bldData.HallAngleCCW2;
-                txtHB3AngleCCW.Value = bldData.HallAngleCCW3;
-                txtHB4AngleCCW.Value = bldData.HallAngleCCW4;
-                txtHB5AngleCCW.Value = bldData.HallAngleCCW5;
-                txtHB6AngleCCW.Value = bldData.HallAngleCCW6;
-                txtThlodCurrent.Value = bldData.MotorWeakenCurrent;
-                txtMovingPeriodOfWeakMagCurr.Value = bldData.MotorWeakenGain;
-                txtAdjOfWeakMagCurr.Value = bldData.MotorWeakenIntegGain;
-                txtMaxCurr.Value = bldData.MaxCurrent / 100.0;
-                txtMaxPeakCurr.Value = bldData.PeakCurrent / 100.0;
+                numericPeakCurrent.Value = (double)bldData.MotorMaxCurrent / 100.0;
+                numericRatedCurrent.Value = (double)bldData.MotorRatedCurrent / 100.0;
+                velocityEditorMaxSpeed.Value = (double)bldData.MotorMaxSpeed / 240.0;
+                velocityEditorRatedSpeed.Value = (double)bldData.MotorRatedSpeed / 240.0;
+                numericAngle.Value = bldData.WindWiring;
+                numericResult1.Value = bldData.HallSector1;
+                numericResult2.Value = bldData.HallSector2;
+                numericResult3.Value = bldData.HallSector3;
+                numericResult4.Value = bldData.HallSector4;
+                numericResult5.Value = bldData.HallSector5;
+                numericResult6.Value = bldData.HallSector6;
+                numericA1.Value = bldData.HallAngleCW1;
+                numericA2.Value = bldData.HallAngleCW2;
+                numericA3.Value = bldData.HallAngleCW3;
+                numericA4.Value = bldData.HallAngleCW4;
+                numericA5.Value = bldData.HallAngleCW5;
+                numericA6.Value = bldData.HallAngleCW6;
+                numericB1.Value = bldData.HallAngleCCW1;
+                numericB2.Value = bldData.HallAngleCCW2;
+                numericB3.Value = bldData.HallAngleCCW3;
+                numericB4.Value = bldData.HallAngleCCW4;
+                numericB5.Value = bldData.HallAngleCCW5;
+                numericB6.Value = bldData.HallAngleCCW6;
+                numericMotorParam1.Value = bldData.MotorWeakenCurrent;
+                numericMotorParam2.Value = bldData.MotorWeakenGain;
+                numericMotorParam3.Value = bldData.MotorWeakenIntegGain;
+                numericContinuousCurrent.Value = bldData.MaxCurrent / 100.0;
+                numericPeakCurrentLimit.Value = bldData.PeakCurrent / 100.0;
             }
             catch (Exception ex)
             {
@@ -275,9 +271,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
             RS485Adr = (int)0x12;
             drvTypeNumber = -1;
             needLoadFirstTime = true;
-            rs232 = CommunicationFactory.GetInstance().CreateCommunication(CommunicationFactory.CommunicationType.SerialPort);
+            _communication = CommunicationFactory.GetInstance().CreateCommunication(CommunicationFactory.CommunicationType.SerialPort);
             m_SendData = string.Empty;
-            m_ReceivedBuf = new List<byte>();
+            _receiveBuffer = new List<byte>();
             UPLOADFILE_NAME = ".\\UploadedParameters.SCLprm";
 
             UploadedParas = string.Empty;
@@ -296,41 +292,41 @@ namespace ELLATRO.BLDConfigurator.AppMain
             string ProductName = string.Empty;
             if (AppSettings.CurrentCompanyFlag == CompanyFlag.ELLATRO)
             {
-                picCompany.Image = Resources.ELLATRO_new_logo;
+                pictureBoxLogo.Image = Resources.ELLATRO_new_logo;
                 ProductName = Application.ProductName;
             }
             else if (AppSettings.CurrentCompanyFlag == CompanyFlag.Bradetia)
             {
-                picCompany.Image = Resources.Bradetia_Logo;
+                pictureBoxLogo.Image = Resources.Bradetia_Logo;
                 ProductName = "BRADETIA BLDC";
             }
             else
             {
-                picCompany.Image = Resources.AMP_Logo;
+                pictureBoxLogo.Image = Resources.AMP_Logo;
                 ProductName = "ISMA Weichu";
             }
 
             //文件头
             this.Text = string.Format("{0} Configurator V{1}", ProductName, Application.ProductVersion);
-            ComboBoxHelper.BindComboBox(cbbDriveType, typeof(DriveModel));
-            ctsCOMSettingsEx1.EnumRS485Address = typeof(RS485Address);
+            ComboBoxHelper.BindComboBox(comboBoxModel, typeof(DriveModel));
+            communicationSettings.EnumRS485Address = typeof(RS485Address);
             // The RS485 address is set here and then cleared again below once the link type is
             // RS232.
-            ctsCOMSettingsEx1.RS485Address = "48";
-            ComboBoxHelper.BindComboBox(cbbCommGroup, typeof(RS485Group));
+            communicationSettings.RS485Address = "48";
+            ComboBoxHelper.BindComboBox(comboBoxAddress, typeof(RS485Group));
             // The timer is held off while the event handler and enum bindings are set up, then
             // started again.
-            timer1.Stop();
+            timerStatus.Stop();
 
-            ctsCOMSettingsEx1.EthernetOptionVisible = false;
-            ctsCOMSettingsEx1.CommunicationType = CommunicationSettingsEx.EnumCommunicationTypeEx.RS232;
-            ctsCOMSettingsEx1.RS485Address = "";
-            rs232.OnReceiveData += new ReceiveDataEventHandler(rs232_OnReceiveData);
+            communicationSettings.EthernetOptionVisible = false;
+            communicationSettings.CommunicationType = CommunicationSettingsEx.EnumCommunicationTypeEx.RS232;
+            communicationSettings.RS485Address = "";
+            _communication.OnReceiveData += new ReceiveDataEventHandler(rs232_OnReceiveData);
             BindEnumToControl();
-            timer1.Start();
+            timerStatus.Start();
 
             //是否已联机
-            if (!IsOnline)
+            if (!_isConnected)
             {
                 // When no device is connected the extra-hardware form opens before the language is
                 // applied and the controls are disabled.
@@ -339,13 +335,13 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
             if (AppSettings.CurrentLanguage == Language.English)
             {
-                rbtEn.Checked = true;
-                rbtSch.Checked = false;
+                toolStripMenuItemLanguage1.Checked = true;
+                toolStripMenuItemLanguage2.Checked = false;
             }
             else
             {
-                rbtEn.Checked = false;
-                rbtSch.Checked = true;
+                toolStripMenuItemLanguage1.Checked = false;
+                toolStripMenuItemLanguage2.Checked = true;
             }
 
             // The language is set before it is applied to the form, so every control text is taken
@@ -353,51 +349,51 @@ namespace ELLATRO.BLDConfigurator.AppMain
             Language.SetCurrentLanguage(AppSettings.CurrentLanguage);
             Language.SetLanguage(this);
 
-            SetControlsIsEnabled(IsOnline);
+            SetControlsIsEnabled(_isConnected);
         }
 
         /// <summary>
         /// Runs on the serial port's receive thread. The buffer is copied first so the UI thread
-        /// gets its own list, and Invoke blocks until UpdateReceivedBuf has run, so IsReceivedData
+        /// gets its own list, and Invoke blocks until ProcessReceivedData has run, so _isReceiving
         /// stays true for the whole hand-off.
         /// </summary>
         private void rs232_OnReceiveData(object Sender)
         {
-            IsReceivedData = true;
+            _isReceiving = true;
 
-            List<byte> receivedBuf = new List<byte>(rs232.ReceivedBuf.ToArray());
+            List<byte> receivedBuf = new List<byte>(_communication.ReceivedBuf.ToArray());
             // An empty receive raises no UI update.
             if (receivedBuf.Count > 0)
             {
-                UpdateReceivedBufEventHandler updateReceivedBuf = new UpdateReceivedBufEventHandler(UpdateReceivedBuf);
+                ReceivedDataHandler updateReceivedBuf = new ReceivedDataHandler(ProcessReceivedData);
                 this.Invoke(updateReceivedBuf, new object[] { receivedBuf });
             }
 
-            IsReceivedData = false;
+            _isReceiving = false;
         }
 
         #region GetParametersTreeView
 
         private void InitTypeCodeChecked()
         {
-            picStatus.Image = Resources.Red;
+            pictureBoxDriveStatus.Image = Resources.Red;
 
 
-            for (int i = 0; i < ctsLedStatus.Count; i++)
+            for (int i = 0; i < statusListDriveStatus.Count; i++)
             {
-                ctsLedStatus.SetStatus(i, StatusList.StatusColor.Silver);
+                statusListDriveStatus.SetStatus(i, StatusList.StatusColor.Silver);
             }
-            for (int i = 0; i < ctsLedAlarms.Count; i++)
+            for (int i = 0; i < statusListAlarm.Count; i++)
             {
-                ctsLedAlarms.SetStatus(i, StatusList.StatusColor.Silver);
+                statusListAlarm.SetStatus(i, StatusList.StatusColor.Silver);
             }
-            for (int i = 0; i < ctsLblStatus.Count; i++)
+            for (int i = 0; i < statusListIOStatus.Count; i++)
             {
-                ctsLblStatus.SetStatus(i, StatusList.StatusColor.Silver);
+                statusListIOStatus.SetStatus(i, StatusList.StatusColor.Silver);
             }
-            for (int i = 0; i < ctsLblAlarms.Count; i++)
+            for (int i = 0; i < statusListWarning.Count; i++)
             {
-                ctsLblAlarms.SetStatus(i, StatusList.StatusColor.Silver);
+                statusListWarning.SetStatus(i, StatusList.StatusColor.Silver);
             }
         }
 
@@ -409,18 +405,16 @@ namespace ELLATRO.BLDConfigurator.AppMain
             //若断开连接，清除通信地址
             if (!isEnabled)
             {
-                txtCommAddr.Text = "";
+                comboBoxAddress.Text = "";
             }
 
-            tabControl.Enabled = isEnabled;
-            btnStoreToFaseeprom.Enabled = isEnabled;
-            btnRestoreFromFaseeprom.Enabled = isEnabled;
-            btnResetdsp.Enabled = isEnabled;
-            btnRead.Enabled = isEnabled;
-            btnWrite.Enabled = isEnabled;
-            btnSaveAs.Enabled = isEnabled;
-            btnOpen.Enabled = isEnabled;
-            btnConnect.Enabled = isEnabled;
+            tabControlMain.Enabled = isEnabled;
+            toolStripButtonRestore.Enabled = isEnabled;
+            buttonAlarmReset.Enabled = isEnabled;
+            buttonUpload.Enabled = isEnabled;
+            buttonDownload.Enabled = isEnabled;
+            toolStripButtonSave.Enabled = isEnabled;
+            toolStripButtonOpen.Enabled = isEnabled;
         }
         #endregion
 
@@ -461,51 +455,51 @@ namespace ELLATRO.BLDConfigurator.AppMain
         #region CtrlMode_Selected
         private void cbbDriveType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cbbDriveType.SelectedItem != null)
+            if (comboBoxModel.SelectedItem != null)
             {
-                // Once set here, IsSettingParameter stays set; this handler never clears it.
-                IsSettingParameter = true;
-                ControlMode ctrlMode = (ControlMode)Convert.ToInt32(cbbCtrlMode.SelectedValue);
+                // Once set here, _isParameterChanged stays set; this handler never clears it.
+                _isParameterChanged = true;
+                ControlMode ctrlMode = (ControlMode)Convert.ToInt32(radioButtonListControlMode.SelectedValue);
                 if (ctrlMode == ControlMode.SCLIOMode || ctrlMode == ControlMode.ModbusIOMode)
                 {
-                    cInputX1.InputOption = Common.AppEnum.InputoptionX1.Direction;
-                    cInputX2.InputOption = Common.AppEnum.InputoptionX2.StopMode;
-                    cInputX3.InputOption = Common.AppEnum.InputoptionX3.EnableOrDisable;
-                    cInputX4.InputOption = Common.AppEnum.InputoptionX4.SpeedSet;
+                    inputSettings1.InputOption = Common.AppEnum.InputoptionX1.Direction;
+                    inputSettings2.InputOption = Common.AppEnum.InputoptionX2.StopMode;
+                    inputSettings3.InputOption = Common.AppEnum.InputoptionX3.EnableOrDisable;
+                    inputSettings4.InputOption = Common.AppEnum.InputoptionX4.SpeedSet;
 
                     // The newer X5 option list is also used when offline, since no firmware
                     // version is known then. The option type is swapped only when it differs, so
                     // the control is not rebuilt needlessly.
-                    if (AppSettings.FirmwareIsLaterThanH || !IsOnline)
+                    if (AppSettings.FirmwareIsLaterThanH || !_isConnected)
                     {
-                        if (this.cInputX5.EnumInputOption != typeof(AppEnum.InputoptionX5_ThanHFirmware))
+                        if (this.inputSettings5.EnumInputOption != typeof(AppEnum.InputoptionX5_ThanHFirmware))
                         {
-                            this.cInputX5.EnumInputOption = typeof(AppEnum.InputoptionX5_ThanHFirmware);
+                            this.inputSettings5.EnumInputOption = typeof(AppEnum.InputoptionX5_ThanHFirmware);
                         }
-                        this.cInputX5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen;
+                        this.inputSettings5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen;
                     }
                     else
                     {
-                        if (this.cInputX5.EnumInputOption != typeof(AppEnum.InputoptionX5))
+                        if (this.inputSettings5.EnumInputOption != typeof(AppEnum.InputoptionX5))
                         {
-                            this.cInputX5.EnumInputOption = typeof(AppEnum.InputoptionX5);
+                            this.inputSettings5.EnumInputOption = typeof(AppEnum.InputoptionX5);
                         }
-                        this.cInputX5.InputOption = AppEnum.InputoptionX5.StopMoving;
+                        this.inputSettings5.InputOption = AppEnum.InputoptionX5.StopMoving;
                     }
 
-                    cInputX6.InputOption = Common.AppEnum.InputoptionX6.M0;
-                    cInputX7.InputOption = Common.AppEnum.InputoptionX7.M1;
-                    cInputX8.InputOption = Common.AppEnum.InputoptionX8.M2;
+                    inputSettings6.InputOption = Common.AppEnum.InputoptionX6.M0;
+                    inputSettings7.InputOption = Common.AppEnum.InputoptionX7.M1;
+                    inputSettings8.InputOption = Common.AppEnum.InputoptionX8.M2;
                 }
                 else if (ctrlMode == ControlMode.SCLVelocity || ctrlMode == ControlMode.ModbusVelocity)
                 {
-                    cInputX1.InputOption = Common.AppEnum.InputoptionX1.NotUsed;
-                    cInputX2.InputOption = Common.AppEnum.InputoptionX2.NotUsed;
-                    cInputX3.InputOption = Common.AppEnum.InputoptionX3.EnableOrDisable;
-                    cInputX4.InputOption = Common.AppEnum.InputoptionX4.NotUsed;
-                    cInputX6.InputOption = Common.AppEnum.InputoptionX6.NotUsed;
-                    cInputX7.InputOption = Common.AppEnum.InputoptionX7.NotUsed;
-                    cInputX8.InputOption = Common.AppEnum.InputoptionX8.NotUsed;
+                    inputSettings1.InputOption = Common.AppEnum.InputoptionX1.NotUsed;
+                    inputSettings2.InputOption = Common.AppEnum.InputoptionX2.NotUsed;
+                    inputSettings3.InputOption = Common.AppEnum.InputoptionX3.EnableOrDisable;
+                    inputSettings4.InputOption = Common.AppEnum.InputoptionX4.NotUsed;
+                    inputSettings6.InputOption = Common.AppEnum.InputoptionX6.NotUsed;
+                    inputSettings7.InputOption = Common.AppEnum.InputoptionX7.NotUsed;
+                    inputSettings8.InputOption = Common.AppEnum.InputoptionX8.NotUsed;
                 }
             }
         }
@@ -513,7 +507,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
         private void cbbDriveModel_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ComboBoxItem cbi = (ComboBoxItem)cbbDriveType.SelectedItem;
+            ComboBoxItem cbi = (ComboBoxItem)comboBoxModel.SelectedItem;
             if (cbi != null)
             {
                 drvTypeNumber = Convert.ToInt32(cbi.Value);
@@ -522,13 +516,13 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 // previous maximums, and setDriveParems runs for every type.
                 if (drvTypeNumber == 0x8C)
                 {
-                    txtMaxCurr.Maximum = 10;
-                    txtMaxPeakCurr.Maximum = 20;
+                    numericContinuousCurrent.Maximum = 10;
+                    numericPeakCurrentLimit.Maximum = 20;
                 }
                 else if (drvTypeNumber == 0x8B)
                 {
-                    txtMaxCurr.Maximum = 5;
-                    txtMaxPeakCurr.Maximum = 10;
+                    numericContinuousCurrent.Maximum = 5;
+                    numericPeakCurrentLimit.Maximum = 10;
                 }
 
                 setDriveParems(drvTypeNumber);
@@ -537,7 +531,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         #region DisplayMsg
         private void SetHistory(string str)
         {
-            txtRspns.AppendHistory(str);
+            sclTerminal.AppendHistory(str);
         }
 
         /// <summary>
@@ -565,10 +559,10 @@ namespace ELLATRO.BLDConfigurator.AppMain
             // flag is read after each pass, so clearing it lets the current pass finish first.
             do
             {
-                for (int nIndex = 0; nIndex < asScript.ScriptLines.Length; ++nIndex)
+                for (int nIndex = 0; nIndex < sclScript.ScriptLines.Length; ++nIndex)
                 {
 
-                    string Line = asScript.ScriptLines[nIndex];
+                    string Line = sclScript.ScriptLines[nIndex];
                     if (Line.Length > 0)
                     {
                         // A line starting with '%' is a delay, not a command: "%500" sleeps 500
@@ -590,17 +584,17 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
                             // Waits for the timer handler to finish before sending, so timer
                             // traffic and script commands never overlap on the serial link.
-                            // IsSendingData is then raised so the timer can hold off while this
+                            // _isCommandProcessing is then raised so the timer can hold off while this
                             // command is in flight.
-                            while (IsTimerWorking)
+                            while (_isMonitoring)
                             {
                                 Thread.Sleep(0);
                             }
-                            IsSendingData = true;
+                            _isCommandProcessing = true;
                             // The drive's reply text comes back from this call and is shown in the
                             // history; the 50 is passed through to the helper as it stands.
-                            string recvData = CommunicationHelper.ExecuteSCLCommandWithResponse(rs232, Line, 50);
-                            IsSendingData = false;
+                            string recvData = CommunicationHelper.ExecuteSCLCommandWithResponse(_communication, Line, 50);
+                            _isCommandProcessing = false;
                             DisplayMsg(recvData + Environment.NewLine);
                         }
 
@@ -612,7 +606,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     Application.DoEvents(); //处理在队列中的所有Windows消息
                 }
             }
-            while (asScript.EndlessLoop);
+            while (sclScript.EndlessLoop);
 
             // Do_Script runs on a worker thread, so the control reset must be marshalled back to
             // the UI thread through Invoke.
@@ -628,21 +622,21 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// </summary>
         private void StopScriptCloseThread()
         {
-            if (doScript2 != null)
+            if (_workerThread != null)
             {
-                if (doScript2.IsAlive)
+                if (_workerThread.IsAlive)
                 {
-                    doScript2.Abort();
+                    _workerThread.Abort();
                 }
             }
-            asScript.LoadScriptEnabled = true;
-            asScript.SaveScriptEnabled = true;
-            asScript.ScriptEnabled = true;
-            asScript.ClearScriptEnabled = true;
-            asScript.IsRunning = false;
-            Language.SetLanguage(asScript);
-            bIsScriptRunning = false;
-            IsSendingData = false;
+            sclScript.LoadScriptEnabled = true;
+            sclScript.SaveScriptEnabled = true;
+            sclScript.ScriptEnabled = true;
+            sclScript.ClearScriptEnabled = true;
+            sclScript.IsRunning = false;
+            Language.SetLanguage(sclScript);
+            _isRunning = false;
+            _isCommandProcessing = false;
             SetControlsIsEnabled(true);
         }
 
@@ -657,11 +651,11 @@ namespace ELLATRO.BLDConfigurator.AppMain
         private void btnRunScript_Click(object sender, EventArgs e)
         {
             // Nothing runs without an open port and a non-empty script.
-            if (rs232 == null || !rs232.IsOpen || asScript.Script.Length == 0)
+            if (_communication == null || !_communication.IsOpen || sclScript.Script.Length == 0)
                 return;
 
             // The same button starts and stops a script; while one runs, a click stops it.
-            if (bIsScriptRunning)
+            if (_isRunning)
             {
                 StopScriptCloseThread();
                 return;
@@ -672,21 +666,21 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 // These buttons are turned off so no read, write or file action can compete with
                 // the script for the port; StopScriptCloseThread turns them back on through
                 // SetControlsIsEnabled.
-                btnRead.Enabled = false;
-                btnWrite.Enabled = false;
-                btnOpen.Enabled = false;
-                btnSaveAs.Enabled = false;
+                buttonUpload.Enabled = false;
+                buttonDownload.Enabled = false;
+                toolStripButtonOpen.Enabled = false;
+                toolStripButtonSave.Enabled = false;
 
-                bIsScriptRunning = true;
-                asScript.LoadScriptEnabled = false;
-                asScript.SaveScriptEnabled = false;
-                asScript.ScriptEnabled = false;
-                asScript.ClearScriptEnabled = false;
-                asScript.IsRunning = true;
-                Language.SetLanguage(asScript);
+                _isRunning = true;
+                sclScript.LoadScriptEnabled = false;
+                sclScript.SaveScriptEnabled = false;
+                sclScript.ScriptEnabled = false;
+                sclScript.ClearScriptEnabled = false;
+                sclScript.IsRunning = true;
+                Language.SetLanguage(sclScript);
 
-                doScript2 = new Thread(Do_Script);
-                doScript2.Start();
+                _workerThread = new Thread(Do_Script);
+                _workerThread.Start();
             }
             return;
         }
@@ -728,22 +722,21 @@ namespace ELLATRO.BLDConfigurator.AppMain
             {
                 if (MessageBox.Show(Language.GetMessage("Are you sure to reset BLD parameters? Press OK to continue."), "BLD CONFIGURATOR", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    btnResetdsp.Enabled = false;
-                    timer1.Stop();
+                    buttonAlarmReset.Enabled = false;
+                    timerStatus.Stop();
                     // The timer is stopped first so no new tick starts; this loop then waits for a
                     // tick already running, and DoEvents keeps the UI thread responsive while it
                     // waits.
-                    while (IsTimerWorking)
+                    while (_isMonitoring)
                     {
                         System.Threading.Thread.Sleep(0);
                         Application.DoEvents();
                     }
-                    StopOperationTimer();
                     // Alarms are cleared before the stop command, with a 200 ms pause after each
                     // so the drive can act before the next command or the read that follows.
-                    rs232.ExecuteSCLCommand("ALMRES");
+                    _communication.ExecuteSCLCommand("ALMRES");
                     System.Threading.Thread.Sleep(200);
-                    rs232.ExecuteSCLCommand("ST");
+                    _communication.ExecuteSCLCommand("ST");
                     System.Threading.Thread.Sleep(200);
                 }
 
@@ -756,9 +749,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 // Runs even when the user cancels or a command throws, so the shown parameters are
                 // re-read and the timer is restarted in every case. Any exception from the
                 // commands themselves is swallowed here.
-                btnRead_Click(sender, e);
-                btnResetdsp.Enabled = true;
-                timer1.Start();
+                btn_Read_Parameter_Click(sender, e);
+                buttonAlarmReset.Enabled = true;
+                timerStatus.Start();
             }
 
         }

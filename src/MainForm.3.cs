@@ -14,7 +14,7 @@ using ELLATRO.Utility;
 using ELLATRO.WinControl;
 using ELLATRO.Globalization;
 using ELLATRO.BLDConfigurator.Common;
-using ELLATRO.BLDConfigurator.Common.AppEnum;
+using static ELLATRO.BLDConfigurator.Common.AppEnum;
 using ELLATRO.BLDConfigurator.BLL;
 using ELLATRO.BLDConfigurator.Model;
 
@@ -60,32 +60,32 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
         void btn_Save_Click(object sender, EventArgs e)
         {
-            dObaGq6Jua.ExecuteSCLCommand("SAVE");
+            _communication.ExecuteSCLCommand("SAVE");
             RemoveArgorithm();
 
         }
 
         void btn_Read_Click(object sender, EventArgs e)
         {
-            dObaGq6Jua.ExecuteSCLCommand("AI*");
+            _communication.ExecuteSCLCommand("AI*");
             AddArgorithm();
         }
 
         private void RemoveArgorithm()
         {
-            gUFEcvKSOD.Image = J2oE6vAJxM.Images[0];
-            M5rahC421j.Image = pDPEdrIwn4.Images[1];
+            pictureBoxWarning.Image = imageListStatus.Images[0];
+            pictureBoxAlarm.Image = imageListConnection.Images[1];
         }
 
         private void AddArgorithm()
         {
-            gUFEcvKSOD.Image = J2oE6vAJxM.Images[1];
-            M5rahC421j.Image = pDPEdrIwn4.Images[0];
+            pictureBoxWarning.Image = imageListStatus.Images[1];
+            pictureBoxAlarm.Image = imageListConnection.Images[0];
         }
 
         void btn_Update_Click(object sender, EventArgs e)
         {
-            dObaGq6Jua.ExecuteSCLCommand("TEMP=TADV");
+            _communication.ExecuteSCLCommand("TEMP=TADV");
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 }
             }
 
-            ScriptForm scriptForm = new ScriptForm();
+            ScriptForm scriptForm = new ScriptForm(_communication);
             scriptForm.Show();
         }
 
@@ -114,14 +114,14 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
         private void EnterACLMode()
         {
-            dObaGq6Jua.ExecuteSCLCommand("ACL*");
+            _communication.ExecuteSCLCommand("ACL*");
             TimeHelper.Delay(250, false);
             AppSettings.IsACLMode = true;
         }
 
         private void EnterCLMode()
         {
-            dObaGq6Jua.ExecuteACLCommand("CL", 0);
+            _communication.ExecuteACLCommand("CL", 0);
             TimeHelper.Delay(250, false);
             AppSettings.IsACLMode = false;
         }
@@ -132,8 +132,8 @@ namespace ELLATRO.BLDConfigurator.AppMain
         {
             try
             {
-                sE5a1Od26E = false;
-                rS9aLTYlOL = true;
+                _loaded = false;
+                _isUploading = true;
                 int dataLength = 0;
 
                 pb_ProgressBar.PositionMax = 212;
@@ -144,24 +144,24 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
                 string motor_errMsg = string.Empty;
 
-                ke8aBINkNa.Enabled = false;
-                rO7aALLB9t.Enabled = false;
-                va48J19x5l.Stop();
+                buttonUpload.Enabled = false;
+                buttonDownload.Enabled = false;
+                timerStatus.Stop();
                 long tickCount = System.Environment.TickCount;
                 // This waits for both flags to clear before taking the port. Unlike the save
                 // handler, this wait has no timeout, so it blocks until the other operation
                 // finishes. Application.DoEvents keeps the form responsive meanwhile.
-                while (MHAaqtZc6m || ND6aSe9bNb)
+                while (_isMonitoring || _isCommandProcessing)
                 {
                     Thread.Sleep(1);
                     Application.DoEvents();
                 }
-                // Setting ND6aSe9bNb marks the port as busy so that other handlers waiting on it
+                // Setting _isCommandProcessing marks the port as busy so that other handlers waiting on it
                 // hold off until finally clears it.
-                ND6aSe9bNb = true;
-                string sclCommand = string.Format(Command.COMMUNICATION_DATA, aOoaHDXOOE);
-                dObaGq6Jua.DiscardInBuffer();
-                string driveResponse = CommunicationHelper.ExecuteSCLCommandWithResponse(dObaGq6Jua, sclCommand);
+                _isCommandProcessing = true;
+                string sclCommand = string.Format(Command.COMMUNICATION_DATA, _driveAddressCode);
+                _communication.DiscardInBuffer();
+                string driveResponse = CommunicationHelper.ExecuteSCLCommandWithResponse(_communication, sclCommand);
                 if (driveResponse.Length >= 7)
                 {
                     // The first four characters are the version, with a dot inserted after the
@@ -169,33 +169,33 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     // the drive type number. A response shorter than 7 characters leaves the
                     // firmware flags at their previous values.
                     string version = driveResponse.Substring(0, 4).Insert(1, ".");
-                    ychaa47QI4 = Convert.ToInt32(driveResponse.Substring(4, 3));
-                    t6YatX7X4j.Text = version;
-                    ComboBoxHelper.ShowDefaultValue(oJLaX7TRoD, ychaa47QI4.ToString());
+                    _driveAddress = Convert.ToInt32(driveResponse.Substring(4, 3));
+                    textBoxVersion.Text = version;
+                    ComboBoxHelper.ShowDefaultValue(comboBoxModel, _driveAddress.ToString());
                     // These are ordinary string comparisons of the formatted version, not numeric
                     // ones. For example "G.100" ranks above "F.600" because 'G' follows 'F'. The
                     // three flags select the record layout, the input-option enum and whether
-                    // items 1 and 3 of tJ6EmylyQe are enabled.
+                    // items 1 and 3 of radioButtonListControlMode are enabled.
                     AppSettings.FirmwareIsLaterThanG = version.ToUpper().CompareTo("F.600") > 0;
                     AppSettings.FirmwareIsLaterThanH = version.ToUpper().CompareTo("G.500") > 0;
                     AppSettings.FirmwareIsSupportModbus = version.ToUpper().CompareTo("H.103C") >= 0;
                     if (AppSettings.FirmwareIsSupportModbus == false)
                     {
-                        tJ6EmylyQe.SetItemEnable(1, false);
-                        tJ6EmylyQe.SetItemEnable(3, false);
+                        radioButtonListControlMode.SetItemEnable(1, false);
+                        radioButtonListControlMode.SetItemEnable(3, false);
                     }
                     else
                     {
-                        tJ6EmylyQe.SetItemEnable(1, true);
-                        tJ6EmylyQe.SetItemEnable(3, true);
+                        radioButtonListControlMode.SetItemEnable(1, true);
+                        radioButtonListControlMode.SetItemEnable(3, true);
                     }
                     if (AppSettings.FirmwareIsLaterThanH)
                     {
-                        dcP8sdl3MG.EnumInputOption = typeof(InputoptionX5_ThanHFirmware);
+                        inputSettings5.EnumInputOption = typeof(InputoptionX5_ThanHFirmware);
                     }
                     else
                     {
-                        dcP8sdl3MG.EnumInputOption = typeof(InputoptionX5);
+                        inputSettings5.EnumInputOption = typeof(InputoptionX5);
                     }
                 }
 
@@ -218,12 +218,12 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 // ms after switching, and finally always returns the drive to CL mode, even after
                 // an error.
                 EnterACLMode();
-                List<byte> bytelist = dObaGq6Jua.ExecuteACLCommand(Command.GET_IAP_VERSION, dataLength, 1000);
+                List<byte> bytelist = _communication.ExecuteACLCommand(Command.GET_IAP_VERSION, dataLength, 1000);
                 pb_ProgressBar.Position += 2;
                 pb_ProgressBar.Refresh();
 
                 // A short reply cannot be checksummed or mapped onto the record. The code
-                // re-enables the buttons and clears ND6aSe9bNb here because this return skips
+                // re-enables the buttons and clears _isCommandProcessing here because this return skips
                 // nothing in finally, but doing it early keeps the UI usable while the message box
                 // is open.
                 if (bytelist.Count < dataLength)
@@ -231,9 +231,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     string message = Language.GetMessage("DriveCommunicationMessage");
                     string errorTitle = Language.GetMessage("Error");
                     MessageBox.Show(string.Format(message, bytelist.Count, dataLength), errorTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    this.rO7aALLB9t.Enabled = true;
-                    this.ke8aBINkNa.Enabled = true;
-                    ND6aSe9bNb = false;
+                    this.buttonDownload.Enabled = true;
+                    this.buttonUpload.Enabled = true;
+                    _isCommandProcessing = false;
                     return;
                 }
                 int checksum = 0;
@@ -252,9 +252,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     string message = Language.GetMessage("DriveCommunicationFail");
                     string errorTitle = Language.GetMessage("Error");
                     MessageBox.Show(message, errorTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    this.rO7aALLB9t.Enabled = true;
-                    this.ke8aBINkNa.Enabled = true;
-                    ND6aSe9bNb = false;
+                    this.buttonDownload.Enabled = true;
+                    this.buttonUpload.Enabled = true;
+                    _isCommandProcessing = false;
                     return;
                 }
                 // The progress bar is stepped once per received byte with a 10 ms delay each, so a
@@ -264,23 +264,23 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     ProgressBarHelper.Increase(this);
                     TimeHelper.Delay(10, true);
                 }
-                // ByteListToClass chooses the record type itself, so the cast below must use the
+                // ConvertByteListToBldData chooses the record type itself, so the cast below must use the
                 // same firmware flag; a mismatch would throw InvalidCastException, which the catch
                 // block shows.
-                object ob = ByteListToClass(bytelist);
+                object ob = ConvertByteListToBldData(bytelist);
                 if (AppSettings.FirmwareIsLaterThanG)
                 {
                     newBldData = (BldData)ob;
-                    ShowSettingsInfo(newBldData, false);
+                    showMainData(newBldData, false);
                 }
                 else
                 {
                     oldBldData = (BldDataOld)ob;
-                    ShowSettingsInfo(oldBldData);
+                    ShowParameters(oldBldData);
                 }
 
                 ProgressBarHelper.Refresh(this);
-                wN8aDIUewj = false;
+                _isParameterChanged = false;
                 MessageBox.Show("ConfiguratorSuccess", "ConfiguratorSuccessTitle", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
@@ -290,15 +290,15 @@ namespace ELLATRO.BLDConfigurator.AppMain
             finally
             {
                 ProgressBarHelper.End(this);
-                sE5a1Od26E = true;
-                ND6aSe9bNb = false;
+                _loaded = true;
+                _isCommandProcessing = false;
                 pb_ProgressBar.Position = 0;
                 pb_ProgressBar.Refresh();
                 EnterCLMode();
-                dObaGq6Jua.DiscardInBuffer();
-                ke8aBINkNa.Enabled = true;
-                rO7aALLB9t.Enabled = true;
-                va48J19x5l.Start();
+                _communication.DiscardInBuffer();
+                buttonUpload.Enabled = true;
+                buttonDownload.Enabled = true;
+                timerStatus.Start();
             }
         }
         #endregion
@@ -309,22 +309,22 @@ namespace ELLATRO.BLDConfigurator.AppMain
         {
             try
             {
-                if (rS9aLTYlOL == false && HpsaekerTj == false)
+                if (_isUploading == false && _isImported == false)
                 {
                     string message = Language.GetMessage("ButtonNoHandleMessage");
                     string infoTitle = Language.GetMessage("Info");
                     MessageBox.Show(message, infoTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                ke8aBINkNa.Enabled = false;
-                rO7aALLB9t.Enabled = false;
+                buttonUpload.Enabled = false;
+                buttonDownload.Enabled = false;
                 pb_ProgressBar.PositionMax = 212;
                 int timeout = System.Environment.TickCount;
                 bool isTimeout = false;
                 string value = string.Empty;
 
-                va48J19x5l.Stop();
-                while (MHAaqtZc6m || ND6aSe9bNb)
+                timerStatus.Stop();
+                while (_isMonitoring || _isCommandProcessing)
                 {
                     // After 1000 ms of waiting on the busy flags, the save is abandoned rather
                     // than sent over a port that is still in use.
@@ -343,37 +343,37 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     string msg = Language.GetMessage("DriveNoRespond");
                     string msgTitle = Language.GetMessage("Error");
                     MessageBox.Show(msg, msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    this.rO7aALLB9t.Enabled = true;
-                    this.ke8aBINkNa.Enabled = true;
+                    this.buttonDownload.Enabled = true;
+                    this.buttonUpload.Enabled = true;
                     pb_ProgressBar.Position = 0;
                     return;
                 }
 
-                // The value read from the drive must equal pilaEXVBkF, otherwise the settings are
+                // The value read from the drive must equal drvTypeNumber, otherwise the settings are
                 // refused before anything is sent.
-                if (ychaa47QI4 != pilaEXVBkF)
+                if (_driveAddress != drvTypeNumber)
                 {
                     string msg = Language.GetMessage("Import_DifferDriveTypeDifferent");
                     string msgTitle = Language.GetMessage("Error");
                     MessageBox.Show(msg, msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    this.rO7aALLB9t.Enabled = true;
-                    this.ke8aBINkNa.Enabled = true;
+                    this.buttonDownload.Enabled = true;
+                    this.buttonUpload.Enabled = true;
                     pb_ProgressBar.Position = 0;
                     return;
                 }
-                dObaGq6Jua.DiscardInBuffer();
-                ND6aSe9bNb = true;
+                _communication.DiscardInBuffer();
+                _isCommandProcessing = true;
 
                 ProgressBarHelper.Zero(this);
 
                 List<byte> bytelist = CreateSendCommandPackets();
                 bool hasSend = false;
 
-                // rS9aLTYlOL is set only when a packet exists, so an empty configuration does not
+                // _isUploading is set only when a packet exists, so an empty configuration does not
                 // count as a handled operation.
                 if (bytelist != null)
                 {
-                    rS9aLTYlOL = true;
+                    _isUploading = true;
                     hasSend = SendData(bytelist);
                 }
                 else
@@ -382,7 +382,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     string msgTitle = Language.GetMessage("Info");
                     MessageBox.Show(msg, msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // This return still runs finally, which switches to CL mode and resets
-                    // HpsaekerTj, so another save needs a fresh read or import.
+                    // _isImported, so another save needs a fresh read or import.
                     return;
                 }
                 for (int i = 0; i < bytelist.Count; i++)
@@ -395,9 +395,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 if (hasSend)
                 {
                     EnterCLMode();
-                    dObaGq6Jua.DiscardInBuffer();
-                    string sclCommand = string.Format(Command.COMMUNICATION_DATA, aOoaHDXOOE);
-                    string driveResponse = CommunicationHelper.ExecuteSCLCommandWithResponse(dObaGq6Jua, sclCommand);
+                    _communication.DiscardInBuffer();
+                    string sclCommand = string.Format(Command.COMMUNICATION_DATA, _driveAddressCode);
+                    string driveResponse = CommunicationHelper.ExecuteSCLCommandWithResponse(_communication, sclCommand);
                     // After a successful write the drive is queried again only to name it in the
                     // result dialog. If the reply is shorter than 7 characters, no dialog appears
                     // even though the write succeeded.
@@ -428,16 +428,16 @@ namespace ELLATRO.BLDConfigurator.AppMain
             }
             finally
             {
-                this.ke8aBINkNa.Enabled = true;
-                this.rO7aALLB9t.Enabled = true;
+                this.buttonUpload.Enabled = true;
+                this.buttonDownload.Enabled = true;
                 ProgressBarHelper.End(this);
                 EnterCLMode();
-                dObaGq6Jua.DiscardInBuffer();
-                HpsaekerTj = false;
-                ND6aSe9bNb = false;
-                // The 500 ms pause lets the drive settle before va48J19x5l restarts.
+                _communication.DiscardInBuffer();
+                _isImported = false;
+                _isCommandProcessing = false;
+                // The 500 ms pause lets the drive settle before timerStatus restarts.
                 TimeHelper.Delay(500, false);
-                va48J19x5l.Start();
+                timerStatus.Start();
             }
         }
 
@@ -445,10 +445,10 @@ namespace ELLATRO.BLDConfigurator.AppMain
         {
             List<byte> bytelist = new List<byte>();
 
-            BldData aBLD = ArrangeForm_To_BldData();
-            bytelist = BldDataToByteList(aBLD);
+            BldData aBLD = GetAllData();
+            bytelist = ConvertBldDataToByteList(aBLD);
 
-            // BldDataToByteList can return null, and the caller treats null as empty configuration
+            // ConvertBldDataToByteList can return null, and the caller treats null as empty configuration
             // data.
             if (bytelist != null)
             {
@@ -485,14 +485,14 @@ namespace ELLATRO.BLDConfigurator.AppMain
             System.Threading.Thread.Sleep(100);
             EnterACLMode();
 
-            dObaGq6Jua.ExecuteACLCommand(Command.PROGRAM_IAP_START, 0);
-            List<byte> resultBytes = dObaGq6Jua.ExecuteCommand(otherDataBuf.ToArray(), 1, 2500);
+            _communication.ExecuteACLCommand(Command.PROGRAM_IAP_START, 0);
+            List<byte> resultBytes = _communication.ExecuteCommand(otherDataBuf.ToArray(), 1, 2500);
             // The write counts as accepted only if the first reply byte is 0x06, read within 2500
             // ms. An empty reply counts as failure.
             if (resultBytes.Count > 0 && resultBytes[0] == 0x06)
             {
                 hasSend = true;
-                wN8aDIUewj = false;
+                _isParameterChanged = false;
             }
             else
             {
@@ -528,7 +528,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
                 if (openfile.FileName.EndsWith(FileType.BLDPARACONFFILE, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    HpsaekerTj = true;
+                    _isImported = true;
                     XmlDocument doc = new XmlDocument();
                     // Clearing XmlResolver stops the loader from fetching any external resources
                     // the file refers to.
@@ -536,21 +536,21 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     doc.Load(openfile.FileName);                    
 
                     object ob = LoadConfigDataInfoFromXmlDocument(doc);
-                    sE5a1Od26E = false;
+                    _loaded = false;
 
                     // A null result means the loader could not build a record. In that case the
-                    // flags keep the values set above, with sE5a1Od26E left false.
+                    // flags keep the values set above, with _loaded left false.
                     if (ob!=null)
                     {
                         // This test must match the one used to create the object in
                         // LoadConfigDataInfoFromXmlDocument, or the cast throws.
-                        if (pwRa2jR2kd || string.IsNullOrEmpty(AppSettings.FileDriveVersion))
+                        if (_isFileLaterThanG || string.IsNullOrEmpty(AppSettings.FileDriveVersion))
                         {
-                            ShowSettingsInfo((BldData)ob, true);
+                            showMainData((BldData)ob, true);
                         }
                         else
                         {
-                            ShowSettingsInfo((BldDataOld)ob);
+                            ShowParameters((BldDataOld)ob);
                         }
                     }
                     else
@@ -558,8 +558,8 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         return;
                     }
                     
-                    wN8aDIUewj = true;
-                    sE5a1Od26E = true;
+                    _isParameterChanged = true;
+                    _loaded = true;
                 }
             }
             catch (Exception ex)
@@ -588,17 +588,17 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 }
                 // A file without a FirmwareVersion node leaves version empty, so both flags are
                 // false. The newer layout is still chosen through the IsNullOrEmpty checks below.
-                pwRa2jR2kd = version.ToUpper().CompareTo("F.600") > 0;
-                hqwaIT9NK6 = version.ToUpper().CompareTo("G.500") > 0;
+                _isFileLaterThanG = version.ToUpper().CompareTo("F.600") > 0;
+                m_isOldFWVersion = version.ToUpper().CompareTo("G.500") > 0;
 
                 node = root.SelectSingleNode("Product/DriveType");
                 if (node != null && node.InnerText != string.Empty)
                 {
                     int driveType = Convert.ToInt32(node.InnerText);
-                    ComboBoxHelper.ShowDefaultValue(oJLaX7TRoD, driveType.ToString());
+                    ComboBoxHelper.ShowDefaultValue(comboBoxModel, driveType.ToString());
                 }
                 
-                if (pwRa2jR2kd || string.IsNullOrEmpty(version))
+                if (_isFileLaterThanG || string.IsNullOrEmpty(version))
                 {
                     bldData = new BldData();
                     propertys = typeof(BldData).GetProperties();
@@ -609,10 +609,10 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     propertys = typeof(BldDataOld).GetProperties();
                 }
 
-                if (hqwaIT9NK6 || string.IsNullOrEmpty(version))
-                    dcP8sdl3MG.EnumInputOption = typeof(InputoptionX5_ThanHFirmware);
+                if (m_isOldFWVersion || string.IsNullOrEmpty(version))
+                    inputSettings5.EnumInputOption = typeof(InputoptionX5_ThanHFirmware);
                 else
-                    dcP8sdl3MG.EnumInputOption = typeof(InputoptionX5);
+                    inputSettings5.EnumInputOption = typeof(InputoptionX5);
 
                 // Properties are filled by matching element names under Configuration. Missing
                 // elements keep their default values, and properties of other types are skipped. A
@@ -654,12 +654,12 @@ namespace ELLATRO.BLDConfigurator.AppMain
         {
 
             PrintDialog printDialog = new PrintDialog();
-            printDialog.Document = qBGEoEfC8u;
+            printDialog.Document = printDocument;
             if (printDialog.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
-                    qBGEoEfC8u.Print();
+                    printDocument.Print();
                 }
                 catch (Exception ex)
                 {
@@ -671,10 +671,10 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
         void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            int motorId = tJ6EmylyQe.SelectedIndex;
+            int motorId = radioButtonListControlMode.SelectedIndex;
             
-            // This throws if oJLaX7TRoD has no selected item.
-            int driveType = Convert.ToInt32(((ComboBoxItem)oJLaX7TRoD.SelectedItem).Value);
+            // This throws if comboBoxModel has no selected item.
+            int driveType = Convert.ToInt32(((ComboBoxItem)comboBoxModel.SelectedItem).Value);
             
             Font myfont = new Font("Arial", 9, FontStyle.Regular);
             Brush myBrush = Brushes.Black;
@@ -695,14 +695,14 @@ namespace ELLATRO.BLDConfigurator.AppMain
             e.Graphics.DrawString(space + Language.GetMessage("SoftVersion") + Application.ProductVersion, myfont, myBrush, titlePoint);
             titlePoint.Y += height;
 
-            e.Graphics.DrawString(space + "IAP Version：" + t6YatX7X4j.Text, myfont, myBrush, titlePoint);
+            e.Graphics.DrawString(space + "IAP Version：" + textBoxVersion.Text, myfont, myBrush, titlePoint);
             titlePoint.Y += height;
 
-            e.Graphics.DrawString(space + Language.GetMessage("DriveType") + ((ComboBoxItem)oJLaX7TRoD.SelectedItem).Text, myfont, myBrush, titlePoint);
+            e.Graphics.DrawString(space + Language.GetMessage("DriveType") + ((ComboBoxItem)comboBoxModel.SelectedItem).Text, myfont, myBrush, titlePoint);
             titlePoint.Y += height;
 
-            // ArrangeForm_To_BldData is called for its effects only; its result is not printed.
-            ArrangeForm_To_BldData();
+            // GetAllData is called for its effects only; its result is not printed.
+            GetAllData();
 
             titlePoint.Y += height * 2;
         }
@@ -711,40 +711,40 @@ namespace ELLATRO.BLDConfigurator.AppMain
         #region Pole Pairs
         private void nud_TachOutForPoleCounts_ValueChanged(object sender, EventArgs e)
         {
-            int polePairs = (int)M06aYtGEom.Value;
-            wN8aDIUewj = true;
+            int polePairs = (int)numericPoles.Value;
+            _isParameterChanged = true;
             // The tach-output option list for both controls follows the pole-pair count. Values
-            // outside 1 to 7 leave the current lists unchanged but still set wN8aDIUewj.
+            // outside 1 to 7 leave the current lists unchanged but still set _isParameterChanged.
             switch (polePairs)
             {
                 case 1:
-                    Jb4860fvsh.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts1);
-                    w0f8BWlly0.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts1);//Reset the TACH output option
+                    outputSettings1.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts1);
+                    outputSettings2.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts1);//Reset the TACH output option
 
                     break;
                 case 2:
-                    Jb4860fvsh.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts2);
-                    w0f8BWlly0.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts2);
+                    outputSettings1.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts2);
+                    outputSettings2.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts2);
                     break;
                 case 3:
-                    Jb4860fvsh.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts3);
-                    w0f8BWlly0.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts3);
+                    outputSettings1.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts3);
+                    outputSettings2.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts3);
                     break;
                 case 4:
-                    Jb4860fvsh.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts4);
-                    w0f8BWlly0.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts4);
+                    outputSettings1.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts4);
+                    outputSettings2.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts4);
                     break;
                 case 5:
-                    Jb4860fvsh.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts5);
-                    w0f8BWlly0.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts5);
+                    outputSettings1.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts5);
+                    outputSettings2.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts5);
                     break;
                 case 6:
-                    Jb4860fvsh.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts6);
-                    w0f8BWlly0.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts6);
+                    outputSettings1.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts6);
+                    outputSettings2.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts6);
                     break;
                 case 7:
-                    Jb4860fvsh.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts7);
-                    w0f8BWlly0.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts7);
+                    outputSettings1.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts7);
+                    outputSettings2.EnumTachOutOption = typeof(TarchOutPulseForPoleCounts7);
                     break;
                 default:
                     break;

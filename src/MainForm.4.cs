@@ -43,7 +43,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             if (sender is OutputSettings)
             {
 
-                mPanelIsChanged = true;
+                _isParameterChanged = true;
                 OutputSettings outputSettings = sender as OutputSettings;
                 // The TachOut pulse setting is only visible when the output option is TachOut.
                 if ((AppEnum.OutputOption)outputSettings.OutputOption == AppEnum.OutputOption.TachOut)
@@ -62,14 +62,14 @@ namespace ELLATRO.BLDConfigurator.AppMain
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void TACHOUTOPTION_ControlValueChanged(object sender, EventArgs e)
         {
-            mPanelIsChanged = true;
+            _isParameterChanged = true;
             // The two TachOut selectors are kept in step. Each is assigned only when different,
             // which stops the two change handlers from re-triggering each other endlessly.
-            if (TACHOUTOPTION.TachOutOption != TPPRInputOptionsDirect.TachOutOption)
+            if (outputSettings1.TachOutOption != outputSettings2.TachOutOption)
             {
-                TPPRInputOptionsDirect.TachOutOption = TACHOUTOPTION.TachOutOption;
+                outputSettings2.TachOutOption = outputSettings1.TachOutOption;
             }
-            UpdateTachOutPulse((int)numPoleCounts.Value);
+            UpdateTachOutPulse((int)numericPoles.Value);
         }
 
 
@@ -80,29 +80,29 @@ namespace ELLATRO.BLDConfigurator.AppMain
         private void UpdateTachOutPulse(int poleCounts)
         {
             // The pulse count depends on both the pole count and the selected option. Pole counts
-            // outside 1..7 leave tachOutPulse unchanged.
+            // outside 1..7 leave m_TarchOutCount unchanged.
             switch (poleCounts)
             {
                 case 1:
-                    tachOutPulse = (int)(AppEnum.TarchOutPulseForPoleCounts1)TACHOUTOPTION.TachOutOption;
+                    m_TarchOutCount = (int)(AppEnum.TarchOutPulseForPoleCounts1)outputSettings1.TachOutOption;
                     break;
                 case 2:
-                    tachOutPulse = (int)(AppEnum.TarchOutPulseForPoleCounts2)TACHOUTOPTION.TachOutOption;
+                    m_TarchOutCount = (int)(AppEnum.TarchOutPulseForPoleCounts2)outputSettings1.TachOutOption;
                     break;
                 case 3:
-                    tachOutPulse = (int)(AppEnum.TarchOutPulseForPoleCounts3)TACHOUTOPTION.TachOutOption;
+                    m_TarchOutCount = (int)(AppEnum.TarchOutPulseForPoleCounts3)outputSettings1.TachOutOption;
                     break;
                 case 4:
-                    tachOutPulse = (int)(AppEnum.TarchOutPulseForPoleCounts4)TACHOUTOPTION.TachOutOption;
+                    m_TarchOutCount = (int)(AppEnum.TarchOutPulseForPoleCounts4)outputSettings1.TachOutOption;
                     break;
                 case 5:
-                    tachOutPulse = (int)(AppEnum.TarchOutPulseForPoleCounts5)TACHOUTOPTION.TachOutOption;
+                    m_TarchOutCount = (int)(AppEnum.TarchOutPulseForPoleCounts5)outputSettings1.TachOutOption;
                     break;
                 case 6:
-                    tachOutPulse = (int)(AppEnum.TarchOutPulseForPoleCounts6)TACHOUTOPTION.TachOutOption;
+                    m_TarchOutCount = (int)(AppEnum.TarchOutPulseForPoleCounts6)outputSettings1.TachOutOption;
                     break;
                 case 7:
-                    tachOutPulse = (int)(AppEnum.TarchOutPulseForPoleCounts7)TACHOUTOPTION.TachOutOption;
+                    m_TarchOutCount = (int)(AppEnum.TarchOutPulseForPoleCounts7)outputSettings1.TachOutOption;
                     break;
             }
         }
@@ -114,11 +114,11 @@ namespace ELLATRO.BLDConfigurator.AppMain
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void TPPRInputOptionsDirect_ControlValueChanged(object sender, EventArgs e)
         {
-            if (TPPRInputOptionsDirect.TachOutOption != TACHOUTOPTION.TachOutOption)
+            if (outputSettings2.TachOutOption != outputSettings1.TachOutOption)
             {
-                TACHOUTOPTION.TachOutOption = TPPRInputOptionsDirect.TachOutOption;
+                outputSettings1.TachOutOption = outputSettings2.TachOutOption;
             }
-            UpdateTachOutPulse((int)numPoleCounts.Value);
+            UpdateTachOutPulse((int)numericPoles.Value);
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         {
             try
             {
-                if (!isDriveConnected)
+                if (!_isConnected)
                 {
                     return;
                 }
@@ -141,13 +141,13 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 {
                     // The poll timer is stopped before waiting, so timer_Tick cannot start new
                     // traffic during the update sequence.
-                    timer.Stop();
+                    timerStatus.Stop();
 
                     //停止所有的通讯
-                    while (isInUse || isUsing)
+                    while (_isMonitoring || _isCommandProcessing)
                     {
                         // DoEvents lets any running poll or command finish and clear
-                        // isInUse/isUsing. There is no timeout, so the wait lasts as long as a
+                        // _isMonitoring/_isCommandProcessing. There is no timeout, so the wait lasts as long as a
                         // flag stays set.
                         Application.DoEvents();
                     }
@@ -156,28 +156,28 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     //常规
                     pb_ProgressBar.PositionMax = 210;
                     ProgressBarHelper.Zero(this);
-                    // isUsing is set before any command, so a timer tick that fires during the
+                    // _isCommandProcessing is set before any command, so a timer tick that fires during the
                     // sequence backs off.
-                    isUsing = true;
+                    _isCommandProcessing = true;
 
                     //call ACLALARMRESET
-                    dialogCommunication.ExecuteSCLCommand(string.Format("ACLAR~{0}", slaveAdd));
+                    _communication.ExecuteSCLCommand(string.Format("ACLAR~{0}", _driveAddressCode));
                     // Pause between the two reset commands so the drive can handle the first
                     // before the second arrives.
                     TimeHelper.Delay(100);
 
                     //call ACLOVERLOADRESET
-                    dialogCommunication.ExecuteSCLCommand(string.Format("ACLOR~{0}", slaveAdd));
+                    _communication.ExecuteSCLCommand(string.Format("ACLOR~{0}", _driveAddressCode));
 
                     // The user is locked out of connection, control and communication panels while
                     // the drive updates. The communication settings panel and the read button are
                     // not re-enabled here.
-                    conn_group.Enabled = false;
-                    generalCtrlPanel_pnl_GeneralControl.Enabled = false;
-                    motionCtrlPanel_pnl_MotionControl.Enabled = false;
-                    cmb_pluse_logic_IndexMode.Enabled = false;
-                    communicationSettings_pnl_CommunicationSettings.Enabled = false;
-                    button_readParameters.Enabled = false;
+                    panelHeader.Enabled = false;
+                    tabPageControl.Enabled = false;
+                    tabPageConfiguration.Enabled = false;
+                    radioButtonListControlMode.Enabled = false;
+                    communicationSettings.Enabled = false;
+                    buttonUpload.Enabled = false;
 
                     //还原所有的视图
                     UpdateAllViewForDefaultDriver();
@@ -191,20 +191,20 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     }
 
                     //还原控制权限
-                    isUsing = false;
-                    motionCtrlPanel_pnl_MotionControl.Enabled = true;
-                    cmb_pluse_logic_IndexMode.Enabled = true;
-                    conn_group.Enabled = true;
-                    generalCtrlPanel_pnl_GeneralControl.Enabled = true;
+                    _isCommandProcessing = false;
+                    tabPageConfiguration.Enabled = true;
+                    radioButtonListControlMode.Enabled = true;
+                    panelHeader.Enabled = true;
+                    tabPageControl.Enabled = true;
 
                     //call ACLALARMRESET
-                    dialogCommunication.ExecuteSCLCommand(string.Format("ACLAR~{0}", slaveAdd));
+                    _communication.ExecuteSCLCommand(string.Format("ACLAR~{0}", _driveAddressCode));
                     TimeHelper.Delay(100);
 
                     //重新读取参数
-                    button_saveParameters_Click(null, null);
+                    btn_Read_Parameter_Click(null, null);
                     CheckHallSensorMap();
-                    cmb_pluse_logic_IndexMode.Enabled = true;
+                    radioButtonListControlMode.Enabled = true;
                 }
                 return;
             }
@@ -214,7 +214,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             }
             finally
             {
-                isUsing = false;
+                _isCommandProcessing = false;
                 ProgressBarHelper.End(this);
             }
         }
@@ -229,12 +229,12 @@ namespace ELLATRO.BLDConfigurator.AppMain
             // the message. Selectors 1 and 2 are checked by spacing, selector 3 against the fixed
             // pair sums in AppConst.HallSelectorConst.
             List<int> HallSelector1 = new List<int>();
-            HallSelector1.Add(Convert.ToInt32(HallSelector1Sector0.Value));
-            HallSelector1.Add(Convert.ToInt32(HallSelector1Sector1.Value));
-            HallSelector1.Add(Convert.ToInt32(HallSelector1Sector2.Value));
-            HallSelector1.Add(Convert.ToInt32(HallSelector1Sector3.Value));
-            HallSelector1.Add(Convert.ToInt32(HallSelector1Sector4.Value));
-            HallSelector1.Add(Convert.ToInt32(HallSelector1Sector5.Value));
+            HallSelector1.Add(Convert.ToInt32(numericA1.Value));
+            HallSelector1.Add(Convert.ToInt32(numericA2.Value));
+            HallSelector1.Add(Convert.ToInt32(numericA3.Value));
+            HallSelector1.Add(Convert.ToInt32(numericA4.Value));
+            HallSelector1.Add(Convert.ToInt32(numericA5.Value));
+            HallSelector1.Add(Convert.ToInt32(numericA6.Value));
 
             if (!CheckIfInRequiredRange(HallSelector1, 85.5, 256.5))
             {
@@ -245,12 +245,12 @@ namespace ELLATRO.BLDConfigurator.AppMain
             }
 
             List<int> HallSelector2 = new List<int>();
-            HallSelector2.Add(Convert.ToInt32(HallSelector2Sector0.Value));
-            HallSelector2.Add(Convert.ToInt32(HallSelector2Sector1.Value));
-            HallSelector2.Add(Convert.ToInt32(HallSelector2Sector2.Value));
-            HallSelector2.Add(Convert.ToInt32(HallSelector2Sector3.Value));
-            HallSelector2.Add(Convert.ToInt32(HallSelector2Sector4.Value));
-            HallSelector2.Add(Convert.ToInt32(HallSelector2Sector5.Value));
+            HallSelector2.Add(Convert.ToInt32(numericB1.Value));
+            HallSelector2.Add(Convert.ToInt32(numericB2.Value));
+            HallSelector2.Add(Convert.ToInt32(numericB3.Value));
+            HallSelector2.Add(Convert.ToInt32(numericB4.Value));
+            HallSelector2.Add(Convert.ToInt32(numericB5.Value));
+            HallSelector2.Add(Convert.ToInt32(numericB6.Value));
 
             if (!CheckIfInRequiredRange(HallSelector2, 85.5, 256.5))
             {
@@ -262,12 +262,12 @@ namespace ELLATRO.BLDConfigurator.AppMain
             }
 
             List<int> HallSelector3 = new List<int>();
-            HallSelector3.Add(Convert.ToInt32(HallSelector3Sector0.Value));
-            HallSelector3.Add(Convert.ToInt32(HallSelector3Sector1.Value));
-            HallSelector3.Add(Convert.ToInt32(HallSelector3Sector2.Value));
-            HallSelector3.Add(Convert.ToInt32(HallSelector3Sector3.Value));
-            HallSelector3.Add(Convert.ToInt32(HallSelector3Sector4.Value));
-            HallSelector3.Add(Convert.ToInt32(HallSelector3Sector5.Value));
+            HallSelector3.Add(Convert.ToInt32(numericResult1.Value));
+            HallSelector3.Add(Convert.ToInt32(numericResult2.Value));
+            HallSelector3.Add(Convert.ToInt32(numericResult3.Value));
+            HallSelector3.Add(Convert.ToInt32(numericResult4.Value));
+            HallSelector3.Add(Convert.ToInt32(numericResult5.Value));
+            HallSelector3.Add(Convert.ToInt32(numericResult6.Value));
 
             if (!CheckIfInCorrectRange(HallSelector3, AppConst.HallSelectorConst))
             {
@@ -402,7 +402,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HallSelector1_ValueChanged(object sender, EventArgs e)
         {
-            mPanelIsChanged = true;
+            _isParameterChanged = true;
         }
 
         /// <summary>
@@ -411,7 +411,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HallSelector2_ValueChanged(object sender, EventArgs e)
         {
-            mPanelIsChanged = true;
+            _isParameterChanged = true;
         }
 
         /// <summary>
@@ -420,7 +420,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HallSelector3_ValueChanged(object sender, EventArgs e)
         {
-            mPanelIsChanged = true;
+            _isParameterChanged = true;
         }
 
 
@@ -432,14 +432,14 @@ namespace ELLATRO.BLDConfigurator.AppMain
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HardStopCurrent_ValueChanged(object sender, EventArgs e)
         {
-            if (_isInited)
+            if (_loaded)
             {
-                mPanelIsChanged = true;
+                _isParameterChanged = true;
                 // Soft stop current may not exceed hard stop current. The change is ignored until
                 // the form has finished initialising.
-                if (SoftStopCurrent.Value > HardStopCurrent.Value)
+                if (numericContinuousCurrent.Value > numericPeakCurrentLimit.Value)
                 {
-                    SoftStopCurrent.Value = HardStopCurrent.Value;
+                    numericContinuousCurrent.Value = numericPeakCurrentLimit.Value;
                 }
             }
         }
@@ -456,14 +456,14 @@ namespace ELLATRO.BLDConfigurator.AppMain
             bool isTimeout = false;
             // The timer is stopped for the length of the tick and restarted only in finally, so
             // ticks never overlap.
-            timer.Stop();
-            dialogCommunication.DiscardInBuffer();
+            timerStatus.Stop();
+            _communication.DiscardInBuffer();
 
             //等待其他通讯结束
             int startTick = Environment.TickCount;
             // Wait up to 500 ms for another exchange to release the port. On timeout the tick
             // returns and finally restarts the timer, so the poll is simply retried.
-            while (isInUse || isUsing)
+            while (_isMonitoring || _isCommandProcessing)
             {
                 if (Environment.TickCount - startTick > 500)
                 {
@@ -482,17 +482,17 @@ namespace ELLATRO.BLDConfigurator.AppMain
             {
                 if (AppSettings.IsACLMode)
                 {
-                    UpdateACLMode();
+                    EnterCLMode();
                 }
 
                 //读取驱动器版本
-                if (!isDriveConnected)
+                if (!_isConnected)
                 {
                     try
                     {
-                        string versionCmd = string.Format("", slaveAdd);
-                        dialogCommunication.DiscardInBuffer();
-                        string versionRespond = CommunicationHelper.ExecuteSCLCommandWithResponse(dialogCommunication, versionCmd);
+                        string versionCmd = string.Format("", _driveAddressCode);
+                        _communication.DiscardInBuffer();
+                        string versionRespond = CommunicationHelper.ExecuteSCLCommandWithResponse(_communication, versionCmd);
                         // A reply needs at least 7 characters: the first 4 form the version, and
                         // characters 4..6 are the slave ID. A shorter reply counts as
                         // disconnected.
@@ -501,11 +501,11 @@ namespace ELLATRO.BLDConfigurator.AppMain
                             string version = versionRespond.Substring(0, 4).Insert(1, "");
                             // Convert throws if these three characters are not numeric. The catch
                             // below then marks the drive as disconnected.
-                            connectedSlaveId = Convert.ToInt32(versionRespond.Substring(4, 3));
-                            conn_ddl_FlashVersions.Text = version;
+                            _driveAddress = Convert.ToInt32(versionRespond.Substring(4, 3));
+                            textBoxVersion.Text = version;
                             AppSettings.ConnectedDriveVersion = version;
-                            ComboBoxHelper.ShowDefaultValue(conn_ddl_SlaveID, connectedSlaveId.ToString());
-                            isDriveConnected = true;
+                            ComboBoxHelper.ShowDefaultValue(comboBoxModel, _driveAddress.ToString());
+                            _isConnected = true;
                             AppSettings.FirmwareIsLaterThanG = version.ToUpper().CompareTo("") > 0;
                             AppSettings.FirmwareIsLaterThanH = version.ToUpper().CompareTo("") > 0;
                             AppSettings.FirmwareIsSupportModbus = version.ToUpper().CompareTo("") >= 0;
@@ -513,53 +513,53 @@ namespace ELLATRO.BLDConfigurator.AppMain
                             // firmware supports Modbus.
                             if (!AppSettings.FirmwareIsSupportModbus)
                             {
-                                conn_ddl_CommunicationMode.SetItemEnable(1, false);
-                                conn_ddl_CommunicationMode.SetItemEnable(3, false);
+                                radioButtonListControlMode.SetItemEnable(1, false);
+                                radioButtonListControlMode.SetItemEnable(3, false);
                             }
                             else
                             {
-                                conn_ddl_CommunicationMode.SetItemEnable(1, true);
-                                conn_ddl_CommunicationMode.SetItemEnable(3, true);
+                                radioButtonListControlMode.SetItemEnable(1, true);
+                                radioButtonListControlMode.SetItemEnable(3, true);
                             }
                         }
                         else
                         {
-                            isDriveConnected = false;
+                            _isConnected = false;
                         }
                     }
                     catch (Exception)
                     {
-                        isDriveConnected = false;
+                        _isConnected = false;
                     }
 
-                    UpdateConnectionStatus(isDriveConnected);
-                    if (!isDriveConnected)
+                    UpdateConnectionStatus(_isConnected);
+                    if (!_isConnected)
                     {
-                        ShowDisconnectedView();
+                        InitTypeCodeChecked();
                     }
                 }
 
-                if (isDriveConnected)
+                if (_isConnected)
                 {
                     bool isDriveReady = true;       //逻辑电源正常且无硬件过流
                     bool isAlertKip = false;        //警告指示
                     bool isHardFaultKip = false;    //溢出指示
 
-                    // isInUse marks the port as busy for the status, alarm and I/O reads. finally
+                    // _isMonitoring marks the port as busy for the status, alarm and I/O reads. finally
                     // always clears it.
-                    isInUse = true;
+                    _isMonitoring = true;
 
-                    sclCommand = string.Format("SSF~{0}", slaveAdd);
+                    sclCommand = string.Format("SSF~{0}", _driveAddressCode);
                     sclDataHeader = "#W";
-                    string respond = CommunicationHelper.ExecuteSCLCommandWithData(dialogCommunication, sclCommand, sclDataHeader);
+                    string respond = CommunicationHelper.ExecuteSCLCommandWithData(_communication, sclCommand, sclDataHeader);
                     receivedData = respond;
 
                     // A reply under 4 characters is treated as a lost connection. A reply
                     // containing "EC" is ignored for this tick without disconnecting.
                     if (respond.Length < 4)
                     {
-                        isDriveConnected = false;
-                        ShowDisconnectedView();
+                        _isConnected = false;
+                        InitTypeCodeChecked();
                     }
                     else if (respond.Length >= 4 && !respond.Contains("EC"))
                     {
@@ -568,15 +568,15 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         // and the drive as not ready.
                         int.TryParse(respond, NumberStyles.HexNumber, null, out statusWord);
                         //将所有的状态都清除
-                        for (int i = 0; i < driveStatusList.Count; i++)
+                        for (int i = 0; i < statusListDriveStatus.Count; i++)
                         {
-                            driveStatusList.SetStatus(i, StatusList.StatusColor.Silver);
+                            statusListDriveStatus.SetStatus(i, StatusList.StatusColor.Silver);
                         }
 
                         //Bit 0: Servo Drive logic power supply and MCU supply
                         if ((statusWord & 0x0001) == 0x0001)
                         {
-                            driveStatusList.SetStatus(0, StatusList.StatusColor.Green);
+                            statusListDriveStatus.SetStatus(0, StatusList.StatusColor.Green);
                             isDriveReady = true;
                         }
                         else if ((statusWord & 0x0001) != 0x0001)
@@ -587,7 +587,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         //Bit 2: Hardware over-current
                         if ((statusWord & 0x0004) == 0x0004)
                         {
-                            driveStatusList.SetStatus(1, StatusList.StatusColor.Green);
+                            statusListDriveStatus.SetStatus(1, StatusList.StatusColor.Green);
                             // A hardware over-current overrides logic-power-OK. The drive shows as
                             // not ready and the fault icon takes priority over the warning icon.
                             isDriveReady = false;
@@ -597,19 +597,19 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         //Bit 5: Motor is out of position
                         if ((statusWord & 0x0020) == 0x0020)
                         {
-                            driveStatusList.SetStatus(2, StatusList.StatusColor.Green);
+                            statusListDriveStatus.SetStatus(2, StatusList.StatusColor.Green);
                         }
 
                         //Bit 6: Electronic overload alarm
                         if ((statusWord & 0x0040) == 0x0040)
                         {
-                            driveStatusList.SetStatus(3, StatusList.StatusColor.Green);
+                            statusListDriveStatus.SetStatus(3, StatusList.StatusColor.Green);
                         }
 
                         //Bit 9: Ovevoltage limiting warning
                         if ((statusWord & 0x0200) == 0x0200)
                         {
-                            driveStatusList.SetStatus(4, StatusList.StatusColor.Green);
+                            statusListDriveStatus.SetStatus(4, StatusList.StatusColor.Green);
                             isAlertKip = true;
                         }
 
@@ -628,32 +628,32 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         //载入指示的图片图片
                         if (isHardFaultKip)
                         {
-                            router_linkUrl_LabelEx.Image = ELLATRO.BLDConfigurator.AppMain.Properties.Resources.StatusFault;
+                            pictureBoxDriveStatus.Image = ELLATRO.BLDConfigurator.AppMain.Properties.Resources.StatusFault;
                         }
                         else if (isAlertKip)
                         {
 
-                            router_linkUrl_LabelEx.Image = ELLATRO.BLDConfigurator.AppMain.Properties.Resources.StatusWarning;
+                            pictureBoxDriveStatus.Image = ELLATRO.BLDConfigurator.AppMain.Properties.Resources.StatusWarning;
                         }
                         else
                         {
-                            router_linkUrl_LabelEx.Image = ELLATRO.BLDConfigurator.AppMain.Properties.Resources.StatusNormal;
+                            pictureBoxDriveStatus.Image = ELLATRO.BLDConfigurator.AppMain.Properties.Resources.StatusNormal;
 
                             //将所有的报警状态都清除
-                            for (int i = 0; i < alarmStatusList.Count; i++)
+                            for (int i = 0; i < statusListAlarm.Count; i++)
                             {
-                                alarmStatusList.SetStatus(i, StatusList.StatusColor.Silver);
+                                statusListAlarm.SetStatus(i, StatusList.StatusColor.Silver);
                             }
                         }
                     }
 
                     //device报警位(Bit3~Bit14)
-                    if (cmb_pluse_logic_IndexMode.SelectedIndex == 0)
+                    if (radioButtonListControlMode.SelectedIndex == 0)
                     {
                         int deviceAlarmWord2 = 0;
-                        sclCommand = string.Format("SSA~{0}", slaveAdd);
+                        sclCommand = string.Format("SSA~{0}", _driveAddressCode);
                         sclDataHeader = "#W";
-                        string alarmRespond = CommunicationHelper.ExecuteSCLCommandWithData(dialogCommunication, sclCommand, sclDataHeader);
+                        string alarmRespond = CommunicationHelper.ExecuteSCLCommandWithData(_communication, sclCommand, sclDataHeader);
                         if (alarmRespond.Length >= 4 && !alarmRespond.Contains("EC"))
                         {
                             int.TryParse(alarmRespond, NumberStyles.HexNumber, null, out deviceAlarmWord2);
@@ -661,69 +661,69 @@ namespace ELLATRO.BLDConfigurator.AppMain
                             //Bit 3:Control signal S-ON error
                             if ((deviceAlarmWord2 & 0x0008) == 0x0008)
                             {
-                                alarmStatusList.SetStatus(0, StatusList.StatusColor.Yellow);
+                                statusListAlarm.SetStatus(0, StatusList.StatusColor.Yellow);
                             }
 
                             //Bit 4:Hall signal error
                             if ((deviceAlarmWord2 & 0x0010) == 0x0010)
                             {
-                                alarmStatusList.SetStatus(1, StatusList.StatusColor.Yellow);
+                                statusListAlarm.SetStatus(1, StatusList.StatusColor.Yellow);
                             }
 
                             //Bit 5:Over-speed error
                             if ((deviceAlarmWord2 & 0x0020) == 0x0020)
                             {
-                                alarmStatusList.SetStatus(2, StatusList.StatusColor.Yellow);
+                                statusListAlarm.SetStatus(2, StatusList.StatusColor.Yellow);
                             }
 
                             //Bit 6:Abnormal system PG phase
                             if ((deviceAlarmWord2 & 0x0040) == 0x0040)
                             {
-                                alarmStatusList.SetStatus(3, StatusList.StatusColor.Yellow);
+                                statusListAlarm.SetStatus(3, StatusList.StatusColor.Yellow);
                             }
 
                             //Bit 7:Under-voltage error
                             if ((deviceAlarmWord2 & 0x0080) == 0x0080)
                             {
-                                alarmStatusList.SetStatus(4, StatusList.StatusColor.Yellow);
+                                statusListAlarm.SetStatus(4, StatusList.StatusColor.Yellow);
                             }
 
                             //Bit 8：编码器 UVW相序报警
                             if ((deviceAlarmWord2 & 0x0100) == 0x0100)
                             {
-                                alarmStatusList.SetStatus(5, StatusList.StatusColor.Yellow);
+                                statusListAlarm.SetStatus(5, StatusList.StatusColor.Yellow);
                             }
 
                             //Bit 9：温度报警
                             if ((deviceAlarmWord2 & 0x0200) == 0x0200)
                             {
-                                alarmStatusList.SetStatus(6, StatusList.StatusColor.Yellow);
+                                statusListAlarm.SetStatus(6, StatusList.StatusColor.Yellow);
                             }
 
                             //Bit 10：过流两相
                             if ((deviceAlarmWord2 & 0x0400) == 0x0400)
                             {
-                                alarmStatusList.SetStatus(7, StatusList.StatusColor.Yellow);
+                                statusListAlarm.SetStatus(7, StatusList.StatusColor.Yellow);
                             }
 
                             if ((deviceAlarmWord2 & 0x0800) == 0x0800)
                             {
-                                alarmStatusList.SetStatus(8, StatusList.StatusColor.Yellow);
+                                statusListAlarm.SetStatus(8, StatusList.StatusColor.Yellow);
                             }
 
                             if ((deviceAlarmWord2 & 0x1000) == 0x1000)
                             {
-                                alarmStatusList.SetStatus(9, StatusList.StatusColor.Yellow);
+                                statusListAlarm.SetStatus(9, StatusList.StatusColor.Yellow);
                             }
 
                             if ((deviceAlarmWord2 & 0x2000) == 0x2000)
                             {
-                                alarmStatusList.SetStatus(10, StatusList.StatusColor.Yellow);
+                                statusListAlarm.SetStatus(10, StatusList.StatusColor.Yellow);
                             }
 
                             if ((deviceAlarmWord2 & 0x4000) == 0x4000)
                             {
-                                alarmStatusList.SetStatus(11, StatusList.StatusColor.Yellow);
+                                statusListAlarm.SetStatus(11, StatusList.StatusColor.Yellow);
                             }
 
                         }
@@ -732,51 +732,51 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     int inIOStatusWord = 0;
 
 
-                    sclCommand = string.Format("SSR~{0}", slaveAdd);
+                    sclCommand = string.Format("SSR~{0}", _driveAddressCode);
                     sclDataHeader = "#W";
                     // The input read passes 100 as the last argument, unlike the other reads.
-                    string inRespond = CommunicationHelper.ExecuteSCLCommandWithData(dialogCommunication, sclCommand, sclDataHeader, 100);
+                    string inRespond = CommunicationHelper.ExecuteSCLCommandWithData(_communication, sclCommand, sclDataHeader, 100);
                     receivedData = inRespond;
                     if (inRespond.Length >= 8 && !inRespond.Contains("EC"))
                     {
                         // Input and output replies are binary strings, parsed in base 2. Bit i
                         // drives lamp i.
                         inIOStatusWord = Convert.ToInt32(inRespond, 2);
-                        for (int n = inputStatusList.Count, i = 0; i < n; i++)
+                        for (int n = statusListIOStatus.Count, i = 0; i < n; i++)
                         {
                             int j = Convert.ToInt32(Math.Pow(2, i));
                             // Inputs are shown inverted: a set bit shows silver and a clear bit
                             // green. Outputs below use the opposite mapping.
                             if ((inIOStatusWord & j) == j)
                             {
-                                inputStatusList.SetStatus(i, StatusList.StatusColor.Silver);
+                                statusListIOStatus.SetStatus(i, StatusList.StatusColor.Silver);
                             }
                             else
                             {
-                                inputStatusList.SetStatus(i, StatusList.StatusColor.Green);
+                                statusListIOStatus.SetStatus(i, StatusList.StatusColor.Green);
                             }
                         }
                     }
 
                     int outIOStatusWord = 0;
 
-                    sclCommand = string.Format("RTOD~{0}", slaveAdd);
+                    sclCommand = string.Format("RTOD~{0}", _driveAddressCode);
                     sclDataHeader = "#W";
-                    string outRespond = CommunicationHelper.ExecuteSCLCommandWithData(dialogCommunication, sclCommand, sclDataHeader);
+                    string outRespond = CommunicationHelper.ExecuteSCLCommandWithData(_communication, sclCommand, sclDataHeader);
                     receivedData = outRespond;
                     if (outRespond.Length >= 8 && !outRespond.Contains("EC"))
                     {
                         outIOStatusWord = Convert.ToInt32(outRespond, 2);
-                        for (int n = outputStatusList.Count, i = 0; i < n; i++)
+                        for (int n = statusListWarning.Count, i = 0; i < n; i++)
                         {
                             int j = Convert.ToInt32(Math.Pow(2, i));
                             if ((outIOStatusWord & j) == j)
                             {
-                                outputStatusList.SetStatus(i, StatusList.StatusColor.Green);
+                                statusListWarning.SetStatus(i, StatusList.StatusColor.Green);
                             }
                             else
                             {
-                                outputStatusList.SetStatus(i, StatusList.StatusColor.Silver);
+                                statusListWarning.SetStatus(i, StatusList.StatusColor.Silver);
                             }
                         }
                     }
@@ -789,11 +789,11 @@ namespace ELLATRO.BLDConfigurator.AppMain
             }
             finally
             {
-                isInUse = false;
+                _isMonitoring = false;
                 // Clearing the receive buffer before restarting keeps late replies from being read
                 // as the next tick's answer.
-                dialogCommunication.DiscardInBuffer();
-                timer.Start();
+                _communication.DiscardInBuffer();
+                timerStatus.Start();
             }
         }
 
@@ -818,7 +818,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 dlg.Filter = "xml(*.xml)|*xml";
                 dlg.FilterIndex = 1;
 
-                dlg.FileName = defaultFileName;
+                dlg.FileName = _fileName;
 
                 //初始化位置
                 dlg.InitialDirectory = string.Empty;
@@ -837,9 +837,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     filename += ".xml";
                 }
                 // Only the file name is remembered, so the next save proposes the same name.
-                defaultFileName = Path.GetFileName(filename);
+                _fileName = Path.GetFileName(filename);
 
-                BldData bdi = GetBldData();
+                BldData bdi = GetAllData();
 
                 if (bdi == null)
                 {
@@ -882,10 +882,10 @@ namespace ELLATRO.BLDConfigurator.AppMain
             nodeApplication.AppendChild(node);
 
             node = xmlDocument.CreateNode(XmlNodeType.Element, "DeviceVersion", string.Empty);
-            node.InnerText = conn_ddl_FlashVersions.Text.Trim();
+            node.InnerText = textBoxVersion.Text.Trim();
             nodeApplication.AppendChild(node);
 
-            ComboBoxItem item = (ComboBoxItem)conn_ddl_SlaveID.SelectedItem;
+            ComboBoxItem item = (ComboBoxItem)comboBoxModel.SelectedItem;
             node = xmlDocument.CreateNode(XmlNodeType.Element, "SlaveID", string.Empty);
             // With no slave ID selected an empty element is still written, so the element is
             // always present.
@@ -925,17 +925,17 @@ namespace ELLATRO.BLDConfigurator.AppMain
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void profileMotionControl_AccelerationChanged(object o, EventArgs t)
         {
-            mPanelIsChanged = true;
+            _isParameterChanged = true;
             // Acceleration is capped at deceleration, and jerk is raised to at least acceleration,
             // so that order always holds after an edit.
-            if (numAcceleration.Value > numDeceleration.Value)
+            if (accelerationEditorJogAccel.Value > accelerationEditorJogDecel.Value)
             {
-                numAcceleration.Value = numDeceleration.Value;
+                accelerationEditorJogAccel.Value = accelerationEditorJogDecel.Value;
             }
 
 
-            if (numJerkAcceleration.Value < numAcceleration.Value)
-                numJerkAcceleration.Value = numAcceleration.Value;
+            if (accelerationEditorAcceleration.Value < accelerationEditorJogAccel.Value)
+                accelerationEditorAcceleration.Value = accelerationEditorJogAccel.Value;
         }
 
 
@@ -945,11 +945,11 @@ namespace ELLATRO.BLDConfigurator.AppMain
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void profileMotionControl_DecelerationChanged(object o, EventArgs t)
         {
-            mPanelIsChanged = true;
+            _isParameterChanged = true;
             // Only jerk versus acceleration is enforced here. Lowering deceleration below
             // acceleration is not corrected in this handler.
-            if (numJerkAcceleration.Value < numAcceleration.Value)
-                numJerkAcceleration.Value = numAcceleration.Value;
+            if (accelerationEditorAcceleration.Value < accelerationEditorJogAccel.Value)
+                accelerationEditorAcceleration.Value = accelerationEditorJogAccel.Value;
         }
 
         /// <summary>
@@ -958,7 +958,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void profileMotionControl_JerkAccelerationChanged(object o, EventArgs t)
         {
-            mPanelIsChanged = true;
+            _isParameterChanged = true;
         }
 
         #endregion
@@ -983,19 +983,19 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
             // The previous selection index is kept across rebinding. It falls back to the first
             // motor when the new list is shorter.
-            int index = currentMotorType.SelectedIndex;
+            int index = comboBoxMotor.SelectedIndex;
             //将所有的电机型号缀入
-            ComboBoxHelper.BindComboBox(currentMotorType, dataTable, "name", "name");
-            if (currentMotorType.Items.Count > 0)
+            ComboBoxHelper.BindComboBox(comboBoxMotor, dataTable, "name", "name");
+            if (comboBoxMotor.Items.Count > 0)
             {
-                if (index >= currentMotorType.Items.Count)
+                if (index >= comboBoxMotor.Items.Count)
                 {
-                    currentMotorType.SelectedIndex = 0;
+                    comboBoxMotor.SelectedIndex = 0;
                     return;
                 }
                 else
                 {
-                    currentMotorType.SelectedIndex = index;
+                    comboBoxMotor.SelectedIndex = index;
                 }
             }
         }

@@ -19,16 +19,16 @@ namespace ELLATRO.BLDConfigurator.AppMain
         private void nudCurrentAtCS_ValueChanged(object sender, EventArgs e)
         {
             _isParameterChanged = true;
-            cbxMotor.Enabled = rbtCS.Checked;
-            grpCommandFlash.Enabled = !rbtCS.Checked;
-            txtFilePath.Enabled = !rbtCS.Checked;
-            if (rbtFlash.Checked && txtFilePath.Text.Length == 0)
+            comboBoxMotor.Enabled = radioButtonStandardMotor.Checked;
+            groupBoxMotorParameters.Enabled = !radioButtonStandardMotor.Checked;
+            textBoxCustomMotor.Enabled = !radioButtonStandardMotor.Checked;
+            if (radioButtonCustomMotor.Checked && textBoxCustomMotor.Text.Length == 0)
             {
                 // A firmware path is filled in only when Flash mode is on and the box is empty, so
                 // a path the user typed is never overwritten.
-                txtFilePath.Text = "C:\\ellatro\\BLD\\Flash\\LIN_BLDC Firmware.hex";
+                textBoxCustomMotor.Text = "C:\\ellatro\\BLD\\Flash\\LIN_BLDC Firmware.hex";
             }
-            if (rbtCS.Checked)
+            if (radioButtonStandardMotor.Checked)
             {
                 // This reloads the selected motor's data whenever CS mode is active, so every
                 // change in this box brings the motor defaults back.
@@ -45,11 +45,11 @@ namespace ELLATRO.BLDConfigurator.AppMain
             _loaded = false;
             string errorMessage = string.Empty;
             var motorBLL = new BLLMotorData();
-            var selectedItem = (ComboBoxItem)cbxMotor.SelectedItem;
+            var selectedItem = (ComboBoxItem)comboBoxMotor.SelectedItem;
             if (selectedItem != null)
             {
-                var motorInfo = motorBLL.GetMotorInfo(string.Empty, selectedItem.Text, _axisNumber, ref errorMessage);
-                if (rbtCS.Checked)
+                var motorInfo = motorBLL.GetMotorInfo(string.Empty, selectedItem.Text, _nodeId, ref errorMessage);
+                if (radioButtonStandardMotor.Checked)
                 {
                     UpdatePageData(motorInfo);
                 }
@@ -62,25 +62,25 @@ namespace ELLATRO.BLDConfigurator.AppMain
         {
             if (motorInfo != null)
             {
-                nudNumberOfPoles.Value = motorInfo.PoleCounts_NR;
-                nudRatedCurrent.Value = motorInfo.RatedCurrent_NR;
-                nudCurrentAtCS.Value = motorInfo.MaxCurrent_NR;
-                nudRatedRPM.Value = motorInfo.SpeedAtMaxCurrent_NR;
+                numericPoles.Value = motorInfo.PoleCounts_NR;
+                numericRatedCurrent.Value = motorInfo.RatedCurrent_NR;
+                numericPeakCurrent.Value = motorInfo.MaxCurrent_NR;
+                velocityEditorRatedSpeed.Value = motorInfo.SpeedAtMaxCurrent_NR;
                 // The "Max" RPM box takes SpeedAtRatedCurrent_NR and the "Rated" RPM box takes
                 // SpeedAtMaxCurrent_NR, so the two speed fields are filled crosswise from the
                 // motor record.
-                nudMaxRPM.Value = motorInfo.SpeedAtRatedCurrent_NR;
-                nudFWCurrent.Value = motorInfo.WeakenCurrent_NR;
-                nudFWGain.Value = motorInfo.WeakenGain_NR;
-                nudFWIntegGain.Value = motorInfo.WeakenIntegGain_NR;
+                velocityEditorMaxSpeed.Value = motorInfo.SpeedAtRatedCurrent_NR;
+                numericMotorParam1.Value = motorInfo.WeakenCurrent_NR;
+                numericMotorParam2.Value = motorInfo.WeakenGain_NR;
+                numericMotorParam3.Value = motorInfo.WeakenIntegGain_NR;
                 // Each Maximum is set before its Value, so a value that is larger than the old
                 // maximum is not rejected as out of range. The CS-only limit equals the rated
                 // current, and the general limit is twice that; for example, a rated current of 3
                 // gives 3 and 6.
-                nudCurrentAtCSOnly.Maximum = motorInfo.RatedCurrent_NR;
-                nudCurrentLimit.Maximum = motorInfo.RatedCurrent_NR * 2;
-                nudCurrentAtCSOnly.Value = motorInfo.RatedCurrent_NR;
-                nudCurrentLimit.Value = motorInfo.RatedCurrent_NR * 2;
+                numericContinuousCurrent.Maximum = motorInfo.RatedCurrent_NR;
+                numericPeakCurrentLimit.Maximum = motorInfo.RatedCurrent_NR * 2;
+                numericContinuousCurrent.Value = motorInfo.RatedCurrent_NR;
+                numericPeakCurrentLimit.Value = motorInfo.RatedCurrent_NR * 2;
             }
         }
 
@@ -98,7 +98,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 // This waits up to about 500 ms for a timer tick or an earlier command to finish,
                 // and pumps messages with DoEvents so they can finish. On timeout the command is
                 // dropped and stays in the box.
-                while (_isTimerProcessing || _isCommandProcessing)
+                while (_isMonitoring || _isCommandProcessing)
                 {
                     if (Environment.TickCount - watch > 500)
                     {
@@ -114,27 +114,27 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 }
 
                 _isCommandProcessing = true;
-                rxtSCLTerminal.AppendHistory("Command: " + rxtSCLTerminal.Command + "\r\n");
+                sclTerminal.AppendHistory("Command: " + sclTerminal.Command + "\r\n");
                 // On a plain COM link the RS-485 address prefix is empty, so the command is sent
                 // as typed.
-                var command = _rs485Address + rxtSCLTerminal.Command.Trim();
+                var command = _driveAddressCode + sclTerminal.Command.Trim();
                 // The special password only toggles the extra command panel. It is still sent on
                 // to the drive like any other command.
-                if (rxtSCLTerminal.Command.Trim() == AppConst.SupperPassword)
+                if (sclTerminal.Command.Trim() == AppConst.SupperPassword)
                 {
                     AppSettings.SupperMode = !AppSettings.SupperMode;
                     SetSupperMode();
                 }
 
                 var response = CommunicationHelper.ExecuteSCLCommandWithResponse(_communication, command);
-                rxtSCLTerminal.Command = string.Empty;
-                rxtSCLTerminal.AppendHistory(response + "\r\n");
+                sclTerminal.Command = string.Empty;
+                sclTerminal.AppendHistory(response + "\r\n");
             }
 
             if (e.KeyCode == Keys.Escape)
             {
-                rxtSCLTerminal.Command = string.Empty;
-                rxtSCLTerminal.ClearHistory();
+                sclTerminal.Command = string.Empty;
+                sclTerminal.ClearHistory();
             }
 
             // This flag is cleared for every key press, including keys that sent nothing.
@@ -143,17 +143,17 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
         private void SetSupperMode()
         {
-            gbxCommands.Visible = AppSettings.SupperMode;
+            groupBoxLearning.Visible = AppSettings.SupperMode;
         }
 
 
 
         private void mnuEnglish_Click(object sender, EventArgs e)
         {
-            if (!mnuEnglish.Checked)
+            if (!toolStripMenuItemLanguage1.Checked)
             {
-                mnuChinaese.Checked = false;
-                mnuEnglish.Checked = true;
+                toolStripMenuItemLanguage2.Checked = false;
+                toolStripMenuItemLanguage1.Checked = true;
                 AppSettings.CurrentLanguage = Language.Languages.en;
                 Language.SetCurrentLanguage(AppSettings.CurrentLanguage);
                 // Every open form is relabelled, not just this one, so that secondary windows
@@ -167,10 +167,10 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
         private void mnuChinaese_Click(object sender, EventArgs e)
         {
-            if (!mnuChinaese.Checked)
+            if (!toolStripMenuItemLanguage2.Checked)
             {
-                mnuChinaese.Checked = true;
-                mnuEnglish.Checked = false;
+                toolStripMenuItemLanguage2.Checked = true;
+                toolStripMenuItemLanguage1.Checked = false;
                 AppSettings.CurrentLanguage = Language.Languages.zhcn;
                 Language.SetCurrentLanguage(AppSettings.CurrentLanguage);
                 foreach (Form form in Application.OpenForms)
@@ -184,10 +184,10 @@ namespace ELLATRO.BLDConfigurator.AppMain
         {
             // The timer is stopped so that it cannot poll the link while the address settings
             // change. Every exit path from this method starts it again.
-            timer1.Stop();
+            timerStatus.Stop();
             var isTimeout = false;
             var watch = Environment.TickCount;
-            while (_isTimerProcessing || _isCommandProcessing)
+            while (_isMonitoring || _isCommandProcessing)
             {
                 if (Environment.TickCount - watch > 500)
                 {
@@ -199,7 +199,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
             if (isTimeout)
             {
-                timer1.Start();
+                timerStatus.Start();
                 return;
             }
 
@@ -207,19 +207,19 @@ namespace ELLATRO.BLDConfigurator.AppMain
             {
                 // In COM mode the LIN ID controls are hidden and the address prefix is cleared. In
                 // RS-485 mode they are shown and the prefix is taken from the settings control.
-                if (rs485CommunicationSettingsEx1.CommunicationType == CommunicationSettingsEx.EnumCommunicationTypeEx.COM)
+                if (communicationSettings.CommunicationType == CommunicationSettingsEx.EnumCommunicationTypeEx.COM)
                 {
-                    labELMOID.Visible = false;
-                    LinID_Cmb.Visible = false;
+                    labelAddress.Visible = false;
+                    comboBoxAddress.Visible = false;
                     _communication.RS485Address = "";
-                    _rs485Address = "";
+                    _driveAddressCode = "";
                 }
-                else if (rs485CommunicationSettingsEx1.CommunicationType == CommunicationSettingsEx.EnumCommunicationTypeEx.RS485)
+                else if (communicationSettings.CommunicationType == CommunicationSettingsEx.EnumCommunicationTypeEx.RS485)
                 {
-                    labELMOID.Visible = true;
-                    LinID_Cmb.Visible = true;
-                    _communication.RS485Address = rs485CommunicationSettingsEx1.RS485Address;
-                    _rs485Address = rs485CommunicationSettingsEx1.RS485Address;
+                    labelAddress.Visible = true;
+                    comboBoxAddress.Visible = true;
+                    _communication.RS485Address = communicationSettings.RS485Address;
+                    _driveAddressCode = communicationSettings.RS485Address;
                 }
             }
             catch (Exception ex)
@@ -228,13 +228,13 @@ namespace ELLATRO.BLDConfigurator.AppMain
             }
             finally
             {
-                timer1.Start();
+                timerStatus.Start();
             }
         }
 
         private void rs485CommunicationSettingsEx1_PortCompleted(object sender, EventArgs e)
         {
-            timer1.Stop();
+            timerStatus.Stop();
             if (_communication == null)
             {
                 // The serial link is created the first time a port is chosen and is reused after
@@ -248,9 +248,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 {
                     _communication.Close();
                 }
-                var portName = rs485CommunicationSettingsEx1.PortName;
+                var portName = communicationSettings.PortName;
                 _communication.Address = portName;
-                _communication.RS485Address = rs485CommunicationSettingsEx1.RS485Address;
+                _communication.RS485Address = communicationSettings.RS485Address;
                 // The baud rate is always 9600 here, whatever the port settings are.
                 _communication.BaudRate = 9600;
                 _communication.Open();
@@ -266,7 +266,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 if (!_communication.IsOpen)
                 {
                     MessageBox.Show(Language.GetMessage("MB_OpenComFailed"), caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    rs485CommunicationSettingsEx1.PortNumber = -1;
+                    communicationSettings.PortNumber = -1;
                 }
             }
             catch (Exception ex)
@@ -275,23 +275,23 @@ namespace ELLATRO.BLDConfigurator.AppMain
             }
             finally
             {
-                _isCommunicating = false;
-                ControlAvailable(_isCommunicating);
-                timer1.Start();
+                _isConnected = false;
+                SetControlsIsEnabled(_isConnected);
+                timerStatus.Start();
             }
         }
 
         void rs485CommunicationSettingsEx1_OptionChanged(object sender, EventArgs e)
         {
-            timer1.Stop();
+            timerStatus.Stop();
             var caption = string.Empty;
             try
             {
-                _rs485Address = rs485CommunicationSettingsEx1.RS485Address;
+                _driveAddressCode = communicationSettings.RS485Address;
                 // This throws if no port has been chosen yet, because _communication is only
                 // created in PortCompleted. The catch shows that exception as a communication
                 // failure.
-                _communication.RS485Address = _rs485Address;
+                _communication.RS485Address = _driveAddressCode;
             }
             catch (Exception ex)
             {
@@ -300,9 +300,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
             }
             finally
             {
-                _isCommunicating = false;
-                ControlAvailable(_isCommunicating);
-                timer1.Start();
+                _isConnected = false;
+                SetControlsIsEnabled(_isConnected);
+                timerStatus.Start();
             }
         }
 
@@ -313,9 +313,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 _isParameterChanged = true;
                 // This rule keeps Max RPM at or above Rated RPM whenever the peak current changes
                 // after loading.
-                if (nudMaxRPM.Value < nudRatedRPM.Value)
+                if (velocityEditorMaxSpeed.Value < velocityEditorRatedSpeed.Value)
                 {
-                    nudMaxRPM.Value = nudRatedRPM.Value;
+                    velocityEditorMaxSpeed.Value = velocityEditorRatedSpeed.Value;
                 }
             }
         }
@@ -328,13 +328,13 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 // Rated current must be less than or equal to the peak current. The CS-only limit
                 // and the current limit maximums then follow the rated current: the first equals
                 // it and the second is twice it.
-                if (nudRatedCurrent.Value > nudCurrentAtCS.Value) //RatedCurrent必须小等于PeakCurrent
+                if (numericRatedCurrent.Value > numericPeakCurrent.Value) //RatedCurrent必须小等于PeakCurrent
                 {
-                    nudRatedCurrent.Value = nudCurrentAtCS.Value;
+                    numericRatedCurrent.Value = numericPeakCurrent.Value;
                 }
 
-                nudCurrentAtCSOnly.Maximum = nudRatedCurrent.Value;
-                nudCurrentLimit.Maximum = nudRatedCurrent.Value * 2;
+                numericContinuousCurrent.Maximum = numericRatedCurrent.Value;
+                numericPeakCurrentLimit.Maximum = numericRatedCurrent.Value * 2;
             }
         }
 
@@ -342,16 +342,16 @@ namespace ELLATRO.BLDConfigurator.AppMain
         {
             // This copy runs even while _loaded is false. The CS-only box can throw if the peak
             // current is above its Maximum.
-            nudCurrentAtCSOnly.Value = nudCurrentAtCS.Value;
+            numericContinuousCurrent.Value = numericPeakCurrent.Value;
             if (_loaded)
             {
                 _isParameterChanged = true;
                 // The peak current must be greater than or equal to the rated current. Setting the
                 // value here raises this handler again, but the second pass finds the condition
                 // already met and does nothing more.
-                if (nudCurrentAtCS.Value < nudRatedCurrent.Value) //peakCurrent必须大等于RatedCurrent
+                if (numericPeakCurrent.Value < numericRatedCurrent.Value) //peakCurrent必须大等于RatedCurrent
                 {
-                    nudCurrentAtCS.Value = nudRatedCurrent.Value;
+                    numericPeakCurrent.Value = numericRatedCurrent.Value;
                 }
             }
         }
@@ -373,7 +373,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
         private void mnuChangePortAddress_Click(object sender, EventArgs e)
         {
-            btnChangePortAddress_Click(null, null);
+            tieBtnLoading_Click(null, null);
         }
 
         protected override void Dispose(bool disposing)

@@ -5,16 +5,12 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Threading;
 using System.Windows.Forms;
-using ELLATRO.ServoConfigurator.BLL;
 using ELLATRO.BLDConfigurator.Common;
 using ELLATRO.Communication;
-using ELLATRO.Communication.COMPort;
-using ELLATRO.Communication.Ethernet;
 using ELLATRO.ControlHelper;
 using ELLATRO.Globalization;
 using ELLATRO.Utility;
 using ELLATRO.WinControl;
-using InfoType = ELLATRO.ServoConfigurator.BLL.InfoType;
 
 namespace ELLATRO.BLDConfigurator.AppMain
 {
@@ -398,9 +394,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
             communicationSettings.UseCheckSum = false;
             communicationSettings.UseCheckSumEnable = true;
             communicationSettings.UseCheckSumVisible = false;
-            communicationSettings.CommunicatinoTypeChanged += new EventHandler(communicationSettings_CommunicationTypeChanged);
-            communicationSettings.SerialPortChanged += new EventHandler(communicationSettings_SerialPortChanged);
-            communicationSettings.RS485AddressChanged += new EventHandler(communicationSettings_RS485AddressChanged);
+            communicationSettings.CommunicatinoTypeChanged += new EventHandler(tieBtnLoading_Click);
+            communicationSettings.SerialPortChanged += new EventHandler(rs485CommunicationSettingsEx1_PortCompleted);
+            communicationSettings.RS485AddressChanged += new EventHandler(rs485CommunicationSettingsEx1_OptionChanged);
             // 
             // pb_ProgressBar
             // 
@@ -454,7 +450,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             buttonDownload.Text = "";
             buttonDownload.TextImageRelation = TextImageRelation.ImageBeforeText;
             buttonDownload.UseVisualStyleBackColor = false;
-            buttonDownload.Click += new EventHandler(buttonDownload_Click);
+            buttonDownload.Click += new EventHandler(btn_Save_Param_Click);
             // 
             // comboBoxModel
             // 
@@ -464,7 +460,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             comboBoxModel.Name = "comboBoxModel";
             comboBoxModel.Size = new Size(100, 22);
             comboBoxModel.TabIndex = 30;
-            comboBoxModel.SelectedIndexChanged += new EventHandler(comboBoxModel_SelectedIndexChanged);
+            comboBoxModel.SelectedIndexChanged += new EventHandler(cbbDriveModel_SelectedIndexChanged);
             // 
             // pictureBoxSeparator6
             // 
@@ -537,7 +533,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             buttonUpload.Text = "";
             buttonUpload.TextImageRelation = TextImageRelation.ImageBeforeText;
             buttonUpload.UseVisualStyleBackColor = false;
-            buttonUpload.Click += new EventHandler(buttonUpload_Click);
+            buttonUpload.Click += new EventHandler(btn_Read_Parameter_Click);
             // 
             // buttonDisable
             // 
@@ -580,7 +576,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             buttonAlarmReset.TabIndex = 3;
             buttonAlarmReset.Text = "";
             buttonAlarmReset.UseVisualStyleBackColor = false;
-            buttonAlarmReset.Click += new EventHandler(buttonAlarmReset_Click);
+            buttonAlarmReset.Click += new EventHandler(btnReset_Click);
             // 
             // pictureBoxSeparator3
             // 
@@ -609,6 +605,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             pictureBoxLogo.Name = "pictureBoxLogo";
             pictureBoxLogo.Size = new Size(140, 60);
             pictureBoxLogo.SizeMode = PictureBoxSizeMode.StretchImage;
+            pictureBoxLogo.Click += new EventHandler(mnuItemAbout_Click);
             pictureBoxLogo.TabIndex = 19;
             pictureBoxLogo.TabStop = false;
             // 
@@ -713,7 +710,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             sclScript.ScriptLines = new string[0];
             sclScript.Size = new Size(199, 288);
             sclScript.TabIndex = 5;
-            sclScript.RunScriptClick += new EventHandler(sclScript_RunScriptClick);
+            sclScript.RunScriptClick += new EventHandler(btnRunScript_Click);
             // 
             // groupBoxTerminal
             // 
@@ -737,7 +734,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             sclTerminal.ShowHelpButton = false;
             sclTerminal.Size = new Size(195, 193);
             sclTerminal.TabIndex = 0;
-            sclTerminal.CommandKepUp += new KeyEventHandler(sclTerminal_CommandKeyUp);
+            sclTerminal.CommandKepUp += new KeyEventHandler(txtCommand_KeyDown);
             // 
             // groupBoxWarning
             // 
@@ -802,6 +799,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             pictureBoxAlarm.Name = "pictureBoxAlarm";
             pictureBoxAlarm.Size = new Size(16, 16);
             pictureBoxAlarm.SizeMode = PictureBoxSizeMode.AutoSize;
+            pictureBoxAlarm.Click += new EventHandler(pictureBoxAlarm_Click);
             pictureBoxAlarm.TabIndex = 29;
             pictureBoxAlarm.TabStop = false;
             // 
@@ -904,7 +902,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             radioButtonListMotorOption.Size = new Size(75, 21);
             radioButtonListMotorOption.TabIndex = 1;
             radioButtonListMotorOption.ValueMember = "";
-            radioButtonListMotorOption.SelectedIndexChanged += new EventHandler(radioButtonListOption_SelectedIndexChanged);
+            radioButtonListMotorOption.SelectedIndexChanged += new EventHandler(param_ValueChanged);
             // 
             // textBoxCustomMotor
             // 
@@ -955,7 +953,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericMotorParam3.Size = new Size(57, 22);
             numericMotorParam3.TabIndex = 2;
             numericMotorParam3.Value = 0D;
-            numericMotorParam3.ValueChanged += new EventHandler(numericMotorParam_ValueChanged);
+            numericMotorParam3.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // numericMotorParam2
             // 
@@ -967,7 +965,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericMotorParam2.Size = new Size(57, 22);
             numericMotorParam2.TabIndex = 2;
             numericMotorParam2.Value = 0D;
-            numericMotorParam2.ValueChanged += new EventHandler(numericMotorParam_ValueChanged);
+            numericMotorParam2.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // numericMotorParam1
             // 
@@ -979,7 +977,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericMotorParam1.Size = new Size(57, 22);
             numericMotorParam1.TabIndex = 2;
             numericMotorParam1.Value = 0D;
-            numericMotorParam1.ValueChanged += new EventHandler(numericMotorParam_ValueChanged);
+            numericMotorParam1.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // numericPoles
             // 
@@ -991,7 +989,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericPoles.Size = new Size(73, 22);
             numericPoles.TabIndex = 2;
             numericPoles.Value = 3D;
-            numericPoles.ValueChanged += new EventHandler(numericPoles_ValueChanged);
+            numericPoles.ValueChanged += new EventHandler(nud_TachOutForPoleCounts_ValueChanged);
             // 
             // labelMotorParam3
             // 
@@ -1062,7 +1060,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericRatedCurrent.TabIndex = 21;
             numericRatedCurrent.TextAlign = HorizontalAlignment.Center;
             numericRatedCurrent.Value = 6.25D;
-            numericRatedCurrent.ValueChanged += new EventHandler(numericRatedCurrent_ValueChanged);
+            numericRatedCurrent.ValueChanged += new EventHandler(nudRatedRPM_ValueChanged);
             // 
             // labelRatedSpeed
             // 
@@ -1095,7 +1093,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericPeakCurrent.TabIndex = 21;
             numericPeakCurrent.TextAlign = HorizontalAlignment.Center;
             numericPeakCurrent.Value = 6.25D;
-            numericPeakCurrent.ValueChanged += new EventHandler(numericPeakCurrent_ValueChanged);
+            numericPeakCurrent.ValueChanged += new EventHandler(nudCurrentAtCS_ValueChanged_1);
             // 
             // labelMaxSpeed
             // 
@@ -1121,7 +1119,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             velocityEditorMaxSpeed.TabIndex = 4;
             velocityEditorMaxSpeed.TextAlign = HorizontalAlignment.Center;
             velocityEditorMaxSpeed.Value = 75D;
-            velocityEditorMaxSpeed.ValueChanged += new EventHandler(parameter_ValueChanged);
+            velocityEditorMaxSpeed.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // labelRatedCurrent
             // 
@@ -1147,7 +1145,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             velocityEditorRatedSpeed.TabIndex = 4;
             velocityEditorRatedSpeed.TextAlign = HorizontalAlignment.Center;
             velocityEditorRatedSpeed.Value = 75D;
-            velocityEditorRatedSpeed.ValueChanged += new EventHandler(velocityEditorRatedSpeed_ValueChanged);
+            velocityEditorRatedSpeed.ValueChanged += new EventHandler(nudPeakCurrent_ValueChanged);
             // 
             // labelAngle
             // 
@@ -1165,7 +1163,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             comboBoxMotor.Name = "comboBoxMotor";
             comboBoxMotor.Size = new Size(150, 22);
             comboBoxMotor.TabIndex = 43;
-            comboBoxMotor.SelectedIndexChanged += new EventHandler(comboBoxMotor_SelectedIndexChanged);
+            comboBoxMotor.SelectedIndexChanged += new EventHandler(cbxMotor_SelectedIndexChanged);
             // 
             // numericAngle
             // 
@@ -1177,7 +1175,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericAngle.Size = new Size(150, 22);
             numericAngle.TabIndex = 2;
             numericAngle.Value = 0D;
-            numericAngle.ValueChanged += new EventHandler(numericAngle_ValueChanged);
+            numericAngle.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // radioButtonCustomMotor
             // 
@@ -1188,7 +1186,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             radioButtonCustomMotor.TabIndex = 19;
             radioButtonCustomMotor.Text = "";
             radioButtonCustomMotor.UseVisualStyleBackColor = true;
-            radioButtonCustomMotor.CheckedChanged += new EventHandler(radioButtonCustomMotor_CheckedChanged);
+            radioButtonCustomMotor.CheckedChanged += new EventHandler(nudCurrentAtCS_ValueChanged);
             // 
             // radioButtonStandardMotor
             // 
@@ -1201,7 +1199,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             radioButtonStandardMotor.TabStop = true;
             radioButtonStandardMotor.Text = "";
             radioButtonStandardMotor.UseVisualStyleBackColor = true;
-            radioButtonStandardMotor.CheckedChanged += new EventHandler(radioButtonStandardMotor_CheckedChanged);
+            radioButtonStandardMotor.CheckedChanged += new EventHandler(nudCurrentAtCS_ValueChanged);
             // 
             // groupBoxLearning
             // 
@@ -1232,7 +1230,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             buttonStartLearning.Text = "";
             buttonStartLearning.TextAlign = ContentAlignment.BottomCenter;
             buttonStartLearning.UseVisualStyleBackColor = false;
-            buttonStartLearning.Click += new EventHandler(buttonStartLearning_Click);
+            buttonStartLearning.Click += new EventHandler(button_upgrade_Click);
             // 
             // groupBoxLearningResult
             // 
@@ -1322,7 +1320,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericResult6.Size = new Size(66, 22);
             numericResult6.TabIndex = 2;
             numericResult6.Value = 1D;
-            numericResult6.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericResult6.ValueChanged += new EventHandler(HallSelector3_ValueChanged);
             // 
             // numericResult1
             // 
@@ -1336,7 +1334,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericResult1.Size = new Size(66, 22);
             numericResult1.TabIndex = 2;
             numericResult1.Value = 1D;
-            numericResult1.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericResult1.ValueChanged += new EventHandler(HallSelector3_ValueChanged);
             // 
             // numericResult3
             // 
@@ -1350,7 +1348,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericResult3.Size = new Size(66, 22);
             numericResult3.TabIndex = 2;
             numericResult3.Value = 1D;
-            numericResult3.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericResult3.ValueChanged += new EventHandler(HallSelector3_ValueChanged);
             // 
             // numericResult5
             // 
@@ -1364,7 +1362,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericResult5.Size = new Size(66, 22);
             numericResult5.TabIndex = 2;
             numericResult5.Value = 1D;
-            numericResult5.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericResult5.ValueChanged += new EventHandler(HallSelector3_ValueChanged);
             // 
             // numericResult4
             // 
@@ -1378,7 +1376,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericResult4.Size = new Size(66, 22);
             numericResult4.TabIndex = 2;
             numericResult4.Value = 1D;
-            numericResult4.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericResult4.ValueChanged += new EventHandler(HallSelector3_ValueChanged);
             // 
             // numericResult2
             // 
@@ -1392,7 +1390,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericResult2.Size = new Size(66, 22);
             numericResult2.TabIndex = 2;
             numericResult2.Value = 1D;
-            numericResult2.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericResult2.ValueChanged += new EventHandler(HallSelector3_ValueChanged);
             // 
             // groupBoxLearningA
             // 
@@ -1480,7 +1478,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericA6.Size = new Size(66, 22);
             numericA6.TabIndex = 2;
             numericA6.Value = 0D;
-            numericA6.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericA6.ValueChanged += new EventHandler(HallSelector1_ValueChanged);
             // 
             // numericA5
             // 
@@ -1492,7 +1490,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericA5.Size = new Size(66, 22);
             numericA5.TabIndex = 2;
             numericA5.Value = 0D;
-            numericA5.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericA5.ValueChanged += new EventHandler(HallSelector1_ValueChanged);
             // 
             // numericA4
             // 
@@ -1504,7 +1502,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericA4.Size = new Size(66, 22);
             numericA4.TabIndex = 2;
             numericA4.Value = 0D;
-            numericA4.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericA4.ValueChanged += new EventHandler(HallSelector1_ValueChanged);
             // 
             // numericA3
             // 
@@ -1516,7 +1514,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericA3.Size = new Size(66, 22);
             numericA3.TabIndex = 2;
             numericA3.Value = 0D;
-            numericA3.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericA3.ValueChanged += new EventHandler(HallSelector1_ValueChanged);
             // 
             // numericA2
             // 
@@ -1528,7 +1526,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericA2.Size = new Size(66, 22);
             numericA2.TabIndex = 2;
             numericA2.Value = 0D;
-            numericA2.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericA2.ValueChanged += new EventHandler(HallSelector1_ValueChanged);
             // 
             // numericA1
             // 
@@ -1540,7 +1538,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericA1.Size = new Size(66, 22);
             numericA1.TabIndex = 2;
             numericA1.Value = 0D;
-            numericA1.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericA1.ValueChanged += new EventHandler(HallSelector1_ValueChanged);
             // 
             // groupBoxLearningB
             // 
@@ -1628,7 +1626,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericB6.Size = new Size(66, 22);
             numericB6.TabIndex = 2;
             numericB6.Value = 0D;
-            numericB6.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericB6.ValueChanged += new EventHandler(HallSelector2_ValueChanged);
             // 
             // numericB1
             // 
@@ -1640,7 +1638,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericB1.Size = new Size(66, 22);
             numericB1.TabIndex = 2;
             numericB1.Value = 0D;
-            numericB1.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericB1.ValueChanged += new EventHandler(HallSelector2_ValueChanged);
             // 
             // numericB5
             // 
@@ -1652,7 +1650,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericB5.Size = new Size(66, 22);
             numericB5.TabIndex = 2;
             numericB5.Value = 0D;
-            numericB5.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericB5.ValueChanged += new EventHandler(HallSelector2_ValueChanged);
             // 
             // numericB2
             // 
@@ -1664,7 +1662,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericB2.Size = new Size(66, 22);
             numericB2.TabIndex = 2;
             numericB2.Value = 0D;
-            numericB2.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericB2.ValueChanged += new EventHandler(HallSelector2_ValueChanged);
             // 
             // numericB4
             // 
@@ -1676,7 +1674,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericB4.Size = new Size(66, 22);
             numericB4.TabIndex = 2;
             numericB4.Value = 0D;
-            numericB4.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericB4.ValueChanged += new EventHandler(HallSelector2_ValueChanged);
             // 
             // numericB3
             // 
@@ -1688,7 +1686,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericB3.Size = new Size(66, 22);
             numericB3.TabIndex = 2;
             numericB3.Value = 0D;
-            numericB3.ValueChanged += new EventHandler(numericLearning_ValueChanged);
+            numericB3.ValueChanged += new EventHandler(HallSelector2_ValueChanged);
             // 
             // tabPageConfiguration
             // 
@@ -1786,7 +1784,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             trackBarGain5.TextWidthPercent = 35;
             trackBarGain5.TickFrequency = 1600D;
             trackBarGain5.Value = 8000D;
-            trackBarGain5.ValueChanged += new EventHandler(parameter_ValueChanged);
+            trackBarGain5.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // labelGain6
             // 
@@ -1832,7 +1830,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             trackBarGain6.TextWidthPercent = 35;
             trackBarGain6.TickFrequency = 1600D;
             trackBarGain6.Value = 0D;
-            trackBarGain6.ValueChanged += new EventHandler(parameter_ValueChanged);
+            trackBarGain6.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // trackBarGain2
             // 
@@ -1851,7 +1849,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             trackBarGain2.TextWidthPercent = 35;
             trackBarGain2.TickFrequency = 1600D;
             trackBarGain2.Value = 100D;
-            trackBarGain2.ValueChanged += new EventHandler(parameter_ValueChanged);
+            trackBarGain2.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // trackBarGain1
             // 
@@ -1870,7 +1868,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             trackBarGain1.TextWidthPercent = 35;
             trackBarGain1.TickFrequency = 1600D;
             trackBarGain1.Value = 3000D;
-            trackBarGain1.ValueChanged += new EventHandler(parameter_ValueChanged);
+            trackBarGain1.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // labelGain8
             // 
@@ -1907,7 +1905,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             trackBarGain8.TextWidthPercent = 35;
             trackBarGain8.TickFrequency = 1600D;
             trackBarGain8.Value = 0D;
-            trackBarGain8.ValueChanged += new EventHandler(parameter_ValueChanged);
+            trackBarGain8.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // trackBarGain7
             // 
@@ -1926,7 +1924,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             trackBarGain7.TextWidthPercent = 35;
             trackBarGain7.TickFrequency = 1600D;
             trackBarGain7.Value = 2000D;
-            trackBarGain7.ValueChanged += new EventHandler(parameter_ValueChanged);
+            trackBarGain7.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // labelGain4
             // 
@@ -1963,7 +1961,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             trackBarGain4.TextWidthPercent = 35;
             trackBarGain4.TickFrequency = 1600D;
             trackBarGain4.Value = 100D;
-            trackBarGain4.ValueChanged += new EventHandler(parameter_ValueChanged);
+            trackBarGain4.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // trackBarGain3
             // 
@@ -1982,7 +1980,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             trackBarGain3.TextWidthPercent = 35;
             trackBarGain3.TickFrequency = 1600D;
             trackBarGain3.Value = 2000D;
-            trackBarGain3.ValueChanged += new EventHandler(parameter_ValueChanged);
+            trackBarGain3.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // groupBoxFrequency
             // 
@@ -2064,7 +2062,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             velocityEditorVelocity.TabIndex = 0;
             velocityEditorVelocity.TextAlign = HorizontalAlignment.Center;
             velocityEditorVelocity.Value = 3.333D;
-            velocityEditorVelocity.ValueChanged += new EventHandler(parameter_ValueChanged);
+            velocityEditorVelocity.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // groupBoxSpeedTable
             // 
@@ -2179,7 +2177,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             velocityEditorSpeed7.TabIndex = 111;
             velocityEditorSpeed7.TextAlign = HorizontalAlignment.Center;
             velocityEditorSpeed7.Value = 100D;
-            velocityEditorSpeed7.ValueChanged += new EventHandler(parameter_ValueChanged);
+            velocityEditorSpeed7.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // velocityEditorSpeed5
             // 
@@ -2195,7 +2193,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             velocityEditorSpeed5.TabIndex = 111;
             velocityEditorSpeed5.TextAlign = HorizontalAlignment.Center;
             velocityEditorSpeed5.Value = 100D;
-            velocityEditorSpeed5.ValueChanged += new EventHandler(parameter_ValueChanged);
+            velocityEditorSpeed5.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // velocityEditorSpeed6
             // 
@@ -2211,7 +2209,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             velocityEditorSpeed6.TabIndex = 111;
             velocityEditorSpeed6.TextAlign = HorizontalAlignment.Center;
             velocityEditorSpeed6.Value = 100D;
-            velocityEditorSpeed6.ValueChanged += new EventHandler(parameter_ValueChanged);
+            velocityEditorSpeed6.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // velocityEditorSpeed4
             // 
@@ -2227,7 +2225,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             velocityEditorSpeed4.TabIndex = 111;
             velocityEditorSpeed4.TextAlign = HorizontalAlignment.Center;
             velocityEditorSpeed4.Value = 100D;
-            velocityEditorSpeed4.ValueChanged += new EventHandler(parameter_ValueChanged);
+            velocityEditorSpeed4.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // velocityEditorSpeed3
             // 
@@ -2243,7 +2241,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             velocityEditorSpeed3.TabIndex = 111;
             velocityEditorSpeed3.TextAlign = HorizontalAlignment.Center;
             velocityEditorSpeed3.Value = 100D;
-            velocityEditorSpeed3.ValueChanged += new EventHandler(parameter_ValueChanged);
+            velocityEditorSpeed3.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // velocityEditorSpeed2
             // 
@@ -2259,7 +2257,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             velocityEditorSpeed2.TabIndex = 111;
             velocityEditorSpeed2.TextAlign = HorizontalAlignment.Center;
             velocityEditorSpeed2.Value = 100D;
-            velocityEditorSpeed2.ValueChanged += new EventHandler(parameter_ValueChanged);
+            velocityEditorSpeed2.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // velocityEditorSpeed1
             // 
@@ -2275,7 +2273,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             velocityEditorSpeed1.TabIndex = 111;
             velocityEditorSpeed1.TextAlign = HorizontalAlignment.Center;
             velocityEditorSpeed1.Value = 100D;
-            velocityEditorSpeed1.ValueChanged += new EventHandler(parameter_ValueChanged);
+            velocityEditorSpeed1.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // labelSpeed0
             // 
@@ -2301,7 +2299,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             velocityEditorSpeed0.TabIndex = 0;
             velocityEditorSpeed0.TextAlign = HorizontalAlignment.Center;
             velocityEditorSpeed0.Value = 0D;
-            velocityEditorSpeed0.ValueChanged += new EventHandler(parameter_ValueChanged);
+            velocityEditorSpeed0.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // groupBoxIO
             // 
@@ -2348,8 +2346,8 @@ namespace ELLATRO.BLDConfigurator.AppMain
             outputSettings2.Size = new Size(417, 23);
             outputSettings2.TabIndex = 112;
             outputSettings2.TachOutOption = null;
-            outputSettings2.OutputSettingChanged += new EventHandler(outputSettings_OutputSettingChanged);
-            outputSettings2.TachOutOptionChanged += new EventHandler(outputSettings2_TachOutOptionChanged);
+            outputSettings2.OutputSettingChanged += new EventHandler(output_settings_OutputOptionChanged);
+            outputSettings2.TachOutOptionChanged += new EventHandler(TPPRInputOptionsDirect_ControlValueChanged);
             // 
             // outputSettings1
             // 
@@ -2365,8 +2363,8 @@ namespace ELLATRO.BLDConfigurator.AppMain
             outputSettings1.Size = new Size(417, 23);
             outputSettings1.TabIndex = 112;
             outputSettings1.TachOutOption = null;
-            outputSettings1.OutputSettingChanged += new EventHandler(outputSettings_OutputSettingChanged);
-            outputSettings1.TachOutOptionChanged += new EventHandler(outputSettings1_TachOutOptionChanged);
+            outputSettings1.OutputSettingChanged += new EventHandler(output_settings_OutputOptionChanged);
+            outputSettings1.TachOutOptionChanged += new EventHandler(TACHOUTOPTION_ControlValueChanged);
             // 
             // inputSettings4
             // 
@@ -2485,7 +2483,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             radioButtonListInputLogic.Size = new Size(75, 21);
             radioButtonListInputLogic.TabIndex = 21;
             radioButtonListInputLogic.ValueMember = "";
-            radioButtonListInputLogic.SelectedIndexChanged += new EventHandler(radioButtonListOption_SelectedIndexChanged);
+            radioButtonListInputLogic.SelectedIndexChanged += new EventHandler(param_ValueChanged);
             // 
             // labelInput8
             // 
@@ -2635,7 +2633,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericPeakCurrentLimit.TabIndex = 21;
             numericPeakCurrentLimit.TextAlign = HorizontalAlignment.Center;
             numericPeakCurrentLimit.Value = 4D;
-            numericPeakCurrentLimit.ValueChanged += new EventHandler(numericPeakCurrentLimit_ValueChanged);
+            numericPeakCurrentLimit.ValueChanged += new EventHandler(HardStopCurrent_ValueChanged);
             // 
             // labelContinuousCurrentUnit
             // 
@@ -2670,7 +2668,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericContinuousCurrent.TabIndex = 18;
             numericContinuousCurrent.TextAlign = HorizontalAlignment.Center;
             numericContinuousCurrent.Value = 2D;
-            numericContinuousCurrent.ValueChanged += new EventHandler(numericContinuousCurrent_ValueChanged);
+            numericContinuousCurrent.ValueChanged += new EventHandler(HardStopCurrent_ValueChanged);
             // 
             // groupBoxJog
             // 
@@ -2702,7 +2700,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             accelerationEditorJogDecel.TabIndex = 0;
             accelerationEditorJogDecel.TextAlign = HorizontalAlignment.Center;
             accelerationEditorJogDecel.Value = 100D;
-            accelerationEditorJogDecel.ValueChanged += new EventHandler(parameter_ValueChanged);
+            accelerationEditorJogDecel.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // accelerationEditorJogAccel
             // 
@@ -2718,7 +2716,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             accelerationEditorJogAccel.TabIndex = 0;
             accelerationEditorJogAccel.TextAlign = HorizontalAlignment.Center;
             accelerationEditorJogAccel.Value = 100D;
-            accelerationEditorJogAccel.ValueChanged += new EventHandler(parameter_ValueChanged);
+            accelerationEditorJogAccel.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // labelJogDecel
             // 
@@ -2760,7 +2758,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             velocityEditorJogSpeed.TabIndex = 0;
             velocityEditorJogSpeed.TextAlign = HorizontalAlignment.Center;
             velocityEditorJogSpeed.Value = 10D;
-            velocityEditorJogSpeed.ValueChanged += new EventHandler(parameter_ValueChanged);
+            velocityEditorJogSpeed.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // groupBoxSettings
             // 
@@ -2824,7 +2822,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             velocityEditorSetting2.TabIndex = 111;
             velocityEditorSetting2.TextAlign = HorizontalAlignment.Center;
             velocityEditorSetting2.Value = 100D;
-            velocityEditorSetting2.ValueChanged += new EventHandler(parameter_ValueChanged);
+            velocityEditorSetting2.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // labelSetting2Note
             // 
@@ -2868,7 +2866,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericSetting4.TabIndex = 31;
             numericSetting4.TextAlign = HorizontalAlignment.Center;
             numericSetting4.Value = 5D;
-            numericSetting4.ValueChanged += new EventHandler(parameter_ValueChanged);
+            numericSetting4.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // numericSetting3
             // 
@@ -2882,7 +2880,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericSetting3.TabIndex = 31;
             numericSetting3.TextAlign = HorizontalAlignment.Center;
             numericSetting3.Value = 5D;
-            numericSetting3.ValueChanged += new EventHandler(parameter_ValueChanged);
+            numericSetting3.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // numericSetting1
             // 
@@ -2896,7 +2894,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericSetting1.TabIndex = 31;
             numericSetting1.TextAlign = HorizontalAlignment.Center;
             numericSetting1.Value = 500D;
-            numericSetting1.ValueChanged += new EventHandler(parameter_ValueChanged);
+            numericSetting1.ValueChanged += new EventHandler(param_ValueChanged);
             // 
             // labelSetting1
             // 
@@ -2930,7 +2928,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             radioButtonListControlMode.Size = new Size(75, 21);
             radioButtonListControlMode.TabIndex = 21;
             radioButtonListControlMode.ValueMember = "";
-            radioButtonListControlMode.SelectedIndexChanged += new EventHandler(radioButtonListControlMode_SelectedIndexChanged);
+            radioButtonListControlMode.SelectedIndexChanged += new EventHandler(cbbDriveType_SelectedIndexChanged);
             // 
             // toolStripMain
             // 
@@ -2965,7 +2963,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             toolStripButtonNew.Size = new Size(64, 28);
             toolStripButtonNew.Text = "";
             toolStripButtonNew.Visible = false;
-            toolStripButtonNew.Click += new EventHandler(toolStripButtonNew_Click);
+            toolStripButtonNew.Click += new EventHandler(mnuNew_Click);
             // 
             // toolStripButtonImport
             // 
@@ -2975,7 +2973,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             toolStripButtonImport.Size = new Size(81, 28);
             toolStripButtonImport.Text = "";
             toolStripButtonImport.Visible = false;
-            toolStripButtonImport.Click += new EventHandler(toolStripButtonImport_Click);
+            toolStripButtonImport.Click += new EventHandler(btn_Import_Param_Click);
             // 
             // toolStripButtonOpen
             // 
@@ -2986,7 +2984,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             toolStripButtonOpen.Size = new Size(65, 28);
             toolStripButtonOpen.Text = "";
             toolStripButtonOpen.TextDirection = ToolStripTextDirection.Horizontal;
-            toolStripButtonOpen.Click += new EventHandler(toolStripButtonOpen_Click);
+            toolStripButtonOpen.Click += new EventHandler(lblOpenFile_Click);
             // 
             // toolStripButtonSave
             // 
@@ -2996,7 +2994,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             toolStripButtonSave.Name = "toolStripButtonSave";
             toolStripButtonSave.Size = new Size(61, 28);
             toolStripButtonSave.Text = "";
-            toolStripButtonSave.Click += new EventHandler(toolStripButtonSave_Click);
+            toolStripButtonSave.Click += new EventHandler(Menu_PC_FR_WriteFile_Click);
             // 
             // toolStripButtonPrint
             // 
@@ -3007,7 +3005,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             toolStripButtonPrint.Size = new Size(60, 28);
             toolStripButtonPrint.Text = "";
             toolStripButtonPrint.Visible = false;
-            toolStripButtonPrint.Click += new EventHandler(toolStripButtonPrint_Click);
+            toolStripButtonPrint.Click += new EventHandler(btn_Scope_Print_Click);
             // 
             // toolStripSeparator1
             // 
@@ -3023,7 +3021,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             toolStripButtonRestore.Size = new Size(77, 28);
             toolStripButtonRestore.Text = "";
             toolStripButtonRestore.ToolTipText = "";
-            toolStripButtonRestore.Click += new EventHandler(toolStripButtonRestore_Click);
+            toolStripButtonRestore.Click += new EventHandler(btn_Read_Click);
             // 
             // toolStripButtonScript
             // 
@@ -3034,7 +3032,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             toolStripButtonScript.Size = new Size(66, 28);
             toolStripButtonScript.Text = "";
             toolStripButtonScript.Visible = false;
-            toolStripButtonScript.Click += new EventHandler(toolStripButtonScript_Click);
+            toolStripButtonScript.Click += new EventHandler(btn_Script_Click);
             // 
             // toolStripSeparator2
             // 
@@ -3059,14 +3057,14 @@ namespace ELLATRO.BLDConfigurator.AppMain
             toolStripMenuItemLanguage1.Name = "toolStripMenuItemLanguage1";
             toolStripMenuItemLanguage1.Size = new Size(152, 22);
             toolStripMenuItemLanguage1.Text = "";
-            toolStripMenuItemLanguage1.Click += new EventHandler(toolStripMenuItemLanguage1_Click);
+            toolStripMenuItemLanguage1.Click += new EventHandler(mnuEnglish_Click);
             // 
             // toolStripMenuItemLanguage2
             // 
             toolStripMenuItemLanguage2.Name = "toolStripMenuItemLanguage2";
             toolStripMenuItemLanguage2.Size = new Size(152, 22);
             toolStripMenuItemLanguage2.Text = "";
-            toolStripMenuItemLanguage2.Click += new EventHandler(toolStripMenuItemLanguage2_Click);
+            toolStripMenuItemLanguage2.Click += new EventHandler(mnuChinaese_Click);
             // 
             // toolStripSeparator3
             // 
@@ -3088,7 +3086,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             toolStripButtonAlarmReset.Size = new Size(92, 28);
             toolStripButtonAlarmReset.Text = "";
             toolStripButtonAlarmReset.Visible = false;
-            toolStripButtonAlarmReset.Click += new EventHandler(toolStripButtonAlarmReset_Click);
+            toolStripButtonAlarmReset.Click += new EventHandler(btnReset_Click);
             // 
             // imageListStatus
             // 
@@ -3113,7 +3111,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             // 
             timerStatus.Enabled = true;
             timerStatus.Interval = 500;
-            timerStatus.Tick += new EventHandler(timerStatus_Tick);
+            timerStatus.Tick += new EventHandler(timer_Tick);
             // 
             // MainForm
             // 
@@ -3131,7 +3129,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             Name = "MainForm";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "";
-            FormClosing += new FormClosingEventHandler(MainForm_FormClosing);
+            FormClosing += new FormClosingEventHandler(MainForm_Closing);
             Load += new EventHandler(MainForm_Load);
             panelHeader.ResumeLayout(false);
             panelHeader.PerformLayout();
@@ -3225,5 +3223,204 @@ namespace ELLATRO.BLDConfigurator.AppMain
             ResumeLayout(false);
             PerformLayout();
         }
+
+        private Panel panelHeader;
+        private ComboBox comboBoxAddress;
+        private Label labelAddress;
+        private PictureBox pictureBoxDriveStatus;
+        private Button buttonDownload;
+        private PictureBox pictureBoxSeparator6;
+        private Button buttonEnable;
+        private PictureBox pictureBoxSeparator4;
+        private PictureBox pictureBoxSeparator5;
+        private Label labelVersion;
+        private Button buttonUpload;
+        private Button buttonDisable;
+        private Label labelModel;
+        private Button buttonAlarmReset;
+        private PictureBox pictureBoxSeparator3;
+        private PictureBox pictureBoxSeparator2;
+        private PictureBox pictureBoxLogo;
+        private PictureBox pictureBoxSeparator1;
+        private Label labelUploadDownload;
+        private Label labelDriveStatus;
+        private Label labelDrive;
+        private TabPage tabPageControl;
+        private GroupBox groupBoxScript;
+        private GroupBox groupBoxTerminal;
+        private PictureBox pictureBoxWarning;
+        private Label labelWarning;
+        private GroupBox groupBoxAlarm;
+        private PictureBox pictureBoxAlarm;
+        private Label labelAlarm;
+        private GroupBox groupBoxDriveStatus;
+        private GroupBox groupBoxIOStatus;
+        private GroupBox groupBoxMotor;
+        private GroupBox groupBoxMotorOption;
+        private TextBox textBoxCustomMotor;
+        private GroupBox groupBoxMotorParameters;
+        private MyNumericUpDown numericMotorParam3;
+        private MyNumericUpDown numericMotorParam2;
+        private MyNumericUpDown numericMotorParam1;
+        private MyNumericUpDown numericPoles;
+        private Label labelMotorParam3;
+        private Label labelMotorParam2;
+        private Label labelMotorParam1;
+        private Label labelPoles;
+        private Label labelRatedCurrentUnit;
+        private Label labelPeakCurrentUnit;
+        private MyNumericUpDown numericRatedCurrent;
+        private Label labelRatedSpeed;
+        private Label labelPeakCurrent;
+        private MyNumericUpDown numericPeakCurrent;
+        private Label labelMaxSpeed;
+        private VelocityEditor velocityEditorMaxSpeed;
+        private Label labelRatedCurrent;
+        private VelocityEditor velocityEditorRatedSpeed;
+        private Label labelAngle;
+        private ComboBox comboBoxMotor;
+        private MyNumericUpDown numericAngle;
+        private RadioButton radioButtonCustomMotor;
+        private RadioButton radioButtonStandardMotor;
+        private GroupBox groupBoxLearning;
+        private Button buttonStartLearning;
+        private GroupBox groupBoxLearningResult;
+        private Label labelResult6;
+        private Label labelResult5;
+        private Label labelResult4;
+        private Label labelResult3;
+        private Label labelResult1;
+        private Label labelResult2;
+        private MyNumericUpDown numericResult6;
+        private MyNumericUpDown numericResult1;
+        private MyNumericUpDown numericResult3;
+        private MyNumericUpDown numericResult5;
+        private MyNumericUpDown numericResult4;
+        private MyNumericUpDown numericResult2;
+        private GroupBox groupBoxLearningA;
+        private Label labelA6;
+        private Label labelA5;
+        private Label labelA4;
+        private Label labelA3;
+        private Label labelA1;
+        private Label labelA2;
+        private MyNumericUpDown numericA6;
+        private MyNumericUpDown numericA5;
+        private MyNumericUpDown numericA4;
+        private MyNumericUpDown numericA3;
+        private MyNumericUpDown numericA2;
+        private MyNumericUpDown numericA1;
+        private GroupBox groupBoxLearningB;
+        private Label labelB6;
+        private Label labelB5;
+        private Label labelB4;
+        private Label labelB3;
+        private Label labelB1;
+        private Label labelB2;
+        private MyNumericUpDown numericB6;
+        private MyNumericUpDown numericB1;
+        private MyNumericUpDown numericB5;
+        private MyNumericUpDown numericB2;
+        private MyNumericUpDown numericB4;
+        private MyNumericUpDown numericB3;
+        private TabPage tabPageConfiguration;
+        private GroupBox groupBoxDirection;
+        private GroupBox groupBoxGains;
+        private Label labelGain5;
+        private NumericTrackBar trackBarGain5;
+        private Label labelGain6;
+        private Label labelGain2;
+        private Label labelGain1;
+        private NumericTrackBar trackBarGain6;
+        private NumericTrackBar trackBarGain2;
+        private NumericTrackBar trackBarGain1;
+        private Label labelGain8;
+        private Label labelGain7;
+        private NumericTrackBar trackBarGain8;
+        private NumericTrackBar trackBarGain7;
+        private Label labelGain4;
+        private Label labelGain3;
+        private NumericTrackBar trackBarGain4;
+        private NumericTrackBar trackBarGain3;
+        private GroupBox groupBoxFrequency;
+        private Label labelFrequencyUnit;
+        private GroupBox groupBoxAcceleration;
+        private AccelerationEditor accelerationEditorAcceleration;
+        private GroupBox groupBoxVelocity;
+        private VelocityEditor velocityEditorVelocity;
+        private GroupBox groupBoxSpeedTable;
+        private PictureBox pictureBoxSpeedTable;
+        private Label labelSpeed7;
+        private Label labelSpeed5;
+        private Label labelSpeed6;
+        private Label labelSpeed4;
+        private Label labelSpeed3;
+        private Label labelSpeed2;
+        private Label labelSpeed1;
+        private VelocityEditor velocityEditorSpeed7;
+        private VelocityEditor velocityEditorSpeed5;
+        private VelocityEditor velocityEditorSpeed6;
+        private VelocityEditor velocityEditorSpeed4;
+        private VelocityEditor velocityEditorSpeed3;
+        private VelocityEditor velocityEditorSpeed2;
+        private VelocityEditor velocityEditorSpeed1;
+        private Label labelSpeed0;
+        private VelocityEditor velocityEditorSpeed0;
+        private GroupBox groupBoxIO;
+        private Label labelInput8;
+        private Label labelInput7;
+        private Label labelInput6;
+        private Label labelInput5;
+        private Label labelOutput2;
+        private Label labelOutput1;
+        private Label labelInput4;
+        private Label labelInput3;
+        private Label labelInput2;
+        private Label labelInput1;
+        private Label labelInputLogic;
+        private GroupBox groupBoxCurrent;
+        private Label labelPeakCurrentLimitUnit;
+        private Label labelPeakCurrentLimit;
+        private MyNumericUpDown numericPeakCurrentLimit;
+        private Label labelContinuousCurrentUnit;
+        private Label labelContinuousCurrent;
+        private MyNumericUpDown numericContinuousCurrent;
+        private GroupBox groupBoxJog;
+        private AccelerationEditor accelerationEditorJogDecel;
+        private AccelerationEditor accelerationEditorJogAccel;
+        private Label labelJogDecel;
+        private Label labelJogAccel;
+        private Label labelJogSpeed;
+        private VelocityEditor velocityEditorJogSpeed;
+        private GroupBox groupBoxSettings;
+        private Label labelSetting4;
+        private Label labelSetting3;
+        private Label labelSetting2;
+        private VelocityEditor velocityEditorSetting2;
+        private Label labelSetting2Note;
+        private Label labelSetting4Unit;
+        private Label labelSetting3Unit;
+        private MyNumericUpDown numericSetting4;
+        private MyNumericUpDown numericSetting3;
+        private MyNumericUpDown numericSetting1;
+        private Label labelSetting1;
+        private GroupBox groupBoxControlMode;
+        private ToolStripButton toolStripButtonNew;
+        private ToolStripButton toolStripButtonImport;
+        private ToolStripButton toolStripButtonOpen;
+        private ToolStripButton toolStripButtonSave;
+        private ToolStripButton toolStripButtonPrint;
+        private ToolStripSeparator toolStripSeparator1;
+        private ToolStripButton toolStripButtonRestore;
+        private ToolStripButton toolStripButtonScript;
+        private ToolStripSeparator toolStripSeparator2;
+        private ToolStripSplitButton toolStripSplitButtonLanguage;
+        private ToolStripMenuItem toolStripMenuItemLanguage1;
+        private ToolStripMenuItem toolStripMenuItemLanguage2;
+        private ToolStripSeparator toolStripSeparator3;
+        private ToolStripSeparator toolStripSeparator4;
+        private ToolStripButton toolStripButtonAlarmReset;
+        private ImageList imageListStatus;
+        private ImageList imageListConnection;
     }
 }

@@ -49,6 +49,24 @@ namespace ELLATRO.BLDConfigurator.AppMain
         private string _filePath;
         private string _modelName;
         private string _titleText;
+        private bool _isCommandProcessing;
+        private bool _loaded;
+        private bool _isImported;
+        private bool _isFileLaterThanG;
+        private bool m_isOldFWVersion;
+        private bool m_isOpenNewFile;
+        private int m_TarchOutCount;
+        private int drvTypeNumber;
+        private int RS485Adr;
+        private bool needLoadFirstTime;
+        private string m_SendData;
+        private string UPLOADFILE_NAME;
+        private string UploadedParas;
+        private string m_strReceivedBuffer;
+        private string ListMotorNoFound;
+        private string sclCommand;
+        private string sclDataHeader;
+        private string receivedData;
 
         #endregion
 
@@ -70,7 +88,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         private Label lbl_Step1;
         private Label lbl_Step2;
         private Label lbl_Step3;
-        private TabControl tab_Main;
+        private TabControl tabControlMain;
         private TabPage tp_Drive;
         private TabPage tp_Motion;
         private GroupBox gpb_Drive;
@@ -87,12 +105,12 @@ namespace ELLATRO.BLDConfigurator.AppMain
         private MyNumericUpDown nud_PeakCurrent;
         private Label lbl_PeakCurrentTime;
         private MyNumericUpDown nud_PeakCurrentTime;
-        private RadioButtonList rlst_WaveSpeed;
-        private TextBox txt_DriveVersion;
-        private ComboBox cmb_DriveAddress;
+        private RadioButtonList radioButtonListDirection;
+        private TextBox textBoxVersion;
+        private ComboBox comboBoxModel;
         private Label lbl_DriveVersion;
         private Label lbl_DriveAddress;
-        private RadioButtonList rlst_ControlMode;
+        private RadioButtonList radioButtonListControlMode;
         private GroupBox gpb_Information;
         private Label lbl_Info1;
         private Label lbl_Info2;
@@ -106,7 +124,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         private Label lbl_Note4;
         private Label lbl_Note5;
         private Button btn_Refresh;
-        private ToolStrip tls_Main;
+        private ToolStrip toolStripMain;
         private ToolStripButton tsb_New;
         private ToolStripButton tsb_Open;
         private ToolStripButton tsb_Save;
@@ -124,12 +142,12 @@ namespace ELLATRO.BLDConfigurator.AppMain
         private ImageList img_Buttons;
         private Label lbl_Accel;
         private Label lbl_Decel;
-        private PrintDocument prd_Document;
+        private PrintDocument printDocument;
         private Label lbl_Speed1;
         private Label lbl_Speed2;
         private Label lbl_Speed3;
         private Label lbl_Speed4;
-        private GroupBox gpbAlarmAndWarning;
+        private GroupBox groupBoxWarning;
         private Label lbl_Speed5;
         private Label lbl_Speed6;
         private Label lbl_Speed7;
@@ -164,7 +182,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         private Label lbl_X4;
         private Label lbl_X5;
         private Label lbl_X6;
-        private RadioButtonList rlst_OutputPolarity;
+        private RadioButtonList radioButtonListInputLogic;
         private Label lbl_X7;
         private Label lbl_X8;
         private Label lbl_O1;
@@ -173,21 +191,21 @@ namespace ELLATRO.BLDConfigurator.AppMain
         private Label lbl_OutputFunction;
         private Label lbl_OutputPolarity;
         private Label lbl_InputNote;
-        private InputSettings inp_X4;
-        private InputSettings inp_X3;
-        private InputSettings inp_X2;
-        private InputSettings inp_X8;
-        private InputSettings inp_X7;
-        private InputSettings inp_X6;
-        private InputSettings inp_X5;
-        private InputSettings inp_X1;
-        private OutputSettings cst_O2;
-        private OutputSettings cst_O1_L1_L2;
+        private InputSettings inputSettings4;
+        private InputSettings inputSettings3;
+        private InputSettings inputSettings2;
+        private InputSettings inputSettings8;
+        private InputSettings inputSettings7;
+        private InputSettings inputSettings6;
+        private InputSettings inputSettings5;
+        private InputSettings inputSettings1;
+        private OutputSettings outputSettings2;
+        private OutputSettings outputSettings1;
         private Label lbl_FilterTime;
         private Label lbl_FilterTimeUnit;
         private Label lbl_Filter;
         private MyNumericUpDown nud_FilterTime;
-        private System.Windows.Forms.Timer tmr_Monitor;
+        private System.Windows.Forms.Timer timerStatus;
         private VelocityEditor vel_JogSpeed;
         private Label lbl_JogSpeed;
         private Label lbl_JogUnit;
@@ -234,22 +252,22 @@ namespace ELLATRO.BLDConfigurator.AppMain
         private RadioButton rdo_RS485;
         private GroupBox gpb_Script;
         private GroupBox gpb_ScriptEditor;
-        private SCLScript scl_Script;
+        private SCLScript sclScript;
         private GroupBox gpb_Monitor;
         private GroupBox gpb_OutStatus;
         private PictureBox pic_OutStatus;
-        private StatusList stb_OutStatus;
+        private StatusList statusListWarning;
         private Label lbl_OutStatus;
         private GroupBox gpb_InputStatus;
         private PictureBox pic_InputStatus;
         private Label lbl_InputStatus;
-        private StatusList stb_InputStatus;
+        private StatusList statusListIOStatus;
         private GroupBox gpb_DriveStatus;
         private GroupBox gpb_AlarmCode;
-        private StatusList stb_DriveStatus;
-        private SCLTerminal scl_Terminal;
-        private StatusList stb_AlarmCode;
-        private CommunicationSettingsEx cse_CommunicationSettings;
+        private StatusList statusListDriveStatus;
+        private SCLTerminal sclTerminal;
+        private StatusList statusListAlarm;
+        private CommunicationSettingsEx communicationSettings;
         private Label lbl_BaudRate;
         private ComboBox cmb_Model;
         private Label lbl_Model;
@@ -267,7 +285,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         private Label lbl_Gain4;
         private NumericTrackBar ntb_Gain;
         private GroupBox gpb_PositionFeedBack;
-        private RadioButtonList rlst_PositionFeedBackMode;
+        private RadioButtonList radioButtonListMotorOption;
         private MyNumericUpDown nud_Position1;
         private MyNumericUpDown nud_Position2;
         private MyNumericUpDown nud_Position3;
@@ -276,7 +294,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         private Label lbl_Position3;
         private PictureBox pic_Wiring;
         private GroupBox gpb_BaudRate;
-        private ComboBox cmb_BaudRate;
+        private ComboBox comboBoxFrequency;
         private Label lbl_BaudRateTitle;
         private ToolStripButton tsb_Print;
         private ToolStripButton tsb_Compare;
@@ -294,109 +312,109 @@ namespace ELLATRO.BLDConfigurator.AppMain
         public void BindEnumToControl()
         {
             //波特率
-            ComboBoxHelper.BindComboBox(cmb_BaudRate, typeof(AppEnum.BaudRate));
+            ComboBoxHelper.BindComboBox(comboBoxFrequency, typeof(AppEnum.BaudRate));
             // Index 0 is the default baud rate until the user or a loaded file changes it.
-            cmb_BaudRate.SelectedIndex = 0;
+            comboBoxFrequency.SelectedIndex = 0;
 
             //运行模式
-            rlst_ControlMode.DataSource = EnumDescription.Enum2Datatable(typeof(AppEnum.ControlMode));
-            rlst_ControlMode.DataBind();
+            radioButtonListControlMode.DataSource = EnumDescription.Enum2Datatable(typeof(AppEnum.ControlMode));
+            radioButtonListControlMode.DataBind();
 
             //波形速度
-            rlst_WaveSpeed.DataSource = EnumDescription.Enum2Datatable(typeof(AppEnum.WaveSpeed));
-            rlst_WaveSpeed.DataBind();
+            radioButtonListDirection.DataSource = EnumDescription.Enum2Datatable(typeof(AppEnum.WaveSpeed));
+            radioButtonListDirection.DataBind();
 
             //输出极性
-            rlst_OutputPolarity.DataSource = EnumDescription.Enum2Datatable(typeof(AppEnum.OutputPolarity));
-            rlst_OutputPolarity.DataBind();
+            radioButtonListInputLogic.DataSource = EnumDescription.Enum2Datatable(typeof(AppEnum.OutputPolarity));
+            radioButtonListInputLogic.DataBind();
 
             //位置电流环
-            rlst_PositionFeedBackMode.DataSource = EnumDescription.Enum2Datatable(typeof(AppEnum.CurrentControlLoop));
-            rlst_PositionFeedBackMode.DataBind();
+            radioButtonListMotorOption.DataSource = EnumDescription.Enum2Datatable(typeof(AppEnum.CurrentControlLoop));
+            radioButtonListMotorOption.DataBind();
 
             //运行模式
-            rlst_ControlMode.SelectedValue = 3.ToString();
+            radioButtonListControlMode.SelectedValue = 3.ToString();
 
             //波形速度
-            rlst_WaveSpeed.SelectedValue = 4.ToString();
+            radioButtonListDirection.SelectedValue = 4.ToString();
 
             //输出极性
-            rlst_OutputPolarity.SelectedValue = 1.ToString();
+            radioButtonListInputLogic.SelectedValue = 1.ToString();
 
             #region Input Settings
 
-            inp_X1.EnumInputOption = typeof(AppEnum.InputoptionX1);
-            inp_X2.EnumInputOption = typeof(AppEnum.InputoptionX2);
-            inp_X3.EnumInputOption = typeof(AppEnum.InputoptionX3);
-            inp_X4.EnumInputOption = typeof(AppEnum.InputoptionX4);
+            inputSettings1.EnumInputOption = typeof(AppEnum.InputoptionX1);
+            inputSettings2.EnumInputOption = typeof(AppEnum.InputoptionX2);
+            inputSettings3.EnumInputOption = typeof(AppEnum.InputoptionX3);
+            inputSettings4.EnumInputOption = typeof(AppEnum.InputoptionX4);
             
             //版本大于H的固件选项
             if (AppSettings.FirmwareIsLaterThanH || _isDriveVersionObtained == false)
             {
-                inp_X5.EnumInputOption = typeof(AppEnum.InputoptionX5_ThanHFirmware);
-                inp_X5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen;
+                inputSettings5.EnumInputOption = typeof(AppEnum.InputoptionX5_ThanHFirmware);
+                inputSettings5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen;
             }
             //版本小于等于H的固件选项
             else
             {
-                inp_X5.EnumInputOption = typeof(AppEnum.InputoptionX5);
-                inp_X5.InputOption = AppEnum.InputoptionX5.StopMoving;
+                inputSettings5.EnumInputOption = typeof(AppEnum.InputoptionX5);
+                inputSettings5.InputOption = AppEnum.InputoptionX5.StopMoving;
             }
-            inp_X6.EnumInputOption = typeof(AppEnum.InputoptionX6);
-            inp_X7.EnumInputOption = typeof(AppEnum.InputoptionX7);
-            inp_X8.EnumInputOption = typeof(AppEnum.InputoptionX8);
+            inputSettings6.EnumInputOption = typeof(AppEnum.InputoptionX6);
+            inputSettings7.EnumInputOption = typeof(AppEnum.InputoptionX7);
+            inputSettings8.EnumInputOption = typeof(AppEnum.InputoptionX8);
 
-            inp_X1.InputOption = AppEnum.InputoptionX1.Direction;
-            inp_X2.InputOption = AppEnum.InputoptionX2.StopMode;
-            inp_X3.InputOption = AppEnum.InputoptionX3.EnableOrDisable;
-            inp_X4.InputOption = AppEnum.InputoptionX4.SpeedSet;
-            inp_X6.InputOption = AppEnum.InputoptionX6.M0;
-            inp_X7.InputOption = AppEnum.InputoptionX7.M1;
-            inp_X8.InputOption = AppEnum.InputoptionX8.M2;
+            inputSettings1.InputOption = AppEnum.InputoptionX1.Direction;
+            inputSettings2.InputOption = AppEnum.InputoptionX2.StopMode;
+            inputSettings3.InputOption = AppEnum.InputoptionX3.EnableOrDisable;
+            inputSettings4.InputOption = AppEnum.InputoptionX4.SpeedSet;
+            inputSettings6.InputOption = AppEnum.InputoptionX6.M0;
+            inputSettings7.InputOption = AppEnum.InputoptionX7.M1;
+            inputSettings8.InputOption = AppEnum.InputoptionX8.M2;
 
             #endregion
 
             #region Output Settings
 
             //输出和硬限位
-            cst_O1_L1_L2.EnumOutputOption = typeof(AppEnum.OutputOption);
-            cst_O2.EnumOutputOption = typeof(AppEnum.OutputOption);
+            outputSettings1.EnumOutputOption = typeof(AppEnum.OutputOption);
+            outputSettings2.EnumOutputOption = typeof(AppEnum.OutputOption);
 
             //Tach Out
-            cst_O1_L1_L2.EnumTachOutOption = typeof(AppEnum.TarchOutPulseForPoleCounts3);
-            cst_O2.EnumTachOutOption = typeof(AppEnum.TarchOutPulseForPoleCounts3);
+            outputSettings1.EnumTachOutOption = typeof(AppEnum.TarchOutPulseForPoleCounts3);
+            outputSettings2.EnumTachOutOption = typeof(AppEnum.TarchOutPulseForPoleCounts3);
 
             //默认选型
-            cst_O1_L1_L2.OutputOption = AppEnum.OutputOption.Fault;
-            cst_O2.OutputOption = AppEnum.OutputOption.TachOut;
-            cst_O2.TachOutVisible = true;
+            outputSettings1.OutputOption = AppEnum.OutputOption.Fault;
+            outputSettings2.OutputOption = AppEnum.OutputOption.TachOut;
+            outputSettings2.TachOutVisible = true;
 
             //默认选型
-            cst_O1_L1_L2.TachOutOption = AppEnum.TarchOutPulseForPoleCounts3.PulsesPR18;
-            cst_O2.TachOutOption = AppEnum.TarchOutPulseForPoleCounts3.PulsesPR18;
+            outputSettings1.TachOutOption = AppEnum.TarchOutPulseForPoleCounts3.PulsesPR18;
+            outputSettings2.TachOutOption = AppEnum.TarchOutPulseForPoleCounts3.PulsesPR18;
 
             //隐藏Brake Out选项
-            cst_O1_L1_L2.BrakeOutVisible = false;
-            cst_O2.BrakeOutVisible = false;
+            outputSettings1.BrakeOutVisible = false;
+            outputSettings2.BrakeOutVisible = false;
 
             #endregion
 
             #region State Monitor
 
-            stb_DriveStatus.EnumStatusList = typeof(AppEnum.DriveStatus);
-            stb_InputStatus.EnumStatusList = typeof(AppEnum.InputStatus);
-            stb_OutStatus.EnumStatusList = typeof(AppEnum.OutStatus);
+            statusListDriveStatus.EnumStatusList = typeof(AppEnum.DriveStatus);
+            statusListIOStatus.EnumStatusList = typeof(AppEnum.InputStatus);
+            statusListWarning.EnumStatusList = typeof(AppEnum.OutStatus);
 
             #region  立即更新语言到控件
 
             // Only the drive-status list is re-translated and redrawn immediately. The input,
             // output and alarm lists rely on a later language pass.
-            Language.SetLanguage(stb_DriveStatus);
-            stb_DriveStatus.Refresh();
+            Language.SetLanguage(statusListDriveStatus);
+            statusListDriveStatus.Refresh();
 
             #endregion
 
-            stb_AlarmCode.EnumStatusList = typeof(AppEnum.AlarmCode);
+            statusListAlarm.EnumStatusList = typeof(AppEnum.AlarmCode);
 
             #endregion
         }
@@ -438,11 +456,11 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     _driveAddress = Convert.ToInt32(response.Substring(4, 3));
 
                     //驱动器版本
-                    txt_DriveVersion.Text = version;
+                    textBoxVersion.Text = version;
                     AppSettings.ConnectedDriveVersion = version;
 
                     //显示驱动器地址
-                    ComboBoxHelper.ShowDefaultValue(cmb_DriveAddress, _driveAddress.ToString());
+                    ComboBoxHelper.ShowDefaultValue(comboBoxModel, _driveAddress.ToString());
 
                     //成功获取驱动器版本
                     _isDriveVersionObtained = true;
@@ -465,32 +483,32 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
                     if (!AppSettings.FirmwareIsSupportModbus)
                     {
-                        rlst_ControlMode.SetItemEnable(1, false);
-                        rlst_ControlMode.SetItemEnable(3, false);
+                        radioButtonListControlMode.SetItemEnable(1, false);
+                        radioButtonListControlMode.SetItemEnable(3, false);
                     }
                     else
                     {
-                        rlst_ControlMode.SetItemEnable(1, true);
-                        rlst_ControlMode.SetItemEnable(3, true);
+                        radioButtonListControlMode.SetItemEnable(1, true);
+                        radioButtonListControlMode.SetItemEnable(3, true);
                     }
 
                     //版本大于H的固件选项
                     if (AppSettings.FirmwareIsLaterThanH || _isDriveVersionObtained == false)
                     {
-                        inp_X5.EnumInputOption = typeof(AppEnum.InputoptionX5_ThanHFirmware);
-                        inp_X5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen;
+                        inputSettings5.EnumInputOption = typeof(AppEnum.InputoptionX5_ThanHFirmware);
+                        inputSettings5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen;
 
-                        inp_X5.Enabled = true;
+                        inputSettings5.Enabled = true;
                     }
                     //版本小于等于H的固件选项
                     else
                     {
-                        inp_X5.EnumInputOption = typeof(AppEnum.InputoptionX5);
-                        inp_X5.InputOption = AppEnum.InputoptionX5.StopMoving;
+                        inputSettings5.EnumInputOption = typeof(AppEnum.InputoptionX5);
+                        inputSettings5.InputOption = AppEnum.InputoptionX5.StopMoving;
 
                         // On firmware up to H, X5 still gets a fixed option but is locked so the
                         // user cannot change it.
-                        inp_X5.Enabled = false;
+                        inputSettings5.Enabled = false;
                     }
                 }
             }
@@ -499,10 +517,10 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 // Any failure, including a short or malformed reply that throws, resets the
                 // version, address and selection, so stale values from an earlier drive are not
                 // shown.
-                txt_DriveVersion.Clear();
+                textBoxVersion.Clear();
                 _driveAddress = 0;
 
-                cmb_DriveAddress.SelectedIndex = -1;
+                comboBoxModel.SelectedIndex = -1;
 
                 //不成功获取驱动器版本
                 _isDriveVersionObtained = false;
@@ -529,11 +547,11 @@ namespace ELLATRO.BLDConfigurator.AppMain
             // its visibility unchanged.
             if (currentTabPageIndex == 1)
             {
-                this.gpbAlarmAndWarning.Visible = true;
+                this.groupBoxWarning.Visible = true;
             }
             else if (currentTabPageIndex == 2)
             {
-                this.gpbAlarmAndWarning.Visible = false;
+                this.groupBoxWarning.Visible = false;
             }
 
         }
@@ -645,13 +663,13 @@ namespace ELLATRO.BLDConfigurator.AppMain
                             // will disagree.
                             if (!AppSettings.FirmwareIsSupportModbus)
                             {
-                                rlst_ControlMode.SetItemEnable(1, false);
-                                rlst_ControlMode.SetItemEnable(3, false);
+                                radioButtonListControlMode.SetItemEnable(1, false);
+                                radioButtonListControlMode.SetItemEnable(3, false);
                             }
                             else
                             {
-                                rlst_ControlMode.SetItemEnable(1, true);
-                                rlst_ControlMode.SetItemEnable(3, true);
+                                radioButtonListControlMode.SetItemEnable(1, true);
+                                radioButtonListControlMode.SetItemEnable(3, true);
                             }
                         }
                         catch

@@ -26,42 +26,42 @@ namespace ELLATRO.BLDConfigurator.AppMain
         {
             BldData allData = new BldData();
 
-            allData.CurrentGain = this.txtCurrentGain.Value;
-            allData.CurrentIntegGain = this.txtCurrentIntegGain.Value;
-            allData.VelocityModeGain = this.txtVelocityModeGain.Value;
-            allData.VelocityModeIntegGain = this.txtVelocityModeIntegGain.Value;
-            allData.VelocityFeedfwd = this.txtVelocityModeFF.Value;
-            allData.OutputPolarity = Convert.ToInt32(this.drwOutPutPolarity.SelectedValue);
-            allData.CurrentClipingGain = this.txtPushCurrentGain.Value;
+            allData.CurrentGain = this.trackBarGain3.Value;
+            allData.CurrentIntegGain = this.trackBarGain4.Value;
+            allData.VelocityModeGain = this.trackBarGain1.Value;
+            allData.VelocityModeIntegGain = this.trackBarGain2.Value;
+            allData.VelocityFeedfwd = this.trackBarGain8.Value;
+            allData.OutputPolarity = Convert.ToInt32(this.radioButtonListInputLogic.SelectedValue);
+            allData.CurrentClipingGain = this.trackBarGain6.Value;
             // The window shows acceleration in units six times coarser than the record stores, and
             // showMainData divides by 6 again. For example, 10 entered is stored as 60. JogAccel,
             // JogDecel and MaxAccel all use the same factor.
-            allData.MaxAccel = this.txtMaxAccel.Value * 6d;
+            allData.MaxAccel = this.accelerationEditorAcceleration.Value * 6d;
             // The combo box index is only a default. The branches below replace it whenever the
             // selected value is 1 to 4, so any other value keeps the raw index and leaves
             // OperationMode unset.
-            allData.ControlMode = this.drwOperationMode.SelectedIndex;
-            allData.AnalogFilterFrequency = this.txtLowFilterCutoff.Value;
+            allData.ControlMode = this.radioButtonListControlMode.SelectedIndex;
+            allData.AnalogFilterFrequency = this.numericSetting1.Value;
             // Currents are stored in hundredths of the displayed unit, so 2.5 becomes 250.
             // showMainData divides by 100 to show it again.
-            allData.MaxCurrent = this.txtMaxCurrent.Value * 100d;
-            allData.PeakCurrent = this.txtPeakCurrent.Value * 100d;
+            allData.MaxCurrent = this.numericContinuousCurrent.Value * 100d;
+            allData.PeakCurrent = this.numericPeakCurrentLimit.Value * 100d;
             // Speeds are stored at 240 times the displayed value: a jog speed of 5 becomes 1200.
             // The fixed speeds, analog scale, error range and motor speeds use the same factor,
             // and showMainData divides by 240 when loading.
-            allData.JogVelocity = this.txtJogSpeed.Value * 240d;
-            allData.JogAccel = this.txtJogAccel.Value * 6d;
-            allData.JogDecel = this.txtJogDecel.Value * 6d;
+            allData.JogVelocity = this.velocityEditorJogSpeed.Value * 240d;
+            allData.JogAccel = this.accelerationEditorJogAccel.Value * 6d;
+            allData.JogDecel = this.accelerationEditorJogDecel.Value * 6d;
             // The cast drops any fractional part of the pole value.
-            allData.PoleCount = (int)this.txtPoleScale.Value;
+            allData.PoleCount = (int)this.numericPoles.Value;
 
-            allData.CurrentFliterFrequency = this.txtCurrentFliterFrequency.Value;
-            allData.CurrentFilterGain = this.txtCurrentFilterGain.Value;
+            allData.CurrentFliterFrequency = this.trackBarGain5.Value;
+            allData.CurrentFilterGain = this.trackBarGain7.Value;
 
             // The four choices split into two device fields. Value 1 gives control 10 and
             // operation 2, value 3 gives 11 and 2, value 2 gives 10 and 8, and value 4 gives 11
             // and 8. showMainData reverses this mapping, so both places must change together.
-            int operatoinMode = Convert.ToInt32(this.drwOperationMode.SelectedValue);
+            int operatoinMode = Convert.ToInt32(this.radioButtonListControlMode.SelectedValue);
             if (operatoinMode == 2)
             {
                 allData.ControlMode = 10;
@@ -85,27 +85,27 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
             // Without a protocol selection the whole record is dropped and null is returned.
             // Callers must treat null as a cancelled build.
-            if ((ComboBoxItem)this.drwCommunicationProtocol.SelectedItem == null)
+            if ((ComboBoxItem)this.comboBoxFrequency.SelectedItem == null)
             {
                 return null;
             }
 
             // The protocol is stored one-based, so the first list entry is 1. showMainData
             // subtracts 1 and falls back to the first entry for values outside 1 to 5.
-            allData.Protocol = (uint)(this.drwCommunicationProtocol.SelectedIndex) + 1;
+            allData.Protocol = (uint)(this.comboBoxFrequency.SelectedIndex) + 1;
 
-            allData.OutputOption1 = (int)(AppEnum.OutputOption)(TurnOnOffPolarityOutput1.OutputOption);
-            allData.OutputOption2 = (int)(AppEnum.OutputOption)(TurnOnOffPolarityOutput2.OutputOption);
+            allData.OutputOption1 = (int)(AppEnum.OutputOption)(outputSettings1.OutputOption);
+            allData.OutputOption2 = (int)(AppEnum.OutputOption)(outputSettings2.OutputOption);
 
-            allData.CurrentSetFlag = Convert.ToInt32(this.drwCurrentMode.SelectedValue);
-            allData.VelocitySetting1 = this.txtFixedSpeed1.Value * 240d;
-            allData.VelocitySetting2 = this.txtFixedSpeed2.Value * 240d;
-            allData.VelocitySetting3 = this.txtFixedSpeed3.Value * 240d;
-            allData.VelocitySetting4 = this.txtFixedSpeed4.Value * 240d;
-            allData.VelocitySetting5 = this.txtFixedSpeed5.Value * 240d;
-            allData.VelocitySetting6 = this.txtFixedSpeed6.Value * 240d;
-            allData.VelocitySetting7 = this.txtFixedSpeed7.Value * 240d;
-            allData.VelocitySetting8 = this.txtFixedSpeed8.Value * 240d;
+            allData.CurrentSetFlag = Convert.ToInt32(this.radioButtonListMotorOption.SelectedValue);
+            allData.VelocitySetting1 = this.velocityEditorSpeed0.Value * 240d;
+            allData.VelocitySetting2 = this.velocityEditorSpeed1.Value * 240d;
+            allData.VelocitySetting3 = this.velocityEditorSpeed2.Value * 240d;
+            allData.VelocitySetting4 = this.velocityEditorSpeed3.Value * 240d;
+            allData.VelocitySetting5 = this.velocityEditorSpeed4.Value * 240d;
+            allData.VelocitySetting6 = this.velocityEditorSpeed5.Value * 240d;
+            allData.VelocitySetting7 = this.velocityEditorSpeed6.Value * 240d;
+            allData.VelocitySetting8 = this.velocityEditorSpeed7.Value * 240d;
 
             allData.InputOption1 = (int)AppEnum.InputoptionX1.EnableOrDisable;
             allData.InputOption2 = (int)AppEnum.InputoptionX2.Direction;
@@ -117,12 +117,12 @@ namespace ELLATRO.BLDConfigurator.AppMain
             // as 1 or 0. Otherwise only StopMoving is written and the priority keeps its default.
             if (AppSettings.FirmwareIsLaterThanH || (!m_isOpenNewFile))
             {
-                if ((AppEnum.InputoptionX5_ThanHFirmware)(DrwInputOptionX5.InputOption) == AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenClosed)
+                if ((AppEnum.InputoptionX5_ThanHFirmware)(inputSettings5.InputOption) == AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenClosed)
                 {
                     allData.InputOption5 = (int)AppEnum.InputoptionX5.StopMoving;
                     allData.StopMovingPlority = 1;
                 }
-                else if ((int)(AppEnum.InputoptionX5_ThanHFirmware)(DrwInputOptionX5.InputOption) == 0)
+                else if ((int)(AppEnum.InputoptionX5_ThanHFirmware)(inputSettings5.InputOption) == 0)
                 {
                     allData.InputOption5 = (int)AppEnum.InputoptionX5.StopMoving;
                     allData.StopMovingPlority = 0;
@@ -136,33 +136,33 @@ namespace ELLATRO.BLDConfigurator.AppMain
             allData.InputOption6 = (int)AppEnum.InputoptionX6.M0;
             allData.InputOption7 = (int)AppEnum.InputoptionX7.M1;
             allData.InputOption8 = (int)AppEnum.InputoptionX8.M2;
-            allData.AnalogVelocityScale = this.txtScaledFactoraVelocity.Value * 240d;
+            allData.AnalogVelocityScale = this.velocityEditorVelocity.Value * 240d;
             allData.TarchOutCount = this.m_TarchOutCount;
-            allData.VelocityErrorRange = this.txtSpeedDifferenceAmplitude.Value * 240d;
+            allData.VelocityErrorRange = this.velocityEditorSetting2.Value * 240d;
 
-            ComboBoxItem item = (ComboBoxItem)this.drwDevice.SelectedItem;
+            ComboBoxItem item = (ComboBoxItem)this.comboBoxAddress.SelectedItem;
             if (item != null)
             {
                 // With no device selected, Group keeps the value BldData starts with.
                 allData.Group = Convert.ToByte(item.Value);
             }
-            allData.AnalogVelocityOffset = this.txtOffset.Value;
-            allData.AnalogVelocityDeadband = this.txtDeadbandWidth.Value;
+            allData.AnalogVelocityOffset = this.numericSetting3.Value;
+            allData.AnalogVelocityDeadband = this.numericSetting4.Value;
 
-            allData.MotorRatedCurrent = this.nudMotor_R_Current.Value * 100d;
-            allData.MotorMaxCurrent = this.nudMotor_M_Current.Value * 100d;
-            allData.MotorRatedSpeed = this.nudMotor_R_Speed.Value * 240d;
-            allData.MotorMaxSpeed = this.nudMotor_M_Speed.Value * 240d;
+            allData.MotorRatedCurrent = this.numericRatedCurrent.Value * 100d;
+            allData.MotorMaxCurrent = this.numericPeakCurrent.Value * 100d;
+            allData.MotorRatedSpeed = this.velocityEditorRatedSpeed.Value * 240d;
+            allData.MotorMaxSpeed = this.velocityEditorMaxSpeed.Value * 240d;
             // WaveSpeed holds the point count times 240. showMainData divides by 240 and shows 4
             // if it gets 4, and 200 for any other result.
-            allData.WaveSpeed =  Convert.ToInt32(this.cmbPointNumber.SelectedValue) * 240;
+            allData.WaveSpeed =  Convert.ToInt32(this.radioButtonListDirection.SelectedValue) * 240;
 
             // A built-in motor with no name selected shows a message and returns null, so nothing
             // half-filled goes out. A self-defined motor without a name is stored as "UnDefine"
             // instead.
-            if (this.rdnBuildInMotor.Checked)
+            if (this.radioButtonStandardMotor.Checked)
             {
-                if (this.cmbMotorType.Text.Trim() == string.Empty)
+                if (this.comboBoxMotor.Text.Trim() == string.Empty)
                 {
                     string sTip = Language.GetMessage("ChooseMotorTip");
                     string sTitle = Language.GetMessage("Information");
@@ -171,47 +171,47 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 }
                 else
                 {
-                    allData.MotorName = this.cmbMotorType.Text;
+                    allData.MotorName = this.comboBoxMotor.Text;
                     allData.MotorFlag = 1;
                 }
             }
-            else if (this.rdbSelfDefineMotor.Checked)
+            else if (this.radioButtonCustomMotor.Checked)
             {
                 allData.MotorFlag = 0;
-                if (this.txtGivenMotorName.Text.Trim().Length == 0)
+                if (this.textBoxCustomMotor.Text.Trim().Length == 0)
                 {
                     allData.MotorName = "UnDefine";
                 }
                 else
                 {
-                    allData.MotorName = this.txtGivenMotorName.Text.Trim();
+                    allData.MotorName = this.textBoxCustomMotor.Text.Trim();
                 }
             }
 
             // Convert.ToInt32 on a decimal rounds to the nearest integer, with ties going to the
             // even one.
-            allData.MotorWeakenCurrent = Convert.ToInt32(this.nudMotor_Weaken_Current.Value);
-            allData.MotorWeakenGain = Convert.ToInt32(this.nudMotor_Weaken_Gain.Value);
-            allData.MotorWeakenIntegGain = Convert.ToInt32(this.nudtxtMotor_Weaken_IntegGain.Value);
-            allData.WindWiring = Convert.ToUInt32(this.nudWindWiring.Value);
-            allData.HallAngleCW1 = Convert.ToUInt32(this.nudHall_A_CW_Angle.Value);
-            allData.HallAngleCW2 = Convert.ToUInt32(this.nudHall_B_CW_Angle.Value);
-            allData.HallAngleCW3 = Convert.ToUInt32(this.nudHall_C_CW_Angle.Value);
-            allData.HallAngleCW4 = Convert.ToUInt32(this.nudHall_D_CW_Angle.Value);
-            allData.HallAngleCW5 = Convert.ToUInt32(this.nudHall_E_CW_Angle.Value);
-            allData.HallAngleCW6 = Convert.ToUInt32(this.nudHall_F_CW_Angle.Value);
-            allData.HallAngleCCW1 = Convert.ToUInt32(this.nudHall_A_CCW_Angle.Value);
-            allData.HallAngleCCW2 = Convert.ToUInt32(this.nudHall_B_CCW_Angle.Value);
-            allData.HallAngleCCW3 = Convert.ToUInt32(this.nudHall_C_CCW_Angle.Value);
-            allData.HallAngleCCW4 = Convert.ToUInt32(this.nudHall_D_CCW_Angle.Value);
-            allData.HallAngleCCW5 = Convert.ToUInt32(this.nudHall_E_CCW_Angle.Value);
-            allData.HallAngleCCW6 = Convert.ToUInt32(this.nudHall_F_CCW_Angle.Value);
-            allData.HallSector1 = Convert.ToUInt32(this.nudHall_A_Main_Angle.Value);
-            allData.HallSector2 = Convert.ToUInt32(this.nudHall_B_Main_Angle.Value);
-            allData.HallSector3 = Convert.ToUInt32(this.nudHall_C_Main_Angle.Value);
-            allData.HallSector4 = Convert.ToUInt32(this.nudHall_D_Main_Angle.Value);
-            allData.HallSector5 = Convert.ToUInt32(this.nudHall_E_Main_Angle.Value);
-            allData.HallSector6 = Convert.ToUInt32(this.nudHall_F_Main_Angle.Value);
+            allData.MotorWeakenCurrent = Convert.ToInt32(this.numericMotorParam1.Value);
+            allData.MotorWeakenGain = Convert.ToInt32(this.numericMotorParam2.Value);
+            allData.MotorWeakenIntegGain = Convert.ToInt32(this.numericMotorParam3.Value);
+            allData.WindWiring = Convert.ToUInt32(this.numericAngle.Value);
+            allData.HallAngleCW1 = Convert.ToUInt32(this.numericA1.Value);
+            allData.HallAngleCW2 = Convert.ToUInt32(this.numericA2.Value);
+            allData.HallAngleCW3 = Convert.ToUInt32(this.numericA3.Value);
+            allData.HallAngleCW4 = Convert.ToUInt32(this.numericA4.Value);
+            allData.HallAngleCW5 = Convert.ToUInt32(this.numericA5.Value);
+            allData.HallAngleCW6 = Convert.ToUInt32(this.numericA6.Value);
+            allData.HallAngleCCW1 = Convert.ToUInt32(this.numericB1.Value);
+            allData.HallAngleCCW2 = Convert.ToUInt32(this.numericB2.Value);
+            allData.HallAngleCCW3 = Convert.ToUInt32(this.numericB3.Value);
+            allData.HallAngleCCW4 = Convert.ToUInt32(this.numericB4.Value);
+            allData.HallAngleCCW5 = Convert.ToUInt32(this.numericB5.Value);
+            allData.HallAngleCCW6 = Convert.ToUInt32(this.numericB6.Value);
+            allData.HallSector1 = Convert.ToUInt32(this.numericResult1.Value);
+            allData.HallSector2 = Convert.ToUInt32(this.numericResult2.Value);
+            allData.HallSector3 = Convert.ToUInt32(this.numericResult3.Value);
+            allData.HallSector4 = Convert.ToUInt32(this.numericResult4.Value);
+            allData.HallSector5 = Convert.ToUInt32(this.numericResult5.Value);
+            allData.HallSector6 = Convert.ToUInt32(this.numericResult6.Value);
             return allData;
         }
 
@@ -517,37 +517,37 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
                 if (allBld != null)
                 {
-                    this.txtJogSpeed.Value = allBld.JogVelocity / 240d;
-                    this.txtJogAccel.Value = allBld.JogAccel / 6d;
-                    this.txtJogDecel.Value = allBld.JogDecel / 6d;
-                    this.txtMaxAccel.Value = allBld.MaxAccel / 6d;
-                    this.txtSpeedDifferenceAmplitude.Value = allBld.VelocityErrorRange / 240d;
-                    this.txtLowFilterCutoff.Value = allBld.AnalogFilterFrequency;
-                    this.txtScaledFactoraVelocity.Value = allBld.AnalogVelocityScale / 240d;
-                    this.txtVelocityModeGain.Value = allBld.VelocityModeGain;
-                    this.txtVelocityModeIntegGain.Value = allBld.VelocityModeIntegGain;
-                    this.txtCurrentGain.Value = allBld.CurrentGain;
-                    this.txtCurrentIntegGain.Value = allBld.CurrentIntegGain;
-                    this.txtCurrentFliterFrequency.Value = allBld.CurrentFliterFrequency;
-                    this.txtPushCurrentGain.Value = allBld.CurrentClipingGain;
-                    this.txtCurrentFilterGain.Value = allBld.CurrentFilterGain;
-                    this.txtVelocityModeFF.Value = allBld.VelocityFeedfwd;
+                    this.velocityEditorJogSpeed.Value = allBld.JogVelocity / 240d;
+                    this.accelerationEditorJogAccel.Value = allBld.JogAccel / 6d;
+                    this.accelerationEditorJogDecel.Value = allBld.JogDecel / 6d;
+                    this.accelerationEditorAcceleration.Value = allBld.MaxAccel / 6d;
+                    this.velocityEditorSetting2.Value = allBld.VelocityErrorRange / 240d;
+                    this.numericSetting1.Value = allBld.AnalogFilterFrequency;
+                    this.velocityEditorVelocity.Value = allBld.AnalogVelocityScale / 240d;
+                    this.trackBarGain1.Value = allBld.VelocityModeGain;
+                    this.trackBarGain2.Value = allBld.VelocityModeIntegGain;
+                    this.trackBarGain3.Value = allBld.CurrentGain;
+                    this.trackBarGain4.Value = allBld.CurrentIntegGain;
+                    this.trackBarGain5.Value = allBld.CurrentFliterFrequency;
+                    this.trackBarGain6.Value = allBld.CurrentClipingGain;
+                    this.trackBarGain7.Value = allBld.CurrentFilterGain;
+                    this.trackBarGain8.Value = allBld.VelocityFeedfwd;
 
-                    this.txtFixedSpeed1.Value = allBld.VelocitySetting1 / 240d;
-                    this.txtFixedSpeed2.Value = allBld.VelocitySetting2 / 240d;
-                    this.txtFixedSpeed3.Value = allBld.VelocitySetting3 / 240d;
-                    this.txtFixedSpeed4.Value = allBld.VelocitySetting4 / 240d;
-                    this.txtFixedSpeed5.Value = allBld.VelocitySetting5 / 240d;
-                    this.txtFixedSpeed6.Value = allBld.VelocitySetting6 / 240d;
-                    this.txtFixedSpeed7.Value = allBld.VelocitySetting7 / 240d;
-                    this.txtFixedSpeed8.Value = allBld.VelocitySetting8 / 240d;
-                    this.txtOffset.Value = allBld.AnalogVelocityOffset;
-                    this.txtDeadbandWidth.Value = allBld.AnalogVelocityDeadband;
+                    this.velocityEditorSpeed0.Value = allBld.VelocitySetting1 / 240d;
+                    this.velocityEditorSpeed1.Value = allBld.VelocitySetting2 / 240d;
+                    this.velocityEditorSpeed2.Value = allBld.VelocitySetting3 / 240d;
+                    this.velocityEditorSpeed3.Value = allBld.VelocitySetting4 / 240d;
+                    this.velocityEditorSpeed4.Value = allBld.VelocitySetting5 / 240d;
+                    this.velocityEditorSpeed5.Value = allBld.VelocitySetting6 / 240d;
+                    this.velocityEditorSpeed6.Value = allBld.VelocitySetting7 / 240d;
+                    this.velocityEditorSpeed7.Value = allBld.VelocitySetting8 / 240d;
+                    this.numericSetting3.Value = allBld.AnalogVelocityOffset;
+                    this.numericSetting4.Value = allBld.AnalogVelocityDeadband;
 
                     byte[] addrRange = new byte[] { allBld.Group }; //Update 2012-06-10
                     string result = Encoding.ASCII.GetString(addrRange);
                     // The device list is matched on the Group number written as decimal text.
-                    ComboBoxHelper.ShowDefaultValue(drwDevice, addrRange[0].ToString());
+                    ComboBoxHelper.ShowDefaultValue(comboBoxAddress, addrRange[0].ToString());
 
                     int controlMode = allBld.ControlMode;
                     int operationMode = allBld.OperationMode;
@@ -562,50 +562,50 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         // leave the mode selection and inputs unchanged.
                         if (controlMode == 10)
                         {
-                            this.drwOperationMode.SelectedValue = 2.ToString();
-                            this.DrwInputOptionX1.InputOption = AppEnum.InputoptionX1.NotUsed;
-                            this.DrwInputOptionX2.InputOption = AppEnum.InputoptionX2.NotUsed;
-                            this.DrwInputOptionX3.InputOption = AppEnum.InputoptionX3.EnableOrDisable;
-                            this.DrwInputOptionX4.InputOption = AppEnum.InputoptionX4.NotUsed;
-                            this.DrwInputOptionX6.InputOption = AppEnum.InputoptionX6.NotUsed;
-                            this.DrwInputOptionX7.InputOption = AppEnum.InputoptionX7.NotUsed;
-                            this.DrwInputOptionX8.InputOption = AppEnum.InputoptionX8.NotUsed;
+                            this.radioButtonListControlMode.SelectedValue = 2.ToString();
+                            this.inputSettings1.InputOption = AppEnum.InputoptionX1.NotUsed;
+                            this.inputSettings2.InputOption = AppEnum.InputoptionX2.NotUsed;
+                            this.inputSettings3.InputOption = AppEnum.InputoptionX3.EnableOrDisable;
+                            this.inputSettings4.InputOption = AppEnum.InputoptionX4.NotUsed;
+                            this.inputSettings6.InputOption = AppEnum.InputoptionX6.NotUsed;
+                            this.inputSettings7.InputOption = AppEnum.InputoptionX7.NotUsed;
+                            this.inputSettings8.InputOption = AppEnum.InputoptionX8.NotUsed;
                         }
                         else if (controlMode >= 11 && controlMode <= 14)
                         {
-                            this.drwOperationMode.SelectedValue = 4.ToString();
-                            this.DrwInputOptionX1.InputOption = AppEnum.InputoptionX1.Direction;
-                            this.DrwInputOptionX2.InputOption = AppEnum.InputoptionX2.StopMode;
-                            this.DrwInputOptionX3.InputOption = AppEnum.InputoptionX3.EnableOrDisable;
-                            this.DrwInputOptionX4.InputOption = AppEnum.InputoptionX4.SpeedSet;
-                            this.DrwInputOptionX6.InputOption = AppEnum.InputoptionX6.M0;
-                            this.DrwInputOptionX7.InputOption = AppEnum.InputoptionX7.M1;
-                            this.DrwInputOptionX8.InputOption = AppEnum.InputoptionX8.M2;
+                            this.radioButtonListControlMode.SelectedValue = 4.ToString();
+                            this.inputSettings1.InputOption = AppEnum.InputoptionX1.Direction;
+                            this.inputSettings2.InputOption = AppEnum.InputoptionX2.StopMode;
+                            this.inputSettings3.InputOption = AppEnum.InputoptionX3.EnableOrDisable;
+                            this.inputSettings4.InputOption = AppEnum.InputoptionX4.SpeedSet;
+                            this.inputSettings6.InputOption = AppEnum.InputoptionX6.M0;
+                            this.inputSettings7.InputOption = AppEnum.InputoptionX7.M1;
+                            this.inputSettings8.InputOption = AppEnum.InputoptionX8.M2;
                         }
                     }
                     else
                     {
                         if (controlMode == 10)
                         {
-                            this.drwOperationMode.SelectedValue = 1.ToString();
-                            this.DrwInputOptionX1.InputOption = AppEnum.InputoptionX1.NotUsed;
-                            this.DrwInputOptionX2.InputOption = AppEnum.InputoptionX2.NotUsed;
-                            this.DrwInputOptionX3.InputOption = AppEnum.InputoptionX3.EnableOrDisable;
-                            this.DrwInputOptionX4.InputOption = AppEnum.InputoptionX4.NotUsed;
-                            this.DrwInputOptionX6.InputOption = AppEnum.InputoptionX6.NotUsed;
-                            this.DrwInputOptionX7.InputOption = AppEnum.InputoptionX7.NotUsed;
-                            this.DrwInputOptionX8.InputOption = AppEnum.InputoptionX8.NotUsed;
+                            this.radioButtonListControlMode.SelectedValue = 1.ToString();
+                            this.inputSettings1.InputOption = AppEnum.InputoptionX1.NotUsed;
+                            this.inputSettings2.InputOption = AppEnum.InputoptionX2.NotUsed;
+                            this.inputSettings3.InputOption = AppEnum.InputoptionX3.EnableOrDisable;
+                            this.inputSettings4.InputOption = AppEnum.InputoptionX4.NotUsed;
+                            this.inputSettings6.InputOption = AppEnum.InputoptionX6.NotUsed;
+                            this.inputSettings7.InputOption = AppEnum.InputoptionX7.NotUsed;
+                            this.inputSettings8.InputOption = AppEnum.InputoptionX8.NotUsed;
                         }
                         else if (controlMode >= 11 && controlMode <= 14)
                         {
-                            this.drwOperationMode.SelectedValue = 3.ToString();
-                            this.DrwInputOptionX1.InputOption = AppEnum.InputoptionX1.Direction;
-                            this.DrwInputOptionX2.InputOption = AppEnum.InputoptionX2.StopMode;
-                            this.DrwInputOptionX3.InputOption = AppEnum.InputoptionX3.EnableOrDisable;
-                            this.DrwInputOptionX4.InputOption = AppEnum.InputoptionX4.SpeedSet;
-                            this.DrwInputOptionX6.InputOption = AppEnum.InputoptionX6.M0;
-                            this.DrwInputOptionX7.InputOption = AppEnum.InputoptionX7.M1;
-                            this.DrwInputOptionX8.InputOption = AppEnum.InputoptionX8.M2;
+                            this.radioButtonListControlMode.SelectedValue = 3.ToString();
+                            this.inputSettings1.InputOption = AppEnum.InputoptionX1.Direction;
+                            this.inputSettings2.InputOption = AppEnum.InputoptionX2.StopMode;
+                            this.inputSettings3.InputOption = AppEnum.InputoptionX3.EnableOrDisable;
+                            this.inputSettings4.InputOption = AppEnum.InputoptionX4.SpeedSet;
+                            this.inputSettings6.InputOption = AppEnum.InputoptionX6.M0;
+                            this.inputSettings7.InputOption = AppEnum.InputoptionX7.M1;
+                            this.inputSettings8.InputOption = AppEnum.InputoptionX8.M2;
                         }
                     }
                   
@@ -616,30 +616,30 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     {
                         if (AppSettings.FirmwareIsLaterThanH || (!m_isOpenNewFile))
                         {
-                            this.DrwInputOptionX5.EnumInputOption = typeof(AppEnum.InputoptionX5_ThanHFirmware);
+                            this.inputSettings5.EnumInputOption = typeof(AppEnum.InputoptionX5_ThanHFirmware);
                             
                             if (allBld.InputOption5 == (int)AppEnum.InputoptionX5.StopMoving)
                             {
                                 if (stopMovingPlority == 0)
                                 {
-                                    this.DrwInputOptionX5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen;
+                                    this.inputSettings5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen;
                                 }
                                 else
                                 {
-                                    this.DrwInputOptionX5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenClosed;
+                                    this.inputSettings5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenClosed;
                                 }
                             }
                             else
                             {
-                                this.DrwInputOptionX5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen;
+                                this.inputSettings5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen;
                             }
-                            this.DrwInputOptionX5.Enabled = true;
+                            this.inputSettings5.Enabled = true;
                         }
                         else
                         {
-                            this.DrwInputOptionX5.EnumInputOption = typeof(AppEnum.InputoptionX5);
-                            this.DrwInputOptionX5.InputOption = AppEnum.InputoptionX5.StopMoving;
-                            this.DrwInputOptionX5.Enabled = false;
+                            this.inputSettings5.EnumInputOption = typeof(AppEnum.InputoptionX5);
+                            this.inputSettings5.InputOption = AppEnum.InputoptionX5.StopMoving;
+                            this.inputSettings5.Enabled = false;
                         }
 
                     }
@@ -649,51 +649,51 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         // flag or an empty file drive version instead.
                         if(m_isOldFWVersion||String.IsNullOrEmpty(AppSettings.FileDriveVersion))
                            {
-                                 this.DrwInputOptionX5.EnumInputOption = typeof(AppEnum.InputoptionX5_ThanHFirmware);
+                                 this.inputSettings5.EnumInputOption = typeof(AppEnum.InputoptionX5_ThanHFirmware);
                                  if (allBld.InputOption5 == (int)AppEnum.InputoptionX5.StopMoving)
                                  {
                                      if (stopMovingPlority == 0)
                                      {
-                                         this.DrwInputOptionX5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen;
+                                         this.inputSettings5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen;
                                      }
                                      else
                                      {
-                                         this.DrwInputOptionX5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenClosed;
+                                         this.inputSettings5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenClosed;
                                      }
                                  }
                                  else
                                  {
-                                    this.DrwInputOptionX5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen;
+                                    this.inputSettings5.InputOption = AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen;
                                  }
-                                 this.DrwInputOptionX5.Enabled = true;
+                                 this.inputSettings5.Enabled = true;
                            }
                        else
                           {
-                                this.DrwInputOptionX5.EnumInputOption = typeof(AppEnum.InputoptionX5);
-                                this.DrwInputOptionX5.InputOption = AppEnum.InputoptionX5.StopMoving;
-                                this.DrwInputOptionX5.Enabled = false;
+                                this.inputSettings5.EnumInputOption = typeof(AppEnum.InputoptionX5);
+                                this.inputSettings5.InputOption = AppEnum.InputoptionX5.StopMoving;
+                                this.inputSettings5.Enabled = false;
                           }
                     }
 
                     // These inputs are fixed by the operation mode chosen above, so they are shown
                     // but cannot be edited.
-                    this.DrwInputOptionX1.Enabled = false;
-                    this.DrwInputOptionX2.Enabled = false;
-                    this.DrwInputOptionX3.Enabled = false;
-                    this.DrwInputOptionX4.Enabled = false;
-                    this.DrwInputOptionX6.Enabled = false;
-                    this.DrwInputOptionX7.Enabled = false;
-                    this.DrwInputOptionX8.Enabled = false;
+                    this.inputSettings1.Enabled = false;
+                    this.inputSettings2.Enabled = false;
+                    this.inputSettings3.Enabled = false;
+                    this.inputSettings4.Enabled = false;
+                    this.inputSettings6.Enabled = false;
+                    this.inputSettings7.Enabled = false;
+                    this.inputSettings8.Enabled = false;
 
                     uint prot = allBld.Protocol;
 
                     if (prot < 1 || prot > 5)
                     {
-                        this.drwCommunicationProtocol.SelectedIndex = 0;
+                        this.comboBoxFrequency.SelectedIndex = 0;
                     }
                     else
                     {
-                        this.drwCommunicationProtocol.SelectedIndex = (int)prot - 1;
+                        this.comboBoxFrequency.SelectedIndex = (int)prot - 1;
                     }
                    
                     int outputPolarity = allBld.OutputPolarity;
@@ -703,88 +703,88 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     // Any nonzero current flag is shown as mode 1.
                     if (allBld.CurrentSetFlag == 0)
                     {
-                        this.drwCurrentMode.SelectedValue = 0.ToString();
+                        this.radioButtonListMotorOption.SelectedValue = 0.ToString();
                     }
                     else
                     {
-                        this.drwCurrentMode.SelectedValue = 1.ToString();
+                        this.radioButtonListMotorOption.SelectedValue = 1.ToString();
                     }
 
-                    this.TurnOnOffPolarityOutput1.OutputOption = (AppEnum.OutputOption)allBld.OutputOption1;
-                    this.TurnOnOffPolarityOutput2.OutputOption = (AppEnum.OutputOption)allBld.OutputOption2;
-                    this.txtPoleScale.Value = allBld.PoleCount;
+                    this.outputSettings1.OutputOption = (AppEnum.OutputOption)allBld.OutputOption1;
+                    this.outputSettings2.OutputOption = (AppEnum.OutputOption)allBld.OutputOption2;
+                    this.numericPoles.Value = allBld.PoleCount;
 
                     // The TimeTach count is only shown on an output that is set to TimeTach.
-                    if (allBld.OutputOption1 == (uint)AppEnum.OutputOption.TimeTach)
+                    if (allBld.OutputOption1 == (uint)AppEnum.OutputOption.TachOut)
                     {
-                        ShowTimeTachValue(this.TurnOnOffPolarityOutput1, allBld.TarchOutCount, allBld.PoleCount);
+                        ShowTachoutOption(this.outputSettings1, allBld.TarchOutCount, allBld.PoleCount);
                     }
 
-                    if (allBld.OutputOption2 == (uint)AppEnum.OutputOption.TimeTach)
+                    if (allBld.OutputOption2 == (uint)AppEnum.OutputOption.TachOut)
                     {
-                        ShowTimeTachValue(this.TurnOnOffPolarityOutput2, allBld.TarchOutCount, allBld.PoleCount);
+                        ShowTachoutOption(this.outputSettings2, allBld.TarchOutCount, allBld.PoleCount);
                     }
                  
                     if (outputPolarity == 0)
                     {
-                        this.drwOutPutPolarity.SelectedValue = 0.ToString();
+                        this.radioButtonListInputLogic.SelectedValue = 0.ToString();
                     }
                     else
                     {
-                        this.drwOutPutPolarity.SelectedValue = 1.ToString();
+                        this.radioButtonListInputLogic.SelectedValue = 1.ToString();
                     }
 
                     // Motor flags other than 0 and 1 leave both motor choices as they were.
                     if (motorFlag == 1)
                     {
-                        this.rdnBuildInMotor.Checked = true;
-                        ComboBoxHelper.ShowDefaultText(this.cmbMotorType, allBld.MotorName.Trim());
+                        this.radioButtonStandardMotor.Checked = true;
+                        ComboBoxHelper.ShowDefaultText(this.comboBoxMotor, allBld.MotorName.Trim());
                     }
                     else if (motorFlag == 0)
                     {
-                        this.rdbSelfDefineMotor.Checked = true;
-                        this.txtGivenMotorName.Text = allBld.MotorName;
+                        this.radioButtonCustomMotor.Checked = true;
+                        this.textBoxCustomMotor.Text = allBld.MotorName;
                     }
 
                     if (waveSpeed == 4)
                     {
-                        this.cmbPointNumber.SelectedValue = 4.ToString();
+                        this.radioButtonListDirection.SelectedValue = 4.ToString();
                     }
                     else
                     {
-                        this.cmbPointNumber.SelectedValue = 200.ToString();
+                        this.radioButtonListDirection.SelectedValue = 200.ToString();
                     }
 
-                    this.nudMotor_M_Current.Value = allBld.MotorMaxCurrent / 100d;
-                    this.nudMotor_R_Current.Value = allBld.MotorRatedCurrent / 100d;
-                    this.nudMotor_M_Speed.Value = allBld.MotorMaxSpeed / 240d;
-                    this.nudMotor_R_Speed.Value = allBld.MotorRatedSpeed / 240d;
+                    this.numericPeakCurrent.Value = allBld.MotorMaxCurrent / 100d;
+                    this.numericRatedCurrent.Value = allBld.MotorRatedCurrent / 100d;
+                    this.velocityEditorMaxSpeed.Value = allBld.MotorMaxSpeed / 240d;
+                    this.velocityEditorRatedSpeed.Value = allBld.MotorRatedSpeed / 240d;
 
-                    this.nudWindWiring.Value = allBld.WindWiring;
-                    this.nudHall_A_Main_Angle.Value = allBld.HallSector1;
-                    this.nudHall_B_Main_Angle.Value = allBld.HallSector2;
-                    this.nudHall_C_Main_Angle.Value = allBld.HallSector3;
-                    this.nudHall_D_Main_Angle.Value = allBld.HallSector4;
-                    this.nudHall_E_Main_Angle.Value = allBld.HallSector5;
-                    this.nudHall_F_Main_Angle.Value = allBld.HallSector6;
-                    this.nudHall_A_CW_Angle.Value = allBld.HallAngleCW1;
-                    this.nudHall_B_CW_Angle.Value = allBld.HallAngleCW2;
-                    this.nudHall_C_CW_Angle.Value = allBld.HallAngleCW3;
-                    this.nudHall_D_CW_Angle.Value = allBld.HallAngleCW4;
-                    this.nudHall_E_CW_Angle.Value = allBld.HallAngleCW5;
-                    this.nudHall_F_CW_Angle.Value = allBld.HallAngleCW6;
-                    this.nudHall_A_CCW_Angle.Value = allBld.HallAngleCCW1;
-                    this.nudHall_B_CCW_Angle.Value = allBld.HallAngleCCW2;
-                    this.nudHall_C_CCW_Angle.Value = allBld.HallAngleCCW3;
-                    this.nudHall_D_CCW_Angle.Value = allBld.HallAngleCCW4;
-                    this.nudHall_E_CCW_Angle.Value = allBld.HallAngleCCW5;
-                    this.nudHall_F_CCW_Angle.Value = allBld.HallAngleCCW6;
-                    this.nudMotor_Weaken_Current.Value = allBld.MotorWeakenCurrent;
-                    this.nudMotor_Weaken_Gain.Value = allBld.MotorWeakenGain;
-                    this.nudtxtMotor_Weaken_IntegGain.Value = allBld.MotorWeakenIntegGain;
+                    this.numericAngle.Value = allBld.WindWiring;
+                    this.numericResult1.Value = allBld.HallSector1;
+                    this.numericResult2.Value = allBld.HallSector2;
+                    this.numericResult3.Value = allBld.HallSector3;
+                    this.numericResult4.Value = allBld.HallSector4;
+                    this.numericResult5.Value = allBld.HallSector5;
+                    this.numericResult6.Value = allBld.HallSector6;
+                    this.numericA1.Value = allBld.HallAngleCW1;
+                    this.numericA2.Value = allBld.HallAngleCW2;
+                    this.numericA3.Value = allBld.HallAngleCW3;
+                    this.numericA4.Value = allBld.HallAngleCW4;
+                    this.numericA5.Value = allBld.HallAngleCW5;
+                    this.numericA6.Value = allBld.HallAngleCW6;
+                    this.numericB1.Value = allBld.HallAngleCCW1;
+                    this.numericB2.Value = allBld.HallAngleCCW2;
+                    this.numericB3.Value = allBld.HallAngleCCW3;
+                    this.numericB4.Value = allBld.HallAngleCCW4;
+                    this.numericB5.Value = allBld.HallAngleCCW5;
+                    this.numericB6.Value = allBld.HallAngleCCW6;
+                    this.numericMotorParam1.Value = allBld.MotorWeakenCurrent;
+                    this.numericMotorParam2.Value = allBld.MotorWeakenGain;
+                    this.numericMotorParam3.Value = allBld.MotorWeakenIntegGain;
                     //Add 2012-06-10
-                    this.txtMaxCurrent.Value = allBld.MaxCurrent / 100d;
-                    this.txtPeakCurrent.Value = allBld.PeakCurrent / 100d;
+                    this.numericContinuousCurrent.Value = allBld.MaxCurrent / 100d;
+                    this.numericPeakCurrentLimit.Value = allBld.PeakCurrent / 100d;
                 }
             }
             catch (Exception E)

@@ -17,6 +17,7 @@ namespace ELLATRO.WinControl
     {
         private readonly List<RadioButton> buttons = new List<RadioButton>();
         private readonly List<string> values = new List<string>();
+        private readonly List<bool> itemEnabled = new List<bool>();
         private int selectedIndex = -1;
 
         public RadioButtonList()
@@ -45,7 +46,7 @@ namespace ELLATRO.WinControl
             set
             {
                 // A disabled button cannot be chosen, by the user or by code.
-                if (value >= buttons.Count || (value >= 0 && !buttons[value].Enabled) || value == selectedIndex)
+                if (value >= buttons.Count || (value >= 0 && !itemEnabled[value]) || value == selectedIndex)
                 {
                     return;
                 }
@@ -63,9 +64,10 @@ namespace ELLATRO.WinControl
             }
         }
 
+        /// <summary>The chosen row's value; null when none is chosen.</summary>
         public string SelectedValue
         {
-            get { return selectedIndex >= 0 ? values[selectedIndex] : string.Empty; }
+            get { return selectedIndex >= 0 ? values[selectedIndex] : null; }
             set { SelectedIndex = values.IndexOf(value); }
         }
 
@@ -81,6 +83,7 @@ namespace ELLATRO.WinControl
             Controls.Clear();
             buttons.Clear();
             values.Clear();
+            itemEnabled.Clear();
             selectedIndex = -1;
             DataTable table = DataSource as DataTable;
             if (table == null)
@@ -100,12 +103,13 @@ namespace ELLATRO.WinControl
                 button.AutoCheck = false;
                 buttons.Add(button);
                 values.Add(Convert.ToString(row[ValueMember.Length > 0 ? ValueMember : "Value"]));
+                itemEnabled.Add(true);
                 Controls.Add(button);
                 width = Math.Max(width, x + button.PreferredSize.Width);
                 height = Math.Max(height, y + button.PreferredSize.Height);
                 if (Direction == RadioButtonDirection.Horizontal)
                 {
-                    x += button.PreferredSize.Width + 10;
+                    x += button.PreferredSize.Width + 24;
                 }
                 else
                 {
@@ -117,6 +121,7 @@ namespace ELLATRO.WinControl
 
         public void SetItemEnable(int index, bool enabled)
         {
+            itemEnabled[index] = enabled;
             buttons[index].Enabled = enabled;
         }
 

@@ -8,7 +8,7 @@ using ELLATRO.Utility;
 namespace ELLATRO.WinControl
 {
     /// <summary>
-    /// One lamp and text for each member of EnumStatusList, top to bottom.
+    /// One lamp and text for each member of EnumStatusList, top to bottom; the list is as high as its rows.
     /// </summary>
     public class StatusList : UserControl, ILanguageTexts
     {
@@ -19,7 +19,7 @@ namespace ELLATRO.WinControl
             Yellow
         }
 
-        private const int RowHeight = 20;
+        private const int RowHeight = 17;
         private readonly List<Panel> lamps = new List<Panel>();
         private readonly List<Label> labels = new List<Label>();
         private Type enumStatusList;
@@ -41,11 +41,11 @@ namespace ELLATRO.WinControl
                 {
                     int top = lamps.Count * RowHeight;
                     Panel lamp = new Panel();
-                    lamp.Bounds = new Rectangle(2, top + 4, 12, 12);
+                    lamp.Bounds = new Rectangle(2, top + 3, 10, 10);
                     lamp.BorderStyle = BorderStyle.FixedSingle;
                     lamp.BackColor = Color.Silver;
                     Label label = new Label();
-                    label.Bounds = new Rectangle(18, top, Width - 18, RowHeight);
+                    label.Bounds = new Rectangle(16, top, Width - 16, RowHeight);
                     label.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
                     label.TextAlign = ContentAlignment.MiddleLeft;
                     label.Text = EnumDescription.GetText(member);
@@ -54,6 +54,7 @@ namespace ELLATRO.WinControl
                     Controls.Add(lamp);
                     Controls.Add(label);
                 }
+                Height = lamps.Count * RowHeight;
             }
         }
 

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ELLATRO.BLDConfigurator.AppMain;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ELLATRO.BLDConfigurator.Tests
+{
+    /// <summary>
+    /// Runs the program's main window on the test's thread as Program.Main builds it, reads its
+    /// controls by name and answers the message boxes it shows.
+    /// </summary>
+    public sealed class WindowDriver : IDisposable
+    {
+        private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer();
+        private readonly Queue<DialogResult> answers = new Queue<DialogResult>();
+
+        public WindowDriver()
+        {
+            AppSettings.IsACLMode = true;
+            AppSettings.SupperMode = false;
+            Messages = new List<string>();
+            answerer.Interval = 50;
+            answerer.Tick += delegate { AnswerMessageBoxes(); };
+            answerer.Start();
+            Form = new MainForm();
+            Form.Show();
+            Pump(300);
+        }
+
+        public MainForm Form { get; private set; }
+
+        /// <summary>The texts of the message boxes shown so far.</summary>
+        public List<string> Messages { get; private set; }
+
+        /// <summary>The next message box is answered so (the others with OK).</summary>
+        public void Answer(DialogResult result)
+        {
+            answers.Enqueue(result);
+        }
+
+        public T Get<T>(string name)
+        {
+            return (T)Field(Form, name);
+        }
+
+        public static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public void Call(string method, params object[] arguments)
+        {
+            typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, arguments);
+        }
+
+        public void Pump(int milliseconds)
+        {
+            PumpUntil(() => false, milliseconds);
+        }
+
+        /// <summary>Lets the window work until the condition holds; false when it never did.</summary>
+        public bool PumpUntil(Func<bool> condition, int timeout = 5000)
+        {
+            int start = Environment.TickCount;
+            while (Environment.TickCount - start < timeout)
+            {
+                Application.DoEvents();
+                if (condition())
+                {
+                    return true;
+                }
+                Thread.Sleep(10);
+            }
+            return false;
+        }
+
+        /// <summary>Chooses a port in the window, as the user does in its port list.</summary>
+        public void ChoosePort(string portName)
+        {
+            Control settings = Get<Control>("communicationSettings");
+            ComboBox ports = (ComboBox)settings.Controls[1];
+            if (!ports.Items.Contains(portName))
+            {
+                ports.Items.Add(portName);
+            }
+            ports.SelectedItem = portName;
+        }
+
+        private void AnswerMessageBoxes()
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (text != null && form.Visible)
+                {
+                    Messages.Add((string)text.GetValue(form));
+                    form.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
+                    return;
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            ((ELLATRO.Communication.ICommunication)Field(Form, "_communication")).Close();
+            Get<System.Windows.Forms.Timer>("timerStatus").Stop();
+            Form.Dispose();
+            answerer.Dispose();
+        }
+    }
+}
