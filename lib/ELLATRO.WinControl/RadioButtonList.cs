@@ -91,13 +91,10 @@ namespace ELLATRO.WinControl
                 return;
             }
 
-            int x = 0, y = 0, width = 1, height = 1;
             foreach (DataRow row in table.Rows)
             {
                 RadioButton button = new RadioButton();
-                button.AutoSize = true;
                 button.Text = Convert.ToString(row[DisplayMember.Length > 0 ? DisplayMember : "Text"]);
-                button.Location = new Point(x, y);
                 int index = buttons.Count;
                 button.Click += delegate { SelectedIndex = index; };
                 button.AutoCheck = false;
@@ -105,18 +102,8 @@ namespace ELLATRO.WinControl
                 values.Add(Convert.ToString(row[ValueMember.Length > 0 ? ValueMember : "Value"]));
                 itemEnabled.Add(true);
                 Controls.Add(button);
-                width = Math.Max(width, x + button.PreferredSize.Width);
-                height = Math.Max(height, y + button.PreferredSize.Height);
-                if (Direction == RadioButtonDirection.Horizontal)
-                {
-                    x += button.PreferredSize.Width + 24;
-                }
-                else
-                {
-                    y += button.PreferredSize.Height + 2;
-                }
             }
-            Size = new Size(width, height);
+            ArrangeButtons();
         }
 
         public void SetItemEnable(int index, bool enabled)
@@ -136,7 +123,29 @@ namespace ELLATRO.WinControl
                 {
                     buttons[i].Text = EnumDescription.GetText(Enum.ToObject(enumType, Convert.ToInt32(values[i])));
                 }
+                ArrangeButtons();
             }
+        }
+
+        /// <summary>Places each button after the one before, sized to its text, and the list around them.</summary>
+        private void ArrangeButtons()
+        {
+            int x = 0, y = 0, width = 1, height = 1;
+            foreach (RadioButton button in buttons)
+            {
+                button.Bounds = new Rectangle(x, y, TextRenderer.MeasureText(button.Text, Font).Width + 24, 22);
+                width = Math.Max(width, button.Right);
+                height = Math.Max(height, button.Bottom);
+                if (Direction == RadioButtonDirection.Horizontal)
+                {
+                    x = button.Right + 10;
+                }
+                else
+                {
+                    y = button.Bottom + 2;
+                }
+            }
+            Size = new Size(width, height);
         }
     }
 }
