@@ -340,9 +340,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
         private void nudCurrentAtCS_ValueChanged_1(object sender, EventArgs e)
         {
-            // This copy runs even while _loaded is false. The CS-only box can throw if the peak
-            // current is above its Maximum.
-            numericContinuousCurrent.Value = numericPeakCurrent.Value;
+            // This copy runs even while _loaded is false. It stops at the CS-only box's Maximum, which
+            // the box would otherwise refuse.
+            numericContinuousCurrent.Value = Math.Min(numericPeakCurrent.Value, numericContinuousCurrent.Maximum);
             if (_loaded)
             {
                 _isParameterChanged = true;

@@ -482,7 +482,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         else if (dataDifAttrs[0].ByteCount == 4)
                         {
                             //update,2012-06-11
-                            p.SetValue(allData,Convert.ToDouble(dataDifAttrs[0].Ratio * ( buf[index]+ 256 +buf[index + 2])),null);
+                            p.SetValue(allData,Convert.ToDouble(dataDifAttrs[0].Ratio * (buf[index] * 16777216 + buf[index + 1] * 65536 + buf[index + 2] * 256 + buf[index + 3])),null);
                         }
                     }
                     else if (p.PropertyType.Equals(typeof(string)))

@@ -4,7 +4,8 @@
 It plays the drive on a pseudo-terminal, following what the configurator sends and expects:
 SCL lines (ASCII ending in CR, answered with a line ending in CR) and, in ACL mode, ASCII words
 with binary replies. Its state lives in memory: the parameter block, the status, alarm and I/O
-words, the alarm history, the enable state.
+words, the alarm history, the enable state. The parameter block starts with the drive's defaults;
+its hall tables become valid when the drive learns its halls (ACLOR).
 
 It links the pty where Mono's port list shows it (/dev/ttyUSB<n>, as root) and prints the port
 name to choose in the window on its first line of output. Lines on its standard input change its
@@ -25,6 +26,8 @@ CONTROL = """
   history C1 C2 ...                          set the stored alarm codes (16 at most)
   send B1 B2 ...                             send bytes unprompted (255 0 0 after a reset)
   refuse CMD N | accept CMD                  answer CMD with EC=N, or normally again
+  param NAME VALUE                           set a field of the parameter block (see LAYOUT)
+  fault short | fault checksum               spoil the next parameter block read
   mute | unmute                              stop or resume answering
   state                                      print the state on one line
   quit
@@ -33,13 +36,46 @@ Each line is answered on standard output, by "ok" or the state line.
 
 ACK, NAK = 0x06, 0x15
 
+# The parameter block, field by field (name, bytes, default), high byte first; "*" marks the
+# fields that firmware up to F.600 lacks (its block is 182 bytes, the later one 202).
+LAYOUT = [
+    ("CurrentGain", 2, 2000), ("CurrentIntegGain", 2, 100), ("VelocityModeGain", 2, 3000),
+    ("VelocityModeIntegGain", 2, 100), ("VelocityFeedfwd", 2, 0), ("CurrentClipingGain", 2, 0),
+    ("CurrentFliterFrequency", 2, 8000), ("CurrentFilterGain", 2, 2000), ("JogVelocity", 4, 2400),
+    ("JogAccel", 4, 600), ("JogDecel", 4, 600), ("MaxAccel", 4, 9000), ("AnalogVelocityScale", 4, 800),
+    ("AnalogFilterFrequency", 2, 500), ("VelocityErrorRange", 4, 24000), ("AnalogVelocityOffset", 2, 5),
+    ("AnalogVelocityDeadband", 2, 5)] + [("VelocitySetting%d" % i, 4, 0 if i == 1 else 24000) for i in range(1, 9)] + [
+    ("MaxCurrent", 2, 200), ("PeakCurrent", 2, 400), ("ControlMode", 2, 11), ("*OperationMode", 2, 2),
+    ("Protocol", 2, 1), ("WaveSpeed", 2, 4), ("OutputPolarity", 2, 1), ("CurrentSetFlag", 2, 0), ("Group", 2, 48)] + [
+    ("*InputOption%d" % i, 2, v) for i, v in zip(range(1, 9), (3, 1, 2, 4, 5, 6, 7, 8))] + [
+    ("*StopMovingPlority", 2, 0), ("OutputOption1", 2, 1), ("OutputOption2", 2, 2), ("TarchOutCount", 2, 0),
+    ("PoleCount", 2, 3), ("MotorFlag", 2, 1), ("MotorName", 22, "BL86-125-4"), ("MotorRatedCurrent", 2, 600),
+    ("MotorMaxCurrent", 2, 1200), ("MotorRatedSpeed", 4, 10000), ("MotorMaxSpeed", 4, 12000),
+    ("MotorWeakenCurrent", 2, 100), ("MotorWeakenGain", 2, 200), ("MotorWeakenIntegGain", 2, 50), ("WindWiring", 2, 0)] + [
+    ("HallSector%d" % i, 2, 1) for i in range(1, 7)] + [("HallAngleCW%d" % i, 2, 0) for i in range(1, 7)] + [
+    ("HallAngleCCW%d" % i, 2, 0) for i in range(1, 7)]
+LEARNED_HALLS = {"HallSector": (1, 3, 2, 6, 4, 5), "HallAngleCW": (0, 171, 341, 512, 683, 853),
+                 "HallAngleCCW": (85, 256, 427, 597, 768, 939)}
+
 
 class Drive:
     def __init__(self, version, drive_type, module, address):
         self.version, self.drive_type, self.module = version, drive_type, module
         self.address = address
         # The app compares "X.YYY" strings: firmware up to F.600 has the 182-byte block.
-        self.block = bytearray(202 if (version[0] + "." + version[1:]).upper() > "F.600" else 182)
+        later = (version[0] + "." + version[1:]).upper() > "F.600"
+        self.fields = {}
+        offset = 0
+        for name, size, _ in LAYOUT:
+            if later or not name.startswith("*"):
+                self.fields[name.lstrip("*")] = (offset, size)
+                offset += size
+        self.block = bytearray(offset)
+        for name, _, value in LAYOUT:
+            if name.lstrip("*") in self.fields:
+                self.set_field(name.lstrip("*"), value)
+        self.fault = None
+        self.log = []
         self.ssf, self.ssa, self.ssr, self.rtod = 0, 0, "11111111", "00000001"
         self.enabled = True
         self.history = [0] * 16
@@ -50,6 +86,19 @@ class Drive:
         self.pending_write = None     # bytes of a parameter packet still to come
         self.write_deadline = 0
         self.buffer = bytearray()
+
+    def set_field(self, name, value):
+        offset, size = self.fields[name]
+        if isinstance(value, str):
+            data = value.encode("ascii")[:size].ljust(size)
+        else:
+            data = (int(value) % (1 << (8 * size))).to_bytes(size, "big")
+        self.block[offset:offset + size] = data
+
+    def learn_halls(self):
+        for prefix, values in LEARNED_HALLS.items():
+            for i, value in enumerate(values):
+                self.set_field("%s%d" % (prefix, i + 1), value)
 
     def identification(self):
         return "%s%03d%s" % (self.version, self.drive_type, self.module)
@@ -82,13 +131,18 @@ class Drive:
         if name in ("ACL*", "WE COM=ACL"):
             self.acl = True
             return "%"
+        if name in ("ME", "MD", "ALMRES", "ACLAR", "ACLOR", "ST", "SAVE", "AI*") or "=" in name:
+            self.log.append(name)
         if name in ("ME", "MD"):
             self.enabled = name == "ME"
             return "%"
         if name in ("ALMRES", "ACLAR"):
             self.ssa = 0
             return "%"
-        if name in ("ST", "SAVE", "AI*", "ACLOR"):
+        if name == "ACLOR":
+            self.learn_halls()
+            return "%"
+        if name in ("ST", "SAVE", "AI*"):
             return "%"
         if "=" in name:
             key, _, value = name.partition("=")
@@ -107,7 +161,13 @@ class Drive:
             self.history = [0] * 16
         elif word == "rs pa":
             checksum = 65535 - sum(self.block)
-            return bytes(self.block) + bytes([checksum // 256, checksum % 256])
+            reply = bytes(self.block) + bytes([checksum // 256, checksum % 256])
+            fault, self.fault = self.fault, None
+            if fault == "short":
+                return reply[:len(reply) // 2]
+            if fault == "checksum":
+                return reply[:-1] + bytes([reply[-1] ^ 1])
+            return reply
         elif word == "ws pa":
             self.pending_write = bytearray()
             self.write_deadline = time.monotonic() + 2
@@ -174,12 +234,16 @@ class Drive:
             self.refused[args[0].upper()] = int(args[1])
         elif verb == "accept":
             self.refused.pop(args[0].upper(), None)
+        elif verb == "param":
+            self.set_field(args[0], args[1] if args[0] == "MotorName" else int(args[1]))
+        elif verb == "fault":
+            self.fault = args[0]
         elif verb in ("mute", "unmute"):
             self.muted = verb == "mute"
         elif verb == "state":
-            reply = ("enabled=%d ssf=%04X ssa=%04X ssr=%s rtod=%s acl=%d history=%s block=%s" % (
+            reply = ("enabled=%d ssf=%04X ssa=%04X ssr=%s rtod=%s acl=%d history=%s log=%s block=%s" % (
                 self.enabled, self.status_word(), self.ssa, self.ssr, self.rtod, self.acl,
-                ",".join(map(str, self.history)), self.block.hex()))
+                ",".join(map(str, self.history)), ",".join(self.log), self.block.hex()))
         elif verb == "quit":
             return False
         else:

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Text;
@@ -8,9 +9,9 @@ namespace ELLATRO.Communication
 {
     /// <summary>
     /// The link over a serial port. A command holds the port from sending until its reply is read;
-    /// between commands a thread of the link's own reads what the drive sends unprompted and raises
-    /// OnReceiveData for it, on that thread, so a handler that waits for the UI thread never holds
-    /// up a command the UI thread is running.
+    /// between commands a thread of the link's own takes what the drive sends unprompted, and another
+    /// raises OnReceiveData for each chunk in turn. So a handler that waits for the UI thread holds up
+    /// neither a command the UI thread is running nor the taking of later bytes.
     /// </summary>
     public class SerialPortCommunication : ICommunication
     {
@@ -19,8 +20,8 @@ namespace ELLATRO.Communication
 
         private readonly SerialPort port = new SerialPort();
         private readonly object portLock = new object();
-        private Thread readerThread;
-        private volatile bool isReading;
+        // The chunks taken unprompted since the port opened; null while it is closed.
+        private volatile BlockingCollection<List<byte>> unprompted;
 
         public SerialPortCommunication()
         {
@@ -66,16 +67,16 @@ namespace ELLATRO.Communication
                 return;
             }
 
-            isReading = true;
-            readerThread = new Thread(ReadUnprompted);
-            readerThread.IsBackground = true;
-            readerThread.Start();
+            BlockingCollection<List<byte>> queue = new BlockingCollection<List<byte>>();
+            unprompted = queue;
+            Start(delegate { ReadUnprompted(queue); });
+            Start(delegate { RaiseUnprompted(queue); });
         }
 
         public void Close()
         {
-            // The reader is not joined: it may be waiting in a handler for the thread that closes.
-            isReading = false;
+            // The threads are not joined: a handler may be waiting for the thread that closes.
+            unprompted = null;
             lock (portLock)
             {
                 if (port.IsOpen)
@@ -201,9 +202,9 @@ namespace ELLATRO.Communication
             return port.IsOpen && port.BytesToRead > 0 ? port.ReadByte() : -1;
         }
 
-        private void ReadUnprompted()
+        private void ReadUnprompted(BlockingCollection<List<byte>> queue)
         {
-            while (isReading)
+            while (unprompted == queue)
             {
                 List<byte> chunk = new List<byte>();
                 lock (portLock)
@@ -221,11 +222,22 @@ namespace ELLATRO.Communication
                     }
                 }
 
-                if (chunk.Count == 0)
+                if (chunk.Count > 0)
+                {
+                    queue.Add(chunk);
+                }
+                else
                 {
                     Thread.Sleep(10);
-                    continue;
                 }
+            }
+            queue.CompleteAdding();
+        }
+
+        private void RaiseUnprompted(BlockingCollection<List<byte>> queue)
+        {
+            foreach (List<byte> chunk in queue.GetConsumingEnumerable())
+            {
                 ReceivedBuf = chunk;
                 ReceiveDataEventHandler handler = OnReceiveData;
                 if (handler != null)
@@ -233,6 +245,13 @@ namespace ELLATRO.Communication
                     handler(this);
                 }
             }
+        }
+
+        private static void Start(ThreadStart work)
+        {
+            Thread thread = new Thread(work);
+            thread.IsBackground = true;
+            thread.Start();
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -18,6 +19,7 @@ namespace ELLATRO.BLDConfigurator.Tests
     {
         private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer();
         private readonly Queue<DialogResult> answers = new Queue<DialogResult>();
+        private readonly List<KeyValuePair<Type, Action<Form>>> dialogActions = new List<KeyValuePair<Type, Action<Form>>>();
 
         public WindowDriver()
         {
@@ -41,6 +43,12 @@ namespace ELLATRO.BLDConfigurator.Tests
         public void Answer(DialogResult result)
         {
             answers.Enqueue(result);
+        }
+
+        /// <summary>The next window of type T that opens gets this done to it.</summary>
+        public void OnDialog<T>(Action<T> action) where T : Form
+        {
+            dialogActions.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), form => action((T)form)));
         }
 
         public T Get<T>(string name)
@@ -91,10 +99,31 @@ namespace ELLATRO.BLDConfigurator.Tests
             ports.SelectedItem = portName;
         }
 
+        /// <summary>Chooses the drive's port and waits until the window found the drive.</summary>
+        public void Connect(DriveStandIn drive)
+        {
+            ChoosePort(drive.PortName);
+            Assert.True(PumpUntil(() => Get<TextBox>("textBoxVersion").Text.Length > 0), "the drive was not found");
+        }
+
+        /// <summary>The color of a lamp of a status list.</summary>
+        public Color Lamp(string statusList, int index)
+        {
+            return Get<Control>(statusList).Controls[2 * index].BackColor;
+        }
+
         private void AnswerMessageBoxes()
         {
             foreach (Form form in Application.OpenForms)
             {
+                int action = dialogActions.FindIndex(a => a.Key.IsInstanceOfType(form));
+                if (action >= 0 && form.Visible)
+                {
+                    Action<Form> act = dialogActions[action].Value;
+                    dialogActions.RemoveAt(action);
+                    act(form);
+                    return;
+                }
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (text != null && form.Visible)
                 {
