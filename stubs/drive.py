@@ -289,17 +289,21 @@ def main():
     signal.signal(signal.SIGINT, stop)
 
     inputs = [master, sys.stdin]
+    control = ""
     while True:
         ready, _, _ = select.select(inputs, [], [], 0.5)
         answer = drive.receive(os.read(master, 4096)) if master in ready else drive.expire()
         if answer:
             os.write(master, answer)
         if sys.stdin in ready:
-            line = sys.stdin.readline()
-            if not line:
+            data = os.read(sys.stdin.fileno(), 4096)
+            if not data:
                 inputs.remove(sys.stdin)      # no more control lines: keep playing the drive
-            elif not drive.control(line, master):
-                stop()
+            control += data.decode()
+            while "\n" in control:
+                line, control = control.split("\n", 1)
+                if not drive.control(line, master):
+                    stop()
 
 
 if __name__ == "__main__":

@@ -7,7 +7,7 @@ using ELLATRO.ControlHelper;
 namespace ELLATRO.WinControl
 {
     /// <summary>
-    /// The choice of the serial port, of a COM or RS485 link and of the RS485 address.
+    /// The choice of the serial port, and of a COM or an RS485 link with the RS485 address beside it.
     /// </summary>
     public class CommunicationSettingsEx : UserControl
     {
@@ -22,7 +22,6 @@ namespace ELLATRO.WinControl
         private readonly ComboBox comboBoxPort = new ComboBox();
         private readonly RadioButton radioButtonCOM = new RadioButton();
         private readonly RadioButton radioButtonRS485 = new RadioButton();
-        private readonly Label labelRS485Address = new Label();
         private readonly ComboBox comboBoxRS485Address = new ComboBox();
         private Type enumRS485Address;
         private bool rs485AddressEnable = true;
@@ -31,8 +30,8 @@ namespace ELLATRO.WinControl
         public CommunicationSettingsEx()
         {
             labelPort.Name = "labelPort";
-            labelPort.Bounds = new Rectangle(0, 3, 60, 20);
-            comboBoxPort.Bounds = new Rectangle(62, 0, 150, 22);
+            labelPort.Bounds = new Rectangle(0, 3, 50, 20);
+            comboBoxPort.Bounds = new Rectangle(52, 0, 160, 22);
             comboBoxPort.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBoxPort.DropDown += delegate { ListPorts(); };
             comboBoxPort.SelectedIndexChanged += delegate
@@ -43,22 +42,20 @@ namespace ELLATRO.WinControl
                 }
             };
             radioButtonCOM.Name = "radioButtonCOM";
-            radioButtonCOM.Bounds = new Rectangle(0, 24, 70, 20);
+            radioButtonCOM.Bounds = new Rectangle(0, 25, 56, 20);
             radioButtonCOM.Checked = true;
             radioButtonRS485.Name = "radioButtonRS485";
-            radioButtonRS485.Bounds = new Rectangle(72, 24, 80, 20);
+            radioButtonRS485.Bounds = new Rectangle(58, 25, 70, 20);
             radioButtonRS485.CheckedChanged += delegate
             {
                 comboBoxRS485Address.Enabled = radioButtonRS485.Checked && rs485AddressEnable;
                 Raise(CommunicatinoTypeChanged);
             };
-            labelRS485Address.Name = "labelRS485Address";
-            labelRS485Address.Bounds = new Rectangle(0, 49, 60, 20);
-            comboBoxRS485Address.Bounds = new Rectangle(62, 46, 150, 22);
+            comboBoxRS485Address.Bounds = new Rectangle(130, 24, 82, 22);
             comboBoxRS485Address.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBoxRS485Address.Enabled = false;
             comboBoxRS485Address.SelectedIndexChanged += delegate { Raise(RS485AddressChanged); };
-            Controls.AddRange(new Control[] { labelPort, comboBoxPort, radioButtonCOM, radioButtonRS485, labelRS485Address, comboBoxRS485Address });
+            Controls.AddRange(new Control[] { labelPort, comboBoxPort, radioButtonCOM, radioButtonRS485, comboBoxRS485Address });
             ListPorts();
         }
 
