@@ -49,7 +49,7 @@ LAYOUT = [
     ("Protocol", 2, 1), ("WaveSpeed", 2, 4), ("OutputPolarity", 2, 1), ("CurrentSetFlag", 2, 0), ("Group", 2, 48)] + [
     ("*InputOption%d" % i, 2, v) for i, v in zip(range(1, 9), (3, 1, 2, 4, 5, 6, 7, 8))] + [
     ("*StopMovingPlority", 2, 0), ("OutputOption1", 2, 1), ("OutputOption2", 2, 2), ("TarchOutCount", 2, 0),
-    ("PoleCount", 2, 3), ("MotorFlag", 2, 1), ("MotorName", 22, "BL86-125-4"), ("MotorRatedCurrent", 2, 600),
+    ("PoleCount", 2, 4), ("MotorFlag", 2, 1), ("MotorName", 22, "BL86-125-4"), ("MotorRatedCurrent", 2, 600),
     ("MotorMaxCurrent", 2, 1200), ("MotorRatedSpeed", 4, 10000), ("MotorMaxSpeed", 4, 12000),
     ("MotorWeakenCurrent", 2, 100), ("MotorWeakenGain", 2, 200), ("MotorWeakenIntegGain", 2, 50), ("WindWiring", 2, 0)] + [
     ("HallSector%d" % i, 2, 1) for i in range(1, 7)] + [("HallAngleCW%d" % i, 2, 0) for i in range(1, 7)] + [

@@ -20,11 +20,17 @@ namespace ELLATRO.BLDConfigurator.Tests
         private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer();
         private readonly Queue<DialogResult> answers = new Queue<DialogResult>();
         private readonly List<KeyValuePair<Type, Action<Form>>> dialogActions = new List<KeyValuePair<Type, Action<Form>>>();
+        private readonly Queue<Action<CommonDialog>> commonDialogActions = new Queue<Action<CommonDialog>>();
+        private int commonDialogTicks;
 
         public WindowDriver()
         {
             AppSettings.IsACLMode = true;
             AppSettings.SupperMode = false;
+            AppSettings.FileDriveVersion = string.Empty;
+            AppSettings.FirmwareIsLaterThanG = false;
+            AppSettings.FirmwareIsLaterThanH = false;
+            AppSettings.FirmwareIsSupportModbus = false;
             Messages = new List<string>();
             answerer.Interval = 50;
             answerer.Tick += delegate { AnswerMessageBoxes(); };
@@ -51,6 +57,26 @@ namespace ELLATRO.BLDConfigurator.Tests
             dialogActions.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), form => action((T)form)));
         }
 
+        /// <summary>The next file dialog gets this file name and is confirmed; then the action runs.</summary>
+        public void OnFileDialog(string fileName, Action afterwards = null)
+        {
+            commonDialogActions.Enqueue(dialog =>
+            {
+                ((ComboBox)Field(dialog, "fileNameComboBox")).Text = fileName;
+                ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                if (afterwards != null)
+                {
+                    afterwards();
+                }
+            });
+        }
+
+        /// <summary>The next print or file dialog is cancelled.</summary>
+        public void CancelDialog()
+        {
+            commonDialogActions.Enqueue(dialog => ((Form)Field(dialog, "form")).DialogResult = DialogResult.Cancel);
+        }
+
         public T Get<T>(string name)
         {
             return (T)Field(Form, name);
@@ -58,12 +84,20 @@ namespace ELLATRO.BLDConfigurator.Tests
 
         public static object Field(object owner, string name)
         {
-            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                {
+                    return field.GetValue(owner);
+                }
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
         }
 
-        public void Call(string method, params object[] arguments)
+        public object Call(string method, params object[] arguments)
         {
-            typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, arguments);
+            return typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Form, arguments);
         }
 
         public void Pump(int milliseconds)
@@ -116,6 +150,15 @@ namespace ELLATRO.BLDConfigurator.Tests
         {
             foreach (Form form in Application.OpenForms)
             {
+                FieldInfo owner = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                CommonDialog dialog = owner == null ? null : owner.GetValue(form) as CommonDialog;
+                // A file or print dialog is answered once it has settled, a few ticks after it shows.
+                if (dialog != null && form.Visible && commonDialogActions.Count > 0 && ++commonDialogTicks > 6)
+                {
+                    commonDialogTicks = 0;
+                    commonDialogActions.Dequeue()(dialog);
+                    return;
+                }
                 int action = dialogActions.FindIndex(a => a.Key.IsInstanceOfType(form));
                 if (action >= 0 && form.Visible)
                 {
