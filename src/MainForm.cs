@@ -227,8 +227,8 @@ namespace ELLATRO.BLDConfigurator.AppMain
             PropertyInfo[] pi = null;
             object o = null;
 
-            // The record type must match the firmware setting. Passing a BldData while the setting
-            // selects BldDataOld, or the reverse, makes this cast throw.
+            // A BldData is also a BldDataOld, so it packs as either layout; a BldDataOld passed
+            // while the setting selects BldData makes this cast throw.
             if (AppSettings.FirmwareIsLaterThanG)
             {
                 o = (BldData)allData;

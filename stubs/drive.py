@@ -37,18 +37,19 @@ Each line is answered on standard output, by "ok" or the state line.
 ACK, NAK = 0x06, 0x15
 
 # The parameter block, field by field (name, bytes, default), high byte first; "*" marks the
-# fields that firmware up to F.600 lacks (its block is 182 bytes, the later one 202).
-LAYOUT = [
-    ("CurrentGain", 2, 2000), ("CurrentIntegGain", 2, 100), ("VelocityModeGain", 2, 3000),
+# fields that firmware up to F.600 lacks (its block is 182 bytes, the later one 202, which puts
+# them first).
+LAYOUT = [("*OperationMode", 2, 2)] + [
+    ("*InputOption%d" % i, 2, v) for i, v in zip(range(1, 9), (3, 1, 2, 4, 5, 6, 7, 8))] + [
+    ("*StopMovingPlority", 2, 0), ("CurrentGain", 2, 2000), ("CurrentIntegGain", 2, 100), ("VelocityModeGain", 2, 3000),
     ("VelocityModeIntegGain", 2, 100), ("VelocityFeedfwd", 2, 0), ("CurrentClipingGain", 2, 0),
     ("CurrentFliterFrequency", 2, 8000), ("CurrentFilterGain", 2, 2000), ("JogVelocity", 4, 2400),
     ("JogAccel", 4, 600), ("JogDecel", 4, 600), ("MaxAccel", 4, 9000), ("AnalogVelocityScale", 4, 800),
     ("AnalogFilterFrequency", 2, 500), ("VelocityErrorRange", 4, 24000), ("AnalogVelocityOffset", 2, 5),
     ("AnalogVelocityDeadband", 2, 5)] + [("VelocitySetting%d" % i, 4, 0 if i == 1 else 24000) for i in range(1, 9)] + [
-    ("MaxCurrent", 2, 200), ("PeakCurrent", 2, 400), ("ControlMode", 2, 11), ("*OperationMode", 2, 2),
-    ("Protocol", 2, 1), ("WaveSpeed", 2, 4), ("OutputPolarity", 2, 1), ("CurrentSetFlag", 2, 0), ("Group", 2, 48)] + [
-    ("*InputOption%d" % i, 2, v) for i, v in zip(range(1, 9), (3, 1, 2, 4, 5, 6, 7, 8))] + [
-    ("*StopMovingPlority", 2, 0), ("OutputOption1", 2, 1), ("OutputOption2", 2, 2), ("TarchOutCount", 2, 0),
+    ("MaxCurrent", 2, 200), ("PeakCurrent", 2, 400), ("ControlMode", 2, 11),
+    ("Protocol", 2, 1), ("WaveSpeed", 2, 4), ("OutputPolarity", 2, 1), ("CurrentSetFlag", 2, 0), ("Group", 2, 48),
+    ("OutputOption1", 2, 1), ("OutputOption2", 2, 2), ("TarchOutCount", 2, 0),
     ("PoleCount", 2, 4), ("MotorFlag", 2, 1), ("MotorName", 22, "BL86-125-4"), ("MotorRatedCurrent", 2, 600),
     ("MotorMaxCurrent", 2, 1200), ("MotorRatedSpeed", 4, 10000), ("MotorMaxSpeed", 4, 12000),
     ("MotorWeakenCurrent", 2, 100), ("MotorWeakenGain", 2, 200), ("MotorWeakenIntegGain", 2, 50), ("WindWiring", 2, 0)] + [

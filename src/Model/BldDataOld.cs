@@ -3,8 +3,8 @@ using ELLATRO.BLDConfigurator.Common;
 namespace ELLATRO.BLDConfigurator.Model
 {
     /// <summary>
-    /// The parameter block of firmware up to F.600 (182 bytes): the later block without the
-    /// operation mode, the input functions and the stop priority.
+    /// The parameter block of firmware up to F.600 (182 bytes); BldData adds what the later
+    /// block has beyond it: the operation mode, the input functions and the stop priority.
     /// Its properties stand in the order of the block; DataDifinition gives
     /// each one's bytes (high byte first). A new object holds the window's defaults.
     /// </summary>

@@ -57,7 +57,7 @@ namespace ELLATRO.BLDConfigurator.Tests
         }
 
         [Fact]
-        public void UploadFromOldFirmwareShowsTheOldLayout()
+        public void OldFirmwareUploadsAndDownloadsTheOldLayout()
         {
             using (DriveStandIn drive = new DriveStandIn("--version F500"))
             using (WindowDriver window = new WindowDriver())
@@ -71,6 +71,17 @@ namespace ELLATRO.BLDConfigurator.Tests
                 Assert.Equal(15, window.Get<VelocityEditor>("velocityEditorJogSpeed").Value);
                 Assert.Equal(typeof(AppEnum.InputoptionX5), window.Get<InputSettings>("inputSettings5").EnumInputOption);
                 Assert.False(window.Get<InputSettings>("inputSettings5").Enabled);
+
+                window.Get<VelocityEditor>("velocityEditorJogSpeed").Value = 12.5;
+
+                Assert.Equal("The parameters were downloaded to the BLDC-023ZC.", Download(window));
+                string block = drive.State().Split(new[] { "block=" }, StringSplitOptions.None)[1];
+                // 182 bytes, JogVelocity (12.5 * 240) in bytes 16 to 19.
+                Assert.Equal(364, block.Length);
+                Assert.Equal("00000bb8", block.Substring(32, 8));
+                window.Get<VelocityEditor>("velocityEditorJogSpeed").Value = 1;
+                window.Get<Button>("buttonUpload").PerformClick();
+                Assert.Equal(12.5, window.Get<VelocityEditor>("velocityEditorJogSpeed").Value);
             }
         }
 
@@ -116,16 +127,8 @@ namespace ELLATRO.BLDConfigurator.Tests
                 window.Get<ComboBox>("comboBoxFrequency").SelectedIndex = 3;
                 window.Get<OutputSettings>("outputSettings1").OutputOption = AppEnum.OutputOption.TachOut;
                 BldData sent = (BldData)window.Call("GetAllData");
-                string result = null;
-                window.OnDialog<DownloadResultForm>(form =>
-                {
-                    result = form.Controls[0].Text;
-                    form.Close();
-                });
 
-                window.Get<Button>("buttonDownload").PerformClick();
-
-                Assert.Equal("The parameters were downloaded to the BLDC-023ZC.", result);
+                Assert.Equal("The parameters were downloaded to the BLDC-023ZC.", Download(window));
                 List<byte> packed = (List<byte>)window.Call("ConvertBldDataToByteList", sent);
                 Assert.Contains("block=" + string.Concat(packed.Select(b => b.ToString("x2"))), drive.State());
 
@@ -274,6 +277,19 @@ namespace ELLATRO.BLDConfigurator.Tests
             File.WriteAllText(file, "<BLDConfiguration><Product><FirmwareVersion>" + firmware + "</FirmwareVersion><DriveType>" + driveType
                 + "</DriveType></Product><Configuration><JogVelocity>" + jogVelocity + "</JogVelocity><PoleCount>3</PoleCount></Configuration></BLDConfiguration>");
             return file;
+        }
+
+        /// <summary>Clicks Download and returns the text of the result window it shows.</summary>
+        private static string Download(WindowDriver window)
+        {
+            string result = null;
+            window.OnDialog<DownloadResultForm>(form =>
+            {
+                result = form.Controls[0].Text;
+                form.Close();
+            });
+            window.Get<Button>("buttonDownload").PerformClick();
+            return result;
         }
 
         private static void AssertSameValues(BldData expected, BldData actual)
