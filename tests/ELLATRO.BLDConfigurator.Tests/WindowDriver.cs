@@ -60,6 +60,13 @@ namespace ELLATRO.BLDConfigurator.Tests
         /// <summary>The next file dialog gets this file name and is confirmed; then the action runs.</summary>
         public void OnFileDialog(string fileName, Action afterwards = null)
         {
+            // Mono's dialog opens in the folder it remembers; when that is gone, Open shows a box inside
+            // the answering Tick that nobody answers. It opens in the chosen file's folder instead.
+            Type config = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig");
+            if (config != null)
+            {
+                config.GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", System.IO.Path.GetDirectoryName(fileName) });
+            }
             commonDialogActions.Enqueue(dialog =>
             {
                 ((ComboBox)Field(dialog, "fileNameComboBox")).Text = fileName;
