@@ -454,7 +454,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         private void timer_Tick(object sender, EventArgs e)
         {
             bool isTimeout = false;
-            // The timer is stopped for the length of the tick and restarted only in finally, so
+            // The timer is stopped for the length of the tick and restarted when it ends, so
             // ticks never overlap.
             timerStatus.Stop();
             _communication.DiscardInBuffer();
@@ -462,7 +462,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             //等待其他通讯结束
             int startTick = Environment.TickCount;
             // Wait up to 500 ms for another exchange to release the port. On timeout the tick
-            // returns and finally restarts the timer, so the poll is simply retried.
+            // restarts the timer and returns, so the poll is simply retried.
             while (_isMonitoring || _isCommandProcessing)
             {
                 if (Environment.TickCount - startTick > 500)
@@ -475,6 +475,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
             if (isTimeout)
             {
+                timerStatus.Start();
                 return;
             }
 

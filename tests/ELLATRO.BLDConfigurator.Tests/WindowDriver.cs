@@ -89,6 +89,12 @@ namespace ELLATRO.BLDConfigurator.Tests
             return (T)Field(Form, name);
         }
 
+        /// <summary>Sets a field of the window, such as a flag that another exchange holds.</summary>
+        public void Set(string name, object value)
+        {
+            typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form, value);
+        }
+
         public static object Field(object owner, string name)
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
