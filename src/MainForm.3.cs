@@ -307,6 +307,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
         void btn_Save_Param_Click(object sender, EventArgs e)
         {
+            bool isTimeout = false;
             try
             {
                 if (_isUploading == false && _isImported == false)
@@ -320,14 +321,14 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 buttonDownload.Enabled = false;
                 pb_ProgressBar.PositionMax = 212;
                 int timeout = System.Environment.TickCount;
-                bool isTimeout = false;
                 string value = string.Empty;
 
                 timerStatus.Stop();
                 while (_isMonitoring || _isCommandProcessing)
                 {
                     // After 1000 ms of waiting on the busy flags, the save is abandoned rather
-                    // than sent over a port that is still in use.
+                    // than sent over a port that is still in use; finally then leaves the port to
+                    // the operation that holds it.
                     if (System.Environment.TickCount - timeout > 1000)
                     {
                         isTimeout = true;
@@ -346,6 +347,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     this.buttonDownload.Enabled = true;
                     this.buttonUpload.Enabled = true;
                     pb_ProgressBar.Position = 0;
+                    timerStatus.Start();
                     return;
                 }
 
@@ -421,6 +423,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     resultForm.DownloadPassed = false;
                     resultForm.ShowDialog();
                 }
+                resultForm.Dispose();
             }
             catch (Exception ex)
             {
@@ -428,16 +431,19 @@ namespace ELLATRO.BLDConfigurator.AppMain
             }
             finally
             {
-                this.buttonUpload.Enabled = true;
-                this.buttonDownload.Enabled = true;
-                ProgressBarHelper.End(this);
-                EnterCLMode();
-                _communication.DiscardInBuffer();
-                _isImported = false;
-                _isCommandProcessing = false;
-                // The 500 ms pause lets the drive settle before timerStatus restarts.
-                TimeHelper.Delay(500, false);
-                timerStatus.Start();
+                if (!isTimeout)
+                {
+                    this.buttonUpload.Enabled = true;
+                    this.buttonDownload.Enabled = true;
+                    ProgressBarHelper.End(this);
+                    EnterCLMode();
+                    _communication.DiscardInBuffer();
+                    _isImported = false;
+                    _isCommandProcessing = false;
+                    // The 500 ms pause lets the drive settle before timerStatus restarts.
+                    TimeHelper.Delay(500, false);
+                    timerStatus.Start();
+                }
             }
         }
 
@@ -536,12 +542,12 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     doc.Load(openfile.FileName);                    
 
                     object ob = LoadConfigDataInfoFromXmlDocument(doc);
-                    _loaded = false;
 
                     // A null result means the loader could not build a record. In that case the
-                    // flags keep the values set above, with _loaded left false.
+                    // flags keep the values set above, and the window its values.
                     if (ob!=null)
                     {
+                        _loaded = false;
                         // This test must match the one used to create the object in
                         // LoadConfigDataInfoFromXmlDocument, or the cast throws.
                         if (_isFileLaterThanG || string.IsNullOrEmpty(AppSettings.FileDriveVersion))
@@ -584,8 +590,8 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 if (node!=null)
                 {
                     version = System.Convert.ToString(node.InnerText);
-                    AppSettings.FileDriveVersion = version;
                 }
+                AppSettings.FileDriveVersion = version;
                 // A file without a FirmwareVersion node leaves version empty, so both flags are
                 // false. The newer layout is still chosen through the IsNullOrEmpty checks below.
                 _isFileLaterThanG = version.ToUpper().CompareTo("F.600") > 0;
@@ -616,8 +622,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
                 // Properties are filled by matching element names under Configuration. Missing
                 // elements keep their default values, and properties of other types are skipped. A
-                // value that fails to convert aborts the loop, so the partly filled object is
-                // still returned.
+                // value that fails to convert aborts the loop, and no record is returned.
                 foreach (PropertyInfo property in propertys)
                 {
                     node = root.SelectSingleNode("Configuration/" + property.Name);
@@ -641,6 +646,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             catch (Exception ex)
             {
                 MessageBox.Show("Import_LoadConfigInfoFailed" + ex.Message + ex.StackTrace);
+                bldData = null;
             }
 
             return bldData;
@@ -705,6 +711,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             GetAllData();
 
             titlePoint.Y += height * 2;
+            myfont.Dispose();
         }
         #endregion
 

@@ -112,6 +112,15 @@ namespace ELLATRO.BLDConfigurator.Tests
             {
                 window.Connect(drive);
                 window.Get<Button>("buttonUpload").PerformClick();
+
+                // A download that finds the link held by another exchange gives up and leaves the link to it.
+                window.Set("_isCommandProcessing", true);
+                window.Get<Button>("buttonDownload").PerformClick();
+                Assert.Equal("The drive does not respond.", window.Messages.Last());
+                Assert.True(window.Get<bool>("_isCommandProcessing"));
+                Assert.True(window.Get<Timer>("timerStatus").Enabled);
+                window.Set("_isCommandProcessing", false);
+
                 window.Get<RadioButton>("radioButtonCustomMotor").Checked = true;
                 window.Get<TextBox>("textBoxCustomMotor").Text = "TESTMOTOR";
                 window.Get<MyNumericUpDown>("numericRatedCurrent").Value = 4.5;
