@@ -741,14 +741,15 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
                 // Runs even when the user cancels or a command throws, so the shown parameters are
-                // re-read and the timer is restarted in every case. Any exception from the
-                // commands themselves is swallowed here.
+                // re-read and the timer is restarted in every case. An exception from the
+                // commands themselves is shown first.
                 btn_Read_Parameter_Click(sender, e);
                 buttonAlarmReset.Enabled = true;
                 timerStatus.Start();

@@ -678,8 +678,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 }
 
                 // The three bytes are removed whether or not the version refresh succeeded, so a
-                // failed query never stalls the loop on the same frame.
+                // failed query never stalls the loop on the same frame; the rest is aligned again.
                 _receiveBuffer.RemoveRange(0, 3);
+                RemoveInvalidHeadBytes(_receiveBuffer);
             }
         }
 
