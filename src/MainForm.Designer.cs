@@ -394,9 +394,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
             communicationSettings.UseCheckSum = false;
             communicationSettings.UseCheckSumEnable = true;
             communicationSettings.UseCheckSumVisible = false;
-            communicationSettings.CommunicatinoTypeChanged += new EventHandler(tieBtnLoading_Click);
-            communicationSettings.SerialPortChanged += new EventHandler(rs485CommunicationSettingsEx1_PortCompleted);
-            communicationSettings.RS485AddressChanged += new EventHandler(rs485CommunicationSettingsEx1_OptionChanged);
+            communicationSettings.CommunicatinoTypeChanged += new EventHandler(communicationSettings_CommunicationTypeChanged);
+            communicationSettings.SerialPortChanged += new EventHandler(communicationSettings_SerialPortChanged);
+            communicationSettings.RS485AddressChanged += new EventHandler(communicationSettings_RS485AddressChanged);
             // 
             // pb_ProgressBar
             // 
@@ -1060,7 +1060,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericRatedCurrent.TabIndex = 21;
             numericRatedCurrent.TextAlign = HorizontalAlignment.Center;
             numericRatedCurrent.Value = 6.25D;
-            numericRatedCurrent.ValueChanged += new EventHandler(nudRatedRPM_ValueChanged);
+            numericRatedCurrent.ValueChanged += new EventHandler(numericRatedCurrent_ValueChanged);
             // 
             // labelRatedSpeed
             // 
@@ -1093,7 +1093,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             numericPeakCurrent.TabIndex = 21;
             numericPeakCurrent.TextAlign = HorizontalAlignment.Center;
             numericPeakCurrent.Value = 6.25D;
-            numericPeakCurrent.ValueChanged += new EventHandler(nudCurrentAtCS_ValueChanged_1);
+            numericPeakCurrent.ValueChanged += new EventHandler(numericPeakCurrent_ValueChanged);
             // 
             // labelMaxSpeed
             // 
@@ -1145,7 +1145,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             velocityEditorRatedSpeed.TabIndex = 4;
             velocityEditorRatedSpeed.TextAlign = HorizontalAlignment.Center;
             velocityEditorRatedSpeed.Value = 75D;
-            velocityEditorRatedSpeed.ValueChanged += new EventHandler(nudPeakCurrent_ValueChanged);
+            velocityEditorRatedSpeed.ValueChanged += new EventHandler(velocityEditorRatedSpeed_ValueChanged);
             // 
             // labelAngle
             // 
@@ -1186,7 +1186,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             radioButtonCustomMotor.TabIndex = 19;
             radioButtonCustomMotor.Text = "";
             radioButtonCustomMotor.UseVisualStyleBackColor = true;
-            radioButtonCustomMotor.CheckedChanged += new EventHandler(nudCurrentAtCS_ValueChanged);
+            radioButtonCustomMotor.CheckedChanged += new EventHandler(radioButtonMotor_CheckedChanged);
             // 
             // radioButtonStandardMotor
             // 
@@ -1199,7 +1199,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             radioButtonStandardMotor.TabStop = true;
             radioButtonStandardMotor.Text = "";
             radioButtonStandardMotor.UseVisualStyleBackColor = true;
-            radioButtonStandardMotor.CheckedChanged += new EventHandler(nudCurrentAtCS_ValueChanged);
+            radioButtonStandardMotor.CheckedChanged += new EventHandler(radioButtonMotor_CheckedChanged);
             // 
             // groupBoxLearning
             // 
@@ -1230,7 +1230,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             buttonStartLearning.Text = "";
             buttonStartLearning.TextAlign = ContentAlignment.BottomCenter;
             buttonStartLearning.UseVisualStyleBackColor = false;
-            buttonStartLearning.Click += new EventHandler(button_upgrade_Click);
+            buttonStartLearning.Click += new EventHandler(buttonStartLearning_Click);
             // 
             // groupBoxLearningResult
             // 
@@ -2347,7 +2347,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             outputSettings2.TabIndex = 112;
             outputSettings2.TachOutOption = null;
             outputSettings2.OutputSettingChanged += new EventHandler(output_settings_OutputOptionChanged);
-            outputSettings2.TachOutOptionChanged += new EventHandler(TPPRInputOptionsDirect_ControlValueChanged);
+            outputSettings2.TachOutOptionChanged += new EventHandler(outputSettings2_TachOutOptionChanged);
             // 
             // outputSettings1
             // 
@@ -2364,7 +2364,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             outputSettings1.TabIndex = 112;
             outputSettings1.TachOutOption = null;
             outputSettings1.OutputSettingChanged += new EventHandler(output_settings_OutputOptionChanged);
-            outputSettings1.TachOutOptionChanged += new EventHandler(TACHOUTOPTION_ControlValueChanged);
+            outputSettings1.TachOutOptionChanged += new EventHandler(outputSettings1_TachOutOptionChanged);
             // 
             // inputSettings4
             // 
@@ -2928,7 +2928,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             radioButtonListControlMode.Size = new Size(75, 21);
             radioButtonListControlMode.TabIndex = 21;
             radioButtonListControlMode.ValueMember = "";
-            radioButtonListControlMode.SelectedIndexChanged += new EventHandler(cbbDriveType_SelectedIndexChanged);
+            radioButtonListControlMode.SelectedIndexChanged += new EventHandler(radioButtonListControlMode_SelectedIndexChanged);
             // 
             // toolStripMain
             // 

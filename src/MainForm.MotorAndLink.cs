@@ -16,7 +16,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
 {
     public partial class MainForm : Form
     {
-        private void nudCurrentAtCS_ValueChanged(object sender, EventArgs e)
+        private void radioButtonMotor_CheckedChanged(object sender, EventArgs e)
         {
             _isParameterChanged = true;
             comboBoxMotor.Enabled = radioButtonStandardMotor.Checked;
@@ -24,14 +24,14 @@ namespace ELLATRO.BLDConfigurator.AppMain
             textBoxCustomMotor.Enabled = !radioButtonStandardMotor.Checked;
             if (radioButtonCustomMotor.Checked && textBoxCustomMotor.Text.Length == 0)
             {
-                // A firmware path is filled in only when Flash mode is on and the box is empty, so
-                // a path the user typed is never overwritten.
+                // A firmware path is filled in only when the custom motor is chosen and the box is
+                // empty, so a path the user typed is never overwritten.
                 textBoxCustomMotor.Text = "C:\\ellatro\\BLD\\Flash\\LIN_BLDC Firmware.hex";
             }
             if (radioButtonStandardMotor.Checked)
             {
-                // This reloads the selected motor's data whenever CS mode is active, so every
-                // change in this box brings the motor defaults back.
+                // This reloads the selected motor's data whenever the standard motor is chosen, so
+                // every change of this choice brings the motor defaults back.
                 cbxMotor_SelectedIndexChanged(null, null);
             }
         }
@@ -74,9 +74,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 numericMotorParam2.Value = motorInfo.WeakenGain_NR;
                 numericMotorParam3.Value = motorInfo.WeakenIntegGain_NR;
                 // Each Maximum is set before its Value, so a value that is larger than the old
-                // maximum is not rejected as out of range. The CS-only limit equals the rated
-                // current, and the general limit is twice that; for example, a rated current of 3
-                // gives 3 and 6.
+                // maximum is not rejected as out of range. The continuous current limit equals the
+                // rated current, and the peak current limit is twice that; for example, a rated
+                // current of 3 gives 3 and 6.
                 numericContinuousCurrent.Maximum = motorInfo.RatedCurrent_NR;
                 numericPeakCurrentLimit.Maximum = motorInfo.RatedCurrent_NR * 2;
                 numericContinuousCurrent.Value = motorInfo.RatedCurrent_NR;
@@ -180,7 +180,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             }
         }
 
-        private void tieBtnLoading_Click(object sender, EventArgs e)
+        private void communicationSettings_CommunicationTypeChanged(object sender, EventArgs e)
         {
             // The timer is stopped so that it cannot poll the link while the address settings
             // change. Every exit path from this method starts it again.
@@ -232,7 +232,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             }
         }
 
-        private void rs485CommunicationSettingsEx1_PortCompleted(object sender, EventArgs e)
+        private void communicationSettings_SerialPortChanged(object sender, EventArgs e)
         {
             timerStatus.Stop();
             if (_communication == null)
@@ -281,7 +281,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             }
         }
 
-        void rs485CommunicationSettingsEx1_OptionChanged(object sender, EventArgs e)
+        void communicationSettings_RS485AddressChanged(object sender, EventArgs e)
         {
             timerStatus.Stop();
             var caption = string.Empty;
@@ -306,12 +306,12 @@ namespace ELLATRO.BLDConfigurator.AppMain
             }
         }
 
-        private void nudPeakCurrent_ValueChanged(object sender, EventArgs e)
+        private void velocityEditorRatedSpeed_ValueChanged(object sender, EventArgs e)
         {
             if (_loaded)
             {
                 _isParameterChanged = true;
-                // This rule keeps Max RPM at or above Rated RPM whenever the peak current changes
+                // This rule keeps Max RPM at or above Rated RPM whenever the rated speed changes
                 // after loading.
                 if (velocityEditorMaxSpeed.Value < velocityEditorRatedSpeed.Value)
                 {
@@ -320,13 +320,13 @@ namespace ELLATRO.BLDConfigurator.AppMain
             }
         }
 
-        private void nudRatedRPM_ValueChanged(object sender, EventArgs e)
+        private void numericRatedCurrent_ValueChanged(object sender, EventArgs e)
         {
             if (_loaded)
             {
                 _isParameterChanged = true;
-                // Rated current must be less than or equal to the peak current. The CS-only limit
-                // and the current limit maximums then follow the rated current: the first equals
+                // Rated current must be less than or equal to the peak current. The continuous and
+                // peak current limit maximums then follow the rated current: the first equals
                 // it and the second is twice it.
                 if (numericRatedCurrent.Value > numericPeakCurrent.Value) //RatedCurrent必须小等于PeakCurrent
                 {
@@ -338,10 +338,10 @@ namespace ELLATRO.BLDConfigurator.AppMain
             }
         }
 
-        private void nudCurrentAtCS_ValueChanged_1(object sender, EventArgs e)
+        private void numericPeakCurrent_ValueChanged(object sender, EventArgs e)
         {
-            // This copy runs even while _loaded is false. It stops at the CS-only box's Maximum, which
-            // the box would otherwise refuse.
+            // This copy runs even while _loaded is false. It stops at the continuous current box's
+            // Maximum, which the box would otherwise refuse.
             numericContinuousCurrent.Value = Math.Min(numericPeakCurrent.Value, numericContinuousCurrent.Maximum);
             if (_loaded)
             {
@@ -373,7 +373,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
         private void mnuChangePortAddress_Click(object sender, EventArgs e)
         {
-            tieBtnLoading_Click(null, null);
+            communicationSettings_CommunicationTypeChanged(null, null);
         }
 
         protected override void Dispose(bool disposing)

@@ -60,7 +60,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// 驱动器TachOut脉冲改变事件响应
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void TACHOUTOPTION_ControlValueChanged(object sender, EventArgs e)
+        private void outputSettings1_TachOutOptionChanged(object sender, EventArgs e)
         {
             _isParameterChanged = true;
             // The two TachOut selectors are kept in step. Each is assigned only when different,
@@ -112,7 +112,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// 驱动器Prot改变的事件响应
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void TPPRInputOptionsDirect_ControlValueChanged(object sender, EventArgs e)
+        private void outputSettings2_TachOutOptionChanged(object sender, EventArgs e)
         {
             if (outputSettings2.TachOutOption != outputSettings1.TachOutOption)
             {
@@ -125,7 +125,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// 升级流程响应
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void button_upgrade_Click(object sender, EventArgs e)
+        private void buttonStartLearning_Click(object sender, EventArgs e)
         {
             try
             {
@@ -140,7 +140,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                                 MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.OK)
                 {
                     // The poll timer is stopped before waiting, so timer_Tick cannot start new
-                    // traffic during the update sequence.
+                    // traffic during the learning sequence.
                     timerStatus.Stop();
 
                     //停止所有的通讯
@@ -170,7 +170,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     _communication.ExecuteSCLCommand(string.Format("ACLOR~{0}", _driveAddressCode));
 
                     // The user is locked out of connection, control and communication panels while
-                    // the drive updates. The communication settings panel and the read button are
+                    // the drive learns. The communication settings panel and the read button are
                     // not re-enabled here.
                     panelHeader.Enabled = false;
                     tabPageControl.Enabled = false;

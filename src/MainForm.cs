@@ -453,7 +453,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
         //驱动器类型、模式选择
         #region CtrlMode_Selected
-        private void cbbDriveType_SelectedIndexChanged(object sender, EventArgs e)
+        private void radioButtonListControlMode_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (comboBoxModel.SelectedItem != null)
             {
