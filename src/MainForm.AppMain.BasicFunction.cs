@@ -26,7 +26,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         #region 字段
 
         private int _nodeId;
-        private int _driveAddress;
+        private int _connectedDriveType;
         private int _retryCount;
         private int _moduleSize;
         private bool _isConnected;
@@ -53,7 +53,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         private bool _loaded;
         private bool _isImported;
         private bool _isFileLaterThanG;
-        private bool m_isOldFWVersion;
+        private bool _isFileLaterThanH;
         private bool m_isOpenNewFile;
         private int m_TarchOutCount;
         private int drvTypeNumber;
@@ -443,8 +443,8 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 string response = CommunicationHelper.ExecuteSCLCommandWithResponse(_communication, cmd);
 
                 // A usable reply carries four version characters followed by a three-digit
-                // address, so anything shorter is ignored and the previous version and address are
-                // kept.
+                // drive type, so anything shorter is ignored and the previous version and drive type
+                // are kept.
                 if (response.Length >= 7)
                 {
                     // Only the first four characters form the version, with a separator inserted
@@ -453,14 +453,14 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     string version = response.Substring(0, 4).Insert(1, xHpfdpHCC2VQdvf4G5.s0XTeZeAJj7skq5ykn.hJxNA2byHu(1154));
 
                     //驱动器地址
-                    _driveAddress = Convert.ToInt32(response.Substring(4, 3));
+                    _connectedDriveType = Convert.ToInt32(response.Substring(4, 3));
 
                     //驱动器版本
                     textBoxVersion.Text = version;
                     AppSettings.ConnectedDriveVersion = version;
 
                     //显示驱动器地址
-                    ComboBoxHelper.ShowDefaultValue(comboBoxModel, _driveAddress.ToString());
+                    ComboBoxHelper.ShowDefaultValue(comboBoxModel, _connectedDriveType.ToString());
 
                     //成功获取驱动器版本
                     _isDriveVersionObtained = true;
@@ -515,10 +515,10 @@ namespace ELLATRO.BLDConfigurator.AppMain
             catch
             {
                 // Any failure, including a short or malformed reply that throws, resets the
-                // version, address and selection, so stale values from an earlier drive are not
+                // version, drive type and selection, so stale values from an earlier drive are not
                 // shown.
                 textBoxVersion.Clear();
-                _driveAddress = 0;
+                _connectedDriveType = 0;
 
                 comboBoxModel.SelectedIndex = -1;
 

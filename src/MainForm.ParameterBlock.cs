@@ -645,9 +645,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     }
                     else
                     {
-                        // For a new file, the open or closed choice depends on the old firmware
-                        // flag or an empty file drive version instead.
-                        if(m_isOldFWVersion||String.IsNullOrEmpty(AppSettings.FileDriveVersion))
+                        // For a new file, the open or closed choice depends on whether the file's
+                        // firmware is later than H or its drive version is empty instead.
+                        if(_isFileLaterThanH||String.IsNullOrEmpty(AppSettings.FileDriveVersion))
                            {
                                  this.inputSettings5.EnumInputOption = typeof(AppEnum.InputoptionX5_ThanHFirmware);
                                  if (allBld.InputOption5 == (int)AppEnum.InputoptionX5.StopMoving)

@@ -159,7 +159,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 // Setting _isCommandProcessing marks the port as busy so that other handlers waiting on it
                 // hold off until finally clears it.
                 _isCommandProcessing = true;
-                string sclCommand = string.Format(Command.COMMUNICATION_DATA, _driveAddressCode);
+                string sclCommand = string.Format(Command.GET_VERSION, _driveAddressCode);
                 _communication.DiscardInBuffer();
                 string driveResponse = CommunicationHelper.ExecuteSCLCommandWithResponse(_communication, sclCommand);
                 if (driveResponse.Length >= 7)
@@ -169,9 +169,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     // the drive type number. A response shorter than 7 characters leaves the
                     // firmware flags at their previous values.
                     string version = driveResponse.Substring(0, 4).Insert(1, ".");
-                    _driveAddress = Convert.ToInt32(driveResponse.Substring(4, 3));
+                    _connectedDriveType = Convert.ToInt32(driveResponse.Substring(4, 3));
                     textBoxVersion.Text = version;
-                    ComboBoxHelper.ShowDefaultValue(comboBoxModel, _driveAddress.ToString());
+                    ComboBoxHelper.ShowDefaultValue(comboBoxModel, _connectedDriveType.ToString());
                     // These are ordinary string comparisons of the formatted version, not numeric
                     // ones. For example "G.100" ranks above "F.600" because 'G' follows 'F'. The
                     // three flags select the record layout, the input-option enum and whether
@@ -218,7 +218,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 // ms after switching, and finally always returns the drive to CL mode, even after
                 // an error.
                 EnterACLMode();
-                List<byte> bytelist = _communication.ExecuteACLCommand(Command.GET_IAP_VERSION, dataLength, 1000);
+                List<byte> bytelist = _communication.ExecuteACLCommand(Command.READ_PARAMETERS, dataLength, 1000);
                 pb_ProgressBar.Position += 2;
                 pb_ProgressBar.Refresh();
 
@@ -351,9 +351,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     return;
                 }
 
-                // The value read from the drive must equal drvTypeNumber, otherwise the settings are
-                // refused before anything is sent.
-                if (_driveAddress != drvTypeNumber)
+                // The drive type read from the drive must equal drvTypeNumber, otherwise the settings
+                // are refused before anything is sent.
+                if (_connectedDriveType != drvTypeNumber)
                 {
                     string msg = Language.GetMessage("Import_DifferDriveTypeDifferent");
                     string msgTitle = Language.GetMessage("Error");
@@ -398,7 +398,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 {
                     EnterCLMode();
                     _communication.DiscardInBuffer();
-                    string sclCommand = string.Format(Command.COMMUNICATION_DATA, _driveAddressCode);
+                    string sclCommand = string.Format(Command.GET_VERSION, _driveAddressCode);
                     string driveResponse = CommunicationHelper.ExecuteSCLCommandWithResponse(_communication, sclCommand);
                     // After a successful write the drive is queried again only to name it in the
                     // result dialog. If the reply is shorter than 7 characters, no dialog appears
@@ -491,7 +491,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             System.Threading.Thread.Sleep(100);
             EnterACLMode();
 
-            _communication.ExecuteACLCommand(Command.PROGRAM_IAP_START, 0);
+            _communication.ExecuteACLCommand(Command.WRITE_PARAMETERS, 0);
             List<byte> resultBytes = _communication.ExecuteCommand(otherDataBuf.ToArray(), 1, 2500);
             // The write counts as accepted only if the first reply byte is 0x06, read within 2500
             // ms. An empty reply counts as failure.
@@ -595,7 +595,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 // A file without a FirmwareVersion node leaves version empty, so both flags are
                 // false. The newer layout is still chosen through the IsNullOrEmpty checks below.
                 _isFileLaterThanG = version.ToUpper().CompareTo("F.600") > 0;
-                m_isOldFWVersion = version.ToUpper().CompareTo("G.500") > 0;
+                _isFileLaterThanH = version.ToUpper().CompareTo("G.500") > 0;
 
                 node = root.SelectSingleNode("Product/DriveType");
                 if (node != null && node.InnerText != string.Empty)
@@ -615,7 +615,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     propertys = typeof(BldDataOld).GetProperties();
                 }
 
-                if (m_isOldFWVersion || string.IsNullOrEmpty(version))
+                if (_isFileLaterThanH || string.IsNullOrEmpty(version))
                     inputSettings5.EnumInputOption = typeof(InputoptionX5_ThanHFirmware);
                 else
                     inputSettings5.EnumInputOption = typeof(InputoptionX5);

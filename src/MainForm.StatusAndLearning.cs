@@ -495,17 +495,17 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         _communication.DiscardInBuffer();
                         string versionRespond = CommunicationHelper.ExecuteSCLCommandWithResponse(_communication, versionCmd);
                         // A reply needs at least 7 characters: the first 4 form the version, and
-                        // characters 4..6 are the slave ID. A shorter reply counts as
+                        // characters 4..6 are the drive type. A shorter reply counts as
                         // disconnected.
                         if (versionRespond.Length >= 7)
                         {
                             string version = versionRespond.Substring(0, 4).Insert(1, "");
                             // Convert throws if these three characters are not numeric. The catch
                             // below then marks the drive as disconnected.
-                            _driveAddress = Convert.ToInt32(versionRespond.Substring(4, 3));
+                            _connectedDriveType = Convert.ToInt32(versionRespond.Substring(4, 3));
                             textBoxVersion.Text = version;
                             AppSettings.ConnectedDriveVersion = version;
-                            ComboBoxHelper.ShowDefaultValue(comboBoxModel, _driveAddress.ToString());
+                            ComboBoxHelper.ShowDefaultValue(comboBoxModel, _connectedDriveType.ToString());
                             _isConnected = true;
                             AppSettings.FirmwareIsLaterThanG = version.ToUpper().CompareTo("") > 0;
                             AppSettings.FirmwareIsLaterThanH = version.ToUpper().CompareTo("") > 0;
@@ -536,7 +536,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     UpdateConnectionStatus(_isConnected);
                     if (!_isConnected)
                     {
-                        InitTypeCodeChecked();
+                        ShowDisconnectedView();
                     }
                 }
 
@@ -560,7 +560,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     if (respond.Length < 4)
                     {
                         _isConnected = false;
-                        InitTypeCodeChecked();
+                        ShowDisconnectedView();
                     }
                     else if (respond.Length >= 4 && !respond.Contains("EC"))
                     {

@@ -230,30 +230,30 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// show a different option label per pole count; counts outside 1 to 7 leave the control's
         /// option unchanged.
         /// </summary>
-        private void ShowTachoutOption(OutputSettings cOutputX, int outputOption, int count)
+        private void ShowTachoutOption(OutputSettings outputSettings, int tachOutCount, int poleCount)
         {
-            switch (count)
+            switch (poleCount)
             {
                 case 1:
-                    cOutputX.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts1)outputOption;
+                    outputSettings.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts1)tachOutCount;
                     break;
                 case 2:
-                    cOutputX.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts2)outputOption;
+                    outputSettings.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts2)tachOutCount;
                     break;
                 case 3:
-                    cOutputX.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts3)outputOption;
+                    outputSettings.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts3)tachOutCount;
                     break;
                 case 4:
-                    cOutputX.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts4)outputOption;
+                    outputSettings.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts4)tachOutCount;
                     break;
                 case 5:
-                    cOutputX.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts5)outputOption;
+                    outputSettings.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts5)tachOutCount;
                     break;
                 case 6:
-                    cOutputX.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts6)outputOption;
+                    outputSettings.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts6)tachOutCount;
                     break;
                 case 7:
-                    cOutputX.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts7)outputOption;
+                    outputSettings.TachOutOption = (AppEnum.TarchOutPulseForPoleCounts7)tachOutCount;
                     break;
             }
         }
@@ -374,7 +374,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
         #region GetParametersTreeView
 
-        private void InitTypeCodeChecked()
+        private void ShowDisconnectedView()
         {
             pictureBoxDriveStatus.Image = Resources.Red;
 
