@@ -469,7 +469,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     if (response.Length >= 8)
                     {
                         //解析大小
-                        _moduleSize = response.Substring(7, 1)[0] - 'A' + 1;
+                        _moduleSize = response[7] - 'A' + 1;
                     }
 
                     //是否大于G固件版本

@@ -248,8 +248,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 {
                     _communication.Close();
                 }
-                var portName = communicationSettings.PortName;
-                _communication.Address = portName;
+                _communication.Address = communicationSettings.PortName;
                 _communication.RS485Address = communicationSettings.RS485Address;
                 // The baud rate is always 9600 here, whatever the port settings are.
                 _communication.BaudRate = 9600;

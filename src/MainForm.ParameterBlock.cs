@@ -85,7 +85,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
             // Without a protocol selection the whole record is dropped and null is returned.
             // Callers must treat null as a cancelled build.
-            if ((ComboBoxItem)this.comboBoxFrequency.SelectedItem == null)
+            if (this.comboBoxFrequency.SelectedItem == null)
             {
                 return null;
             }
@@ -282,14 +282,14 @@ namespace ELLATRO.BLDConfigurator.AppMain
                                 {
                                     // Multi-byte fields are big-endian, with the value in the last
                                     // byte and the leading bytes zero-filled.
-                                    buf.Add((byte)0);
+                                    buf.Add(0);
                                     buf.Add(b1);
                                 }
                                 else if (dataDifAttrs[0].ByteCount == 4)
                                 {
-                                    buf.Add((byte)0);
-                                    buf.Add((byte)0);
-                                    buf.Add((byte)0);
+                                    buf.Add(0);
+                                    buf.Add(0);
+                                    buf.Add(0);
                                     buf.Add(b1);
                                 }
                             }
@@ -317,8 +317,8 @@ namespace ELLATRO.BLDConfigurator.AppMain
                                 }
                                 else if (dataDifAttrs[0].ByteCount == 4)
                                 {
-                                    buf.Add((byte)(0));
-                                    buf.Add((byte)(0));
+                                    buf.Add(0);
+                                    buf.Add(0);
                                     buf.Add((byte)(i1 / 256)); //updated 2012-06-11
                                     buf.Add((byte)(i1 % 256)); //updated 2012-06-11
                                 }
@@ -337,8 +337,8 @@ namespace ELLATRO.BLDConfigurator.AppMain
                                 }
                                 else if (dataDifAttrs[0].ByteCount == 4)
                                 {
-                                    buf.Add((byte)(0));
-                                    buf.Add((byte)(0));
+                                    buf.Add(0);
+                                    buf.Add(0);
                                     buf.Add((byte)(i1 / 256));
 
                                     buf.Add((byte)(i1 % 256));
@@ -544,10 +544,8 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     this.numericSetting3.Value = allBld.AnalogVelocityOffset;
                     this.numericSetting4.Value = allBld.AnalogVelocityDeadband;
 
-                    byte[] addrRange = new byte[] { allBld.Group }; //Update 2012-06-10
-                    string result = Encoding.ASCII.GetString(addrRange);
                     // The device list is matched on the Group number written as decimal text.
-                    ComboBoxHelper.ShowDefaultValue(comboBoxAddress, addrRange[0].ToString());
+                    ComboBoxHelper.ShowDefaultValue(comboBoxAddress, allBld.Group.ToString());
 
                     int controlMode = allBld.ControlMode;
                     int operationMode = allBld.OperationMode;
@@ -715,12 +713,12 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     this.numericPoles.Value = allBld.PoleCount;
 
                     // The TimeTach count is only shown on an output that is set to TimeTach.
-                    if (allBld.OutputOption1 == (uint)AppEnum.OutputOption.TachOut)
+                    if (allBld.OutputOption1 == (int)AppEnum.OutputOption.TachOut)
                     {
                         ShowTachoutOption(this.outputSettings1, allBld.TarchOutCount, allBld.PoleCount);
                     }
 
-                    if (allBld.OutputOption2 == (uint)AppEnum.OutputOption.TachOut)
+                    if (allBld.OutputOption2 == (int)AppEnum.OutputOption.TachOut)
                     {
                         ShowTachoutOption(this.outputSettings2, allBld.TarchOutCount, allBld.PoleCount);
                     }

@@ -139,15 +139,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 pb_ProgressBar.PositionMax = 212;
                 ProgressBarHelper.Zero(this);
 
-                BldData newBldData = null;
-                BldDataOld oldBldData = null;
-
-                string motor_errMsg = string.Empty;
-
                 buttonUpload.Enabled = false;
                 buttonDownload.Enabled = false;
                 timerStatus.Stop();
-                long tickCount = System.Environment.TickCount;
                 // This waits for both flags to clear before taking the port. Unlike the save
                 // handler, this wait has no timeout, so it blocks until the other operation
                 // finishes. Application.DoEvents keeps the form responsive meanwhile.
@@ -205,12 +199,10 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     // layout is 202 bytes and an older one is 182 bytes, plus 2 checksum bytes, so
                     // 204 or 184 bytes are requested in total.
                     dataLength = 202;
-                    newBldData = new BldData();
                 }
                 else
                 {
                     dataLength = 182;
-                    oldBldData = new BldDataOld();
                 }
                 dataLength += 2;  //add sum check bits
 
@@ -270,13 +262,11 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 object ob = ConvertByteListToBldData(bytelist);
                 if (AppSettings.FirmwareIsLaterThanG)
                 {
-                    newBldData = (BldData)ob;
-                    showMainData(newBldData, false);
+                    showMainData((BldData)ob, false);
                 }
                 else
                 {
-                    oldBldData = (BldDataOld)ob;
-                    ShowParameters(oldBldData);
+                    ShowParameters((BldDataOld)ob);
                 }
 
                 ProgressBarHelper.Refresh(this);
@@ -321,7 +311,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 buttonDownload.Enabled = false;
                 pb_ProgressBar.PositionMax = 212;
                 int timeout = System.Environment.TickCount;
-                string value = string.Empty;
 
                 timerStatus.Stop();
                 while (_isMonitoring || _isCommandProcessing)
@@ -449,10 +438,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
         private List<byte> CreateSendCommandPackets()
         {
-            List<byte> bytelist = new List<byte>();
-
-            BldData aBLD = GetAllData();
-            bytelist = ConvertBldDataToByteList(aBLD);
+            List<byte> bytelist = ConvertBldDataToByteList(GetAllData());
 
             // ConvertBldDataToByteList can return null, and the caller treats null as empty configuration
             // data.
@@ -473,7 +459,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
             int checksum = 0;
             for (int i = 0; i < bytelist.Count; i++)
             {
-                checksum += System.Convert.ToInt32(bytelist[i]);
+                checksum += bytelist[i];
             }
             // The sum is reduced modulo 65535 before the complement, so the result always stays
             // between 1 and 65535 and fits in the two bytes appended by CreateSendCommandPackets.
@@ -589,7 +575,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 string version = string.Empty;
                 if (node!=null)
                 {
-                    version = System.Convert.ToString(node.InnerText);
+                    version = node.InnerText;
                 }
                 AppSettings.FileDriveVersion = version;
                 // A file without a FirmwareVersion node leaves version empty, so both flags are
@@ -639,7 +625,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         else if (property.PropertyType.Equals(typeof(decimal)))
                             property.SetValue(bldData, System.Convert.ToDecimal(node.InnerText), null);
                         else if (property.PropertyType.Equals(typeof(string)))
-                            property.SetValue(bldData, System.Convert.ToString(node.InnerText), null);
+                            property.SetValue(bldData, node.InnerText, null);
                     }
                 }
             }
@@ -677,14 +663,11 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
         void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            int motorId = radioButtonListControlMode.SelectedIndex;
-            
             // This throws if comboBoxModel has no selected item.
             int driveType = Convert.ToInt32(((ComboBoxItem)comboBoxModel.SelectedItem).Value);
             
             Font myfont = new Font("Arial", 9, FontStyle.Regular);
             Brush myBrush = Brushes.Black;
-            Pen myPen = Pens.Black;
             int height = 15;
             string space = "    ";
 

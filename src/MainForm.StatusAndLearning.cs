@@ -365,15 +365,11 @@ namespace ELLATRO.BLDConfigurator.AppMain
             {
                 if (i < source.Count - 1)
                 {
-                    int sum = 0;
-                    sum = source[i] + source[i + 1];
-                    temp.Add(sum);
+                    temp.Add(source[i] + source[i + 1]);
                 }
                 else
                 {
-                    int sum = 0;
-                    sum = source[source.Count - 1] + source[0];
-                    temp.Add(sum);
+                    temp.Add(source[source.Count - 1] + source[0]);
                 }
             }
             // Sorting makes the comparison independent of which sector the pattern starts at and

@@ -46,9 +46,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 velocityEditorSetting2.Value = (bldData.VelocityErrorRange / 240.0);
 
                 numericSetting1.Value = bldData.AnalogFilterFrequency;
-                // Casting to double before dividing keeps the fraction: 300 / 240.0 gives 1.25.
-                // The integer division used for WaveSpeed later drops it.
-                velocityEditorVelocity.Value = (double)bldData.AnalogVelocityScale / 240.0;
+                // Dividing by 240.0 keeps the fraction: 300 / 240.0 gives 1.25. The integer
+                // division used for WaveSpeed later drops it.
+                velocityEditorVelocity.Value = bldData.AnalogVelocityScale / 240.0;
 
                 trackBarGain1.Value = bldData.VelocityModeGain;
                 trackBarGain2.Value = bldData.VelocityModeIntegGain;
@@ -59,22 +59,20 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 trackBarGain7.Value = bldData.CurrentFilterGain;
                 trackBarGain8.Value = bldData.VelocityFeedfwd;
 
-                velocityEditorSpeed0.Value = (double)bldData.VelocitySetting1 / 240.0;
-                velocityEditorSpeed1.Value = (double)bldData.VelocitySetting2 / 240.0;
-                velocityEditorSpeed2.Value = (double)bldData.VelocitySetting3 / 240.0;
-                velocityEditorSpeed3.Value = (double)bldData.VelocitySetting4 / 240.0;
-                velocityEditorSpeed4.Value = (double)bldData.VelocitySetting5 / 240.0;
-                velocityEditorSpeed5.Value = (double)bldData.VelocitySetting6 / 240.0;
-                velocityEditorSpeed6.Value = (double)bldData.VelocitySetting7 / 240.0;
-                velocityEditorSpeed7.Value = (double)bldData.VelocitySetting8 / 240.0;
+                velocityEditorSpeed0.Value = bldData.VelocitySetting1 / 240.0;
+                velocityEditorSpeed1.Value = bldData.VelocitySetting2 / 240.0;
+                velocityEditorSpeed2.Value = bldData.VelocitySetting3 / 240.0;
+                velocityEditorSpeed3.Value = bldData.VelocitySetting4 / 240.0;
+                velocityEditorSpeed4.Value = bldData.VelocitySetting5 / 240.0;
+                velocityEditorSpeed5.Value = bldData.VelocitySetting6 / 240.0;
+                velocityEditorSpeed6.Value = bldData.VelocitySetting7 / 240.0;
+                velocityEditorSpeed7.Value = bldData.VelocitySetting8 / 240.0;
                 numericSetting3.Value = bldData.AnalogVelocityOffset;
                 numericSetting4.Value = bldData.AnalogVelocityDeadband;
 
                 // The group byte is shown by its decimal value, for example 48 shows as "48", not
                 // as the character that byte encodes.
-                byte[] tempGroup = new byte[] { bldData.Group };
-                string strGroup = System.Text.Encoding.ASCII.GetString(tempGroup);
-                ComboBoxHelper.ShowDefaultValue(comboBoxAddress, tempGroup[0].ToString());
+                ComboBoxHelper.ShowDefaultValue(comboBoxAddress, bldData.Group.ToString());
                 int ctrlMode = bldData.ControlMode;
                 // Control mode 10 and the range 11 to 14 each select a fixed input layout. Any
                 // other value leaves the mode box and input options unchanged.
@@ -190,10 +188,10 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
                 // Currents are stored in hundredths: 250 shows as 2.50. Speeds use the same 240
                 // scale as above.
-                numericPeakCurrent.Value = (double)bldData.MotorMaxCurrent / 100.0;
-                numericRatedCurrent.Value = (double)bldData.MotorRatedCurrent / 100.0;
-                velocityEditorMaxSpeed.Value = (double)bldData.MotorMaxSpeed / 240.0;
-                velocityEditorRatedSpeed.Value = (double)bldData.MotorRatedSpeed / 240.0;
+                numericPeakCurrent.Value = bldData.MotorMaxCurrent / 100.0;
+                numericRatedCurrent.Value = bldData.MotorRatedCurrent / 100.0;
+                velocityEditorMaxSpeed.Value = bldData.MotorMaxSpeed / 240.0;
+                velocityEditorRatedSpeed.Value = bldData.MotorRatedSpeed / 240.0;
                 numericAngle.Value = bldData.WindWiring;
                 numericResult1.Value = bldData.HallSector1;
                 numericResult2.Value = bldData.HallSector2;
@@ -268,7 +266,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
         {
             // Fields are set before InitializeComponent, so they already hold their values when
             // the designer code raises events during setup.
-            RS485Adr = (int)0x12;
+            RS485Adr = 0x12;
             drvTypeNumber = -1;
             needLoadFirstTime = true;
             _communication = CommunicationFactory.GetInstance().CreateCommunication(CommunicationFactory.CommunicationType.SerialPort);
@@ -425,7 +423,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <param name="e"></param>
         private void MainForm_Closing(object sender, FormClosingEventArgs e)
         {
-            string strMsg = string.Empty;
             string ProductName = string.Empty;
             if (AppSettings.CurrentCompanyFlag == CompanyFlag.ELLATRO)
             {
@@ -578,8 +575,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         }
                         else
                         {
-                            string sCommandString = string.Empty;
-                            string sResultString = string.Empty;
                             DisplayMsg(">>" + Line + "]");
 
                             // Waits for the timer handler to finish before sending, so timer
