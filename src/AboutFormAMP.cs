@@ -54,9 +54,8 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// </summary>
         private void AboutFormELLATRO_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 27 is the Escape character. Escape closes the form, which is the keyboard
-            // alternative to clicking it.
-            if ((int)e.KeyChar == 27)
+            // Escape closes the form, which is the keyboard alternative to clicking it.
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 this.Close();
             }

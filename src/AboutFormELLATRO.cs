@@ -55,9 +55,8 @@ namespace ELLATRO.BLDConfigurator.AppMain
 		/// </summary>
 		private void AboutFormELLATRO_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// 27 is the Escape character. Escape closes the borderless form the same way a click
-			// does.
-			if ((int)e.KeyChar == 27)
+			// Escape closes the borderless form the same way a click does.
+			if (e.KeyChar == (char)Keys.Escape)
 			{
 				this.Close();
 			}

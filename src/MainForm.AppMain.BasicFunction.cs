@@ -333,13 +333,13 @@ namespace ELLATRO.BLDConfigurator.AppMain
             radioButtonListMotorOption.DataBind();
 
             //运行模式
-            radioButtonListControlMode.SelectedValue = 3.ToString();
+            radioButtonListControlMode.SelectedValue = ((int)AppEnum.ControlMode.SCLIOMode).ToString();
 
             //波形速度
-            radioButtonListDirection.SelectedValue = 4.ToString();
+            radioButtonListDirection.SelectedValue = ((int)AppEnum.WaveSpeed.Points4).ToString();
 
             //输出极性
-            radioButtonListInputLogic.SelectedValue = 1.ToString();
+            radioButtonListInputLogic.SelectedValue = ((int)AppEnum.OutputPolarity.Open).ToString();
 
             #region Input Settings
 

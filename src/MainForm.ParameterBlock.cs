@@ -62,22 +62,22 @@ namespace ELLATRO.BLDConfigurator.AppMain
             // operation 2, value 3 gives 11 and 2, value 2 gives 10 and 8, and value 4 gives 11
             // and 8. showMainData reverses this mapping, so both places must change together.
             int operatoinMode = Convert.ToInt32(this.radioButtonListControlMode.SelectedValue);
-            if (operatoinMode == 2)
+            if (operatoinMode == (int)AppEnum.ControlMode.ModbusVelocity)
             {
                 allData.ControlMode = 10;
                 allData.OperationMode = 8;
             }
-            else if (operatoinMode == 4)
+            else if (operatoinMode == (int)AppEnum.ControlMode.ModbusIOMode)
             {
                 allData.ControlMode = 11;
                 allData.OperationMode = 8;
             }
-            else if (operatoinMode == 1)
+            else if (operatoinMode == (int)AppEnum.ControlMode.SCLVelocity)
             {
                 allData.ControlMode = 10;
                 allData.OperationMode = 2;
             }
-            else if (operatoinMode == 3)
+            else if (operatoinMode == (int)AppEnum.ControlMode.SCLIOMode)
             {
                 allData.ControlMode = 11;
                 allData.OperationMode = 2;
@@ -560,7 +560,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         // leave the mode selection and inputs unchanged.
                         if (controlMode == 10)
                         {
-                            this.radioButtonListControlMode.SelectedValue = 2.ToString();
+                            this.radioButtonListControlMode.SelectedValue = ((int)AppEnum.ControlMode.ModbusVelocity).ToString();
                             this.inputSettings1.InputOption = AppEnum.InputoptionX1.NotUsed;
                             this.inputSettings2.InputOption = AppEnum.InputoptionX2.NotUsed;
                             this.inputSettings3.InputOption = AppEnum.InputoptionX3.EnableOrDisable;
@@ -571,7 +571,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         }
                         else if (controlMode >= 11 && controlMode <= 14)
                         {
-                            this.radioButtonListControlMode.SelectedValue = 4.ToString();
+                            this.radioButtonListControlMode.SelectedValue = ((int)AppEnum.ControlMode.ModbusIOMode).ToString();
                             this.inputSettings1.InputOption = AppEnum.InputoptionX1.Direction;
                             this.inputSettings2.InputOption = AppEnum.InputoptionX2.StopMode;
                             this.inputSettings3.InputOption = AppEnum.InputoptionX3.EnableOrDisable;
@@ -585,7 +585,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     {
                         if (controlMode == 10)
                         {
-                            this.radioButtonListControlMode.SelectedValue = 1.ToString();
+                            this.radioButtonListControlMode.SelectedValue = ((int)AppEnum.ControlMode.SCLVelocity).ToString();
                             this.inputSettings1.InputOption = AppEnum.InputoptionX1.NotUsed;
                             this.inputSettings2.InputOption = AppEnum.InputoptionX2.NotUsed;
                             this.inputSettings3.InputOption = AppEnum.InputoptionX3.EnableOrDisable;
@@ -596,7 +596,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         }
                         else if (controlMode >= 11 && controlMode <= 14)
                         {
-                            this.radioButtonListControlMode.SelectedValue = 3.ToString();
+                            this.radioButtonListControlMode.SelectedValue = ((int)AppEnum.ControlMode.SCLIOMode).ToString();
                             this.inputSettings1.InputOption = AppEnum.InputoptionX1.Direction;
                             this.inputSettings2.InputOption = AppEnum.InputoptionX2.StopMode;
                             this.inputSettings3.InputOption = AppEnum.InputoptionX3.EnableOrDisable;
@@ -701,11 +701,11 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     // Any nonzero current flag is shown as mode 1.
                     if (allBld.CurrentSetFlag == 0)
                     {
-                        this.radioButtonListMotorOption.SelectedValue = 0.ToString();
+                        this.radioButtonListMotorOption.SelectedValue = ((int)AppEnum.CurrentControlLoop.Bit10).ToString();
                     }
                     else
                     {
-                        this.radioButtonListMotorOption.SelectedValue = 1.ToString();
+                        this.radioButtonListMotorOption.SelectedValue = ((int)AppEnum.CurrentControlLoop.Bit12).ToString();
                     }
 
                     this.outputSettings1.OutputOption = (AppEnum.OutputOption)allBld.OutputOption1;
@@ -725,11 +725,11 @@ namespace ELLATRO.BLDConfigurator.AppMain
                  
                     if (outputPolarity == 0)
                     {
-                        this.radioButtonListInputLogic.SelectedValue = 0.ToString();
+                        this.radioButtonListInputLogic.SelectedValue = ((int)AppEnum.OutputPolarity.Closed).ToString();
                     }
                     else
                     {
-                        this.radioButtonListInputLogic.SelectedValue = 1.ToString();
+                        this.radioButtonListInputLogic.SelectedValue = ((int)AppEnum.OutputPolarity.Open).ToString();
                     }
 
                     // Motor flags other than 0 and 1 leave both motor choices as they were.
@@ -744,13 +744,13 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         this.textBoxCustomMotor.Text = allBld.MotorName;
                     }
 
-                    if (waveSpeed == 4)
+                    if (waveSpeed == (int)AppEnum.WaveSpeed.Points4)
                     {
-                        this.radioButtonListDirection.SelectedValue = 4.ToString();
+                        this.radioButtonListDirection.SelectedValue = ((int)AppEnum.WaveSpeed.Points4).ToString();
                     }
                     else
                     {
-                        this.radioButtonListDirection.SelectedValue = 200.ToString();
+                        this.radioButtonListDirection.SelectedValue = ((int)AppEnum.WaveSpeed.Points200).ToString();
                     }
 
                     this.numericPeakCurrent.Value = allBld.MotorMaxCurrent / 100d;

@@ -397,9 +397,9 @@ namespace ELLATRO.BLDConfigurator.AppMain
                         string version = driveResponse.Substring(0, 4).Insert(1, ".");
                         int driveType = Convert.ToInt32(driveResponse.Substring(4, 3));
                         string driveName = string.Empty;
-                        if (driveType == 139)
+                        if (driveType == (int)DriveModel.BLD4_340ZC)
                             driveName = "BLD4-340ZC";
-                        else if (driveType == 140)
+                        else if (driveType == (int)DriveModel.BLDC_023ZC)
                             driveName = "BLDC-023ZC";
                         resultForm.DriveName = driveName;
                         resultForm.DownloadPassed = true;

@@ -78,7 +78,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 // other value leaves the mode box and input options unchanged.
                 if (ctrlMode == 10)
                 {
-                    radioButtonListControlMode.SelectedValue = "1";
+                    radioButtonListControlMode.SelectedValue = ((int)AppEnum.ControlMode.SCLVelocity).ToString();
                     inputSettings1.InputOption = Common.AppEnum.InputoptionX1.NotUsed;
                     inputSettings2.InputOption = Common.AppEnum.InputoptionX2.NotUsed;
                     inputSettings3.InputOption = Common.AppEnum.InputoptionX3.EnableOrDisable;
@@ -91,7 +91,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 }
                 else if (ctrlMode >= 11 && ctrlMode <= 14)
                 {
-                    radioButtonListControlMode.SelectedValue = "3";
+                    radioButtonListControlMode.SelectedValue = ((int)AppEnum.ControlMode.SCLIOMode).ToString();
                     inputSettings1.InputOption = Common.AppEnum.InputoptionX1.Direction;
                     inputSettings2.InputOption = Common.AppEnum.InputoptionX2.StopMode;
                     inputSettings3.InputOption = Common.AppEnum.InputoptionX3.EnableOrDisable;
@@ -139,31 +139,31 @@ namespace ELLATRO.BLDConfigurator.AppMain
                 // Any non-zero flag selects the 12-bit setting.
                 if (currentSetFlag == 0)
                 {
-                    radioButtonListMotorOption.SelectedValue = "0";//10bit
+                    radioButtonListMotorOption.SelectedValue = ((int)AppEnum.CurrentControlLoop.Bit10).ToString();
                 }
                 else
                 {
-                    radioButtonListMotorOption.SelectedValue = "1";//12bit
+                    radioButtonListMotorOption.SelectedValue = ((int)AppEnum.CurrentControlLoop.Bit12).ToString();
                 }
                 outputSettings1.OutputOption = (Common.AppEnum.OutputOption)bldData.OutputOption1;
                 outputSettings2.OutputOption = (Common.AppEnum.OutputOption)bldData.OutputOption2;
-                if (bldData.OutputOption1 == 2)
+                if (bldData.OutputOption1 == (int)AppEnum.OutputOption.TachOut)
                 {
-                    // Only outputs set to option 2 get a tach-out option; for any other option the
+                    // Only outputs set to TachOut get a tach-out option; for any other option the
                     // control keeps whatever tach-out option it already had.
                     ShowTachoutOption(outputSettings1, bldData.TarchOutCount, bldData.PoleCount);
                 }
-                if (bldData.OutputOption2 == 2)
+                if (bldData.OutputOption2 == (int)AppEnum.OutputOption.TachOut)
                 {
                     ShowTachoutOption(outputSettings2, bldData.TarchOutCount, bldData.PoleCount);
                 }
                 if (outputPolarity == 0)
                 {
-                    radioButtonListInputLogic.SelectedValue = "0";
+                    radioButtonListInputLogic.SelectedValue = ((int)AppEnum.OutputPolarity.Closed).ToString();
                 }
                 else
                 {
-                    radioButtonListInputLogic.SelectedValue = "1";
+                    radioButtonListInputLogic.SelectedValue = ((int)AppEnum.OutputPolarity.Open).ToString();
                 }
                 // A motor flag of 1 picks a preset motor by its trimmed name, and 0 shows the name
                 // as custom text. Any other value changes neither the radio buttons nor the name.
@@ -177,13 +177,13 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     radioButtonCustomMotor.Checked = true;
                     textBoxCustomMotor.Text = bldData.MotorName;
                 }
-                if (speed == 4)
+                if (speed == (int)AppEnum.WaveSpeed.Points4)
                 {
-                    radioButtonListDirection.SelectedValue = "4";
+                    radioButtonListDirection.SelectedValue = ((int)AppEnum.WaveSpeed.Points4).ToString();
                 }
                 else
                 {
-                    radioButtonListDirection.SelectedValue = "200";
+                    radioButtonListDirection.SelectedValue = ((int)AppEnum.WaveSpeed.Points200).ToString();
                 }
 
                 // Currents are stored in hundredths: 250 shows as 2.50. Speeds use the same 240
@@ -511,12 +511,12 @@ namespace ELLATRO.BLDConfigurator.AppMain
 
                 // Only these two drive types change the current limits. Other types keep the
                 // previous maximums, and setDriveParems runs for every type.
-                if (drvTypeNumber == 0x8C)
+                if (drvTypeNumber == (int)DriveModel.BLDC_023ZC)
                 {
                     numericContinuousCurrent.Maximum = 10;
                     numericPeakCurrentLimit.Maximum = 20;
                 }
-                else if (drvTypeNumber == 0x8B)
+                else if (drvTypeNumber == (int)DriveModel.BLD4_340ZC)
                 {
                     numericContinuousCurrent.Maximum = 5;
                     numericPeakCurrentLimit.Maximum = 10;
