@@ -7,7 +7,6 @@ using System.Data;
 using System.IO.Ports;
 using System.Globalization;
 
-using System.Runtime.CompilerServices;
 using System.Reflection;
 using System.Xml;
 using System.Security.Cryptography;
@@ -37,7 +36,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// 在Output option改变时，控制输入框的显示可用属性
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void output_settings_OutputOptionChanged(object sender, EventArgs e)
         {
             if (sender is OutputSettings)
@@ -59,7 +57,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// 驱动器TachOut脉冲改变事件响应
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void outputSettings1_TachOutOptionChanged(object sender, EventArgs e)
         {
             _isParameterChanged = true;
@@ -76,7 +73,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// TPPR改变事件响应
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateTachOutPulse(int poleCounts)
         {
             // The pulse count depends on both the pole count and the selected option. Pole counts
@@ -111,7 +107,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// 驱动器Prot改变的事件响应
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void outputSettings2_TachOutOptionChanged(object sender, EventArgs e)
         {
             if (outputSettings2.TachOutOption != outputSettings1.TachOutOption)
@@ -124,7 +119,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// 升级流程响应
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void buttonStartLearning_Click(object sender, EventArgs e)
         {
             try
@@ -222,7 +216,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// 对霍尔表格数值进行正误判断
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CheckHallSensorMap()
         {
             // The three hall tables are checked in order, and only the first failing table raises
@@ -281,7 +274,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// 判断list和目数值是否在两者区间范围内。
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool CheckIfInRequiredRange(List<int> source, double min, double max)
         {
             // Checks that consecutive hall sector values, taken as a closed ring, are spaced
@@ -352,7 +344,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// 判断list和目数值是否在两者区间范围内。
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool CheckIfInCorrectRange(List<int> source, List<int> desc)
         {
             // Each neighbour pair on the ring, including last+first, is summed. The sorted sums
@@ -395,7 +386,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// Hall Selector1 改变的相应事件
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void HallSelector1_ValueChanged(object sender, EventArgs e)
         {
             _isParameterChanged = true;
@@ -404,7 +394,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// Hall Selector2 改变的相应事件
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void HallSelector2_ValueChanged(object sender, EventArgs e)
         {
             _isParameterChanged = true;
@@ -413,7 +402,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// Hall Selector3 改变的相应事件
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void HallSelector3_ValueChanged(object sender, EventArgs e)
         {
             _isParameterChanged = true;
@@ -425,7 +413,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// 控制过电流阈值
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void HardStopCurrent_ValueChanged(object sender, EventArgs e)
         {
             if (_loaded)
@@ -446,7 +433,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// 定时读取驱动器的连接、状态、报警和IO，并刷新显示
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void timer_Tick(object sender, EventArgs e)
         {
             bool isTimeout = false;
@@ -801,7 +787,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// 生成XML文件
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Menu_PC_FR_WriteFile_Click(object sender, EventArgs e)
         {
             try
@@ -859,7 +844,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// 生成配置的XML文档
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public XmlDocument BuildConfigurationXmlDocument(BldData savedDataInfo)
         {
             XmlDocument xmlDocument = new XmlDocument();
@@ -919,7 +903,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// 参数序列加速响应
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void profileMotionControl_AccelerationChanged(object o, EventArgs t)
         {
             _isParameterChanged = true;
@@ -939,7 +922,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// 参数序列减速响应
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void profileMotionControl_DecelerationChanged(object o, EventArgs t)
         {
             _isParameterChanged = true;
@@ -952,7 +934,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// 参数序列加加速响应
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void profileMotionControl_JerkAccelerationChanged(object o, EventArgs t)
         {
             _isParameterChanged = true;
@@ -966,7 +947,6 @@ namespace ELLATRO.BLDConfigurator.AppMain
         /// <summary>
         /// 按参数组合号载入电机型号列表
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void BindMotorList(int parameterSetIndex)
         {
             string strSql = string.Empty;
