@@ -122,7 +122,7 @@ namespace ELLATRO.BLDConfigurator.AppMain
                     allData.InputOption5 = (int)AppEnum.InputoptionX5.StopMoving;
                     allData.StopMovingPlority = 1;
                 }
-                else if ((int)(AppEnum.InputoptionX5_ThanHFirmware)(inputSettings5.InputOption) == 0)
+                else if ((AppEnum.InputoptionX5_ThanHFirmware)(inputSettings5.InputOption) == AppEnum.InputoptionX5_ThanHFirmware.StopMovingWhenOpen)
                 {
                     allData.InputOption5 = (int)AppEnum.InputoptionX5.StopMoving;
                     allData.StopMovingPlority = 0;
